@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Management;
+using System.Windows.Forms;
+
+
+
+
+namespace FenmeDex.WindowForm
+{
+    public class TableViewForm : Form
+    { 
+        string ParentPath;
+        private IContainer components;
+        internal DataGridView dgpic;
+        internal DataGridViewTextBoxColumn nameonly;
+        internal DataGridViewTextBoxColumn comment;
+        internal DataGridViewImageColumn dgpicture;
+
+        public TableViewForm()
+        {
+            InitializeComponent();
+        }
+
+        private void tableview_Load(object sender, EventArgs e)
+        {
+            this.Location = new Point((int)Math.Round(((MainWindow)Owner).Location.X + ((MainWindow)Owner).Width + 5 * ASHglo.DPIRate), ((MainWindow)Owner).Location.Y);
+
+            this.Size = new Size((int)Math.Round(440 * ASHglo.DPIRate), (int)Math.Round(650 * ASHglo.DPIRate));
+
+            dgpic.AllowUserToAddRows = false;
+            dgpic.AllowUserToDeleteRows = false;
+          
+            dgpic.EnableHeadersVisualStyles = false;
+            dgpic.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+            dgpic.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+            dgpic.ColumnHeadersDefaultCellStyle.BackColor = Color.FromArgb(84, 86, 88);
+            dgpic.RowHeadersDefaultCellStyle.BackColor = Color.FromArgb(84, 86, 88);
+            dgpic.ColumnHeadersDefaultCellStyle.ForeColor = Color.WhiteSmoke;
+            dgpic.RowHeadersDefaultCellStyle.ForeColor = Color.WhiteSmoke;
+
+            dgpic.DefaultCellStyle.BackColor = Color.FromArgb(40, 42, 44);
+            dgpic.DefaultCellStyle.ForeColor = Color.WhiteSmoke;
+
+
+            dgpic.DefaultCellStyle.Font = new Font("Meiryo UI", 11);
+            dgpic.ColumnHeadersDefaultCellStyle.Font = new Font("Meiryo UI", 9);
+            dgpic.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+
+            dgpic.RowHeadersWidth = (int)Math.Round(30 * ASHglo.DPIRate);
+            dgpic.Columns[nameonly.Index].Width = (int)Math.Round(60 * ASHglo.DPIRate);
+            dgpic.Columns[comment.Index].Width = (int)Math.Round(140 * ASHglo.DPIRate);
+            dgpic.Columns[dgpicture.Index].Width = (int)Math.Round(140 * ASHglo.DPIRate);
+
+            ParentPath = ((MainWindow)Owner).currenty_displayed_data_parentpass + "/";
+
+            var di = new System.IO.DirectoryInfo(ParentPath + "picture/");
+            System.IO.FileInfo[] fiArray = di.GetFiles("*.png", System.IO.SearchOption.TopDirectoryOnly);
+            string[] stringnamearray = new string[fiArray.Count()];
+            string[] stringArray = new string[fiArray.Count()];
+
+            int count = 0;
+            foreach (System.IO.FileInfo foundFile in fiArray)
+            {
+                stringArray[count] = foundFile.FullName;
+                stringnamearray[count] = System.IO.Path.GetFileNameWithoutExtension(foundFile.FullName);
+                count = count + 1;
+            }
+
+            var comparer = new LogicalStringComparer();
+            Array.Sort(stringArray, comparer);
+            Array.Sort(stringnamearray, comparer);
+
+            try
+            {
+                for (int vb = 0; vb <= stringArray.Count() - 1; vb++)
+                {
+
+                    var ifile1stapp = new System.IO.FileStream(stringArray[vb], System.IO.FileMode.Open, System.IO.FileAccess.Read);
+
+                    int refernum = System.Drawing.Image.FromStream(ifile1stapp).Width;
+                    int refernum2 = System.Drawing.Image.FromStream(ifile1stapp).Height;
+
+                        //DataGridViewの行を追加
+                        string snnn = stringArray[vb];
+
+                        string Scnnn = stringnamearray[vb];
+
+                        string Sout = "-";
+                        if (stringnamearray[vb].Contains("loading") == false & stringnamearray[vb].Contains("reset") == false)
+                        {
+                            Sout = JoiningComment(Convert.ToInt32(stringnamearray[vb]));
+                        }
+                        else if (stringnamearray[vb].Contains("loading") == true)
+                        {
+                            Sout = Convert.ToString(((MainWindow)Owner).DG_loading[((MainWindow)Owner).Tloading_comment.Index, Convert.ToInt32(stringnamearray[vb].Replace("loading", ""))].Value);
+                        }
+                        else if (stringnamearray[vb].Contains("reset") == true)
+                        {
+                            Sout = JoiningComment(0);
+                        }
+
+                    
+
+                            dgpic.Rows.Add(Scnnn, Sout, System.Drawing.Image.FromStream(ifile1stapp));
+
+                    dgpic.Rows[vb].Height = refernum2 + 6;
+                    if (dgpic.Rows[vb].Height <= 20)
+                    {
+                        dgpic.Rows[vb].Height = 20;
+                    }
+                    else if (dgpic.Rows[vb].Height >= 80)
+                    {
+                        dgpic.Rows[vb].Height = 80;
+                    }
+
+                    ifile1stapp.Close();
+
+                }
+            }
+            catch
+            {
+
+            }
+        }
+
+        private string JoiningComment(int row_index)
+        {
+            if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 1)
+            {
+                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString();
+            }
+            else if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 2)
+            {
+                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString();
+            }
+            else if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 3)
+            {
+                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value.ToString();
+            }
+            else
+            {
+                return "error";
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dgpic = new DataGridView();
+            this.nameonly = new DataGridViewTextBoxColumn();
+            this.comment = new DataGridViewTextBoxColumn();
+            this.dgpicture = new DataGridViewImageColumn();
+            ((ISupportInitialize)this.dgpic).BeginInit();
+            this.SuspendLayout();
+
+            this.dgpic.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.dgpic.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgpic.Columns.AddRange(new DataGridViewColumn[] { this.nameonly, this.comment, this.dgpicture });
+            this.dgpic.Location = new Point(14, 12);
+            this.dgpic.Name = "dgpic";
+            this.dgpic.RowTemplate.Height = 21;
+            this.dgpic.Size = new Size(394, 475);
+            this.dgpic.TabIndex = 226;
+
+            this.nameonly.HeaderText = "No.";
+            this.nameonly.Name = "nameonly";
+            this.nameonly.Width = 30;
+
+            this.comment.HeaderText = "Comment";
+            this.comment.Name = "comment";
+
+            this.dgpicture.HeaderText = "Image";
+            this.dgpicture.ImageLayout = DataGridViewImageCellLayout.Zoom;
+            this.dgpicture.Name = "dgpicture";
+            this.dgpicture.Width = 200;
+
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = Color.FromArgb(53, 52, 53);
+            this.ClientSize = new Size(424, 501);
+            this.Controls.Add(this.dgpic);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "tableview";
+            this.Text = "Check image";
+            this.Load += new EventHandler(this.tableview_Load);
+            ((ISupportInitialize)this.dgpic).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}
