@@ -96,7 +96,7 @@ namespace FenmeDex.WindowForm
                         }
                         else if (stringnamearray[vb].Contains("loading") == true)
                         {
-                            Sout = Convert.ToString(((MainWindow)Owner).DG_loading[((MainWindow)Owner).Tloading_comment.Index, Convert.ToInt32(stringnamearray[vb].Replace("loading", ""))].Value);
+                            Sout = Convert.ToString(((MainWindow)Owner).DG_loading[((MainWindow)Owner).Tloading_comment.Index, Convert.ToInt32(stringnamearray[vb].Replace("loading", "")) - 1].Value);
                         }
                         else if (stringnamearray[vb].Contains("reset") == true)
                         {
