@@ -808,6 +808,12 @@ namespace FenmeDex
         internal ToolStripMenuItem mnuview;
         internal ToolStripMenuItem mnuview_template;
         internal ToolStripMenuItem mnuview_table;
+        internal ToolStripMenuItem mnumonitor;
+        internal ToolStripMenuItem mnumonitor_start;
+        internal ToolStripMenuItem mnumonitor_stop;
+        internal ToolStripMenuItem mnumonitor_stopwatch;
+        internal ToolStripMenuItem mnumonitor_detail;
+        internal ToolStripMenuItem mnumonitor_text;
         internal ToolStripMenuItem mnuhelp;
         internal ToolStripMenuItem mnuhelp_help;
         internal ToolStripMenuItem mnuhelp_information;
@@ -935,6 +941,12 @@ namespace FenmeDex
             this.mnuview = new ToolStripMenuItem();
             this.mnuview_template = new ToolStripMenuItem();
             this.mnuview_table = new ToolStripMenuItem();
+            this.mnumonitor = new ToolStripMenuItem();
+            this.mnumonitor_start = new ToolStripMenuItem();
+            this.mnumonitor_stop = new ToolStripMenuItem();
+            this.mnumonitor_stopwatch = new ToolStripMenuItem();
+            this.mnumonitor_detail = new ToolStripMenuItem();
+            this.mnumonitor_text = new ToolStripMenuItem();
             this.mnuhelp = new ToolStripMenuItem();
             this.mnuhelp_help = new ToolStripMenuItem();
             this.mnuhelp_information = new ToolStripMenuItem();
@@ -1061,7 +1073,7 @@ namespace FenmeDex
             //
             // mnumain
             //
-            this.mnumain.Items.AddRange(new ToolStripItem[] { this.mnufile, this.mnuview, this.mnuhelp });
+            this.mnumain.Items.AddRange(new ToolStripItem[] { this.mnufile, this.mnuview, this.mnumonitor, this.mnuhelp });
             this.mnumain.Location = new Point(0, 0);
             this.mnumain.Name = "mnumain";
             this.mnumain.Size = new Size(900, 24);
@@ -1080,6 +1092,25 @@ namespace FenmeDex
             this.mnuview_table.Name = "mnuview_table";
             this.mnuview_table.Text = "Table snapshot";
             this.mnuview_table.Click += new EventHandler(this.mnuview_table_Click);
+            this.mnumonitor.DropDownItems.AddRange(new ToolStripItem[] { this.mnumonitor_start, this.mnumonitor_stop, this.mnumonitor_stopwatch, this.mnumonitor_detail, this.mnumonitor_text });
+            this.mnumonitor.Name = "mnumonitor";
+            this.mnumonitor.Text = "Monitor";
+            this.mnumonitor_start.Name = "mnumonitor_start";
+            this.mnumonitor_start.Text = "Start monitoring";
+            this.mnumonitor_start.Click += new EventHandler(this.mnumonitor_start_Click);
+            this.mnumonitor_stop.Enabled = false;
+            this.mnumonitor_stop.Name = "mnumonitor_stop";
+            this.mnumonitor_stop.Text = "Stop monitoring";
+            this.mnumonitor_stop.Click += new EventHandler(this.mnumonitor_stop_Click);
+            this.mnumonitor_stopwatch.Name = "mnumonitor_stopwatch";
+            this.mnumonitor_stopwatch.Text = "Stopwatch";
+            this.mnumonitor_stopwatch.Click += new EventHandler(this.mnumonitor_stopwatch_Click);
+            this.mnumonitor_detail.Name = "mnumonitor_detail";
+            this.mnumonitor_detail.Text = "Details";
+            this.mnumonitor_detail.Click += new EventHandler(this.mnumonitor_detail_Click);
+            this.mnumonitor_text.Name = "mnumonitor_text";
+            this.mnumonitor_text.Text = "Notes window";
+            this.mnumonitor_text.Click += new EventHandler(this.mnumonitor_text_Click);
             this.mnuhelp.DropDownItems.AddRange(new ToolStripItem[] { this.mnuhelp_help, this.mnuhelp_information });
             this.mnuhelp.Name = "mnuhelp";
             this.mnuhelp.Text = "Help";
