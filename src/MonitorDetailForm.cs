@@ -31,10 +31,6 @@ namespace FenmeDex.WindowForm
             DGDetail_split.Size = new Size((int)Math.Round(574 * ASHglo.DPIRate), (int)Math.Round(254 * ASHglo.DPIRate));
             DGDetail_loading.Size = new Size((int)Math.Round(570 * ASHglo.DPIRate), (int)Math.Round(300 * ASHglo.DPIRate));
 
-            // Process to show name and threshold
-            DGDetail_split.Rows.Add(((MainWindow)Owner).DGtable.Rows.Count);
-            DGDetail_loading.Rows.Add(30);
-
             //COMMON: Table Setting
             DGDetail_split.AllowUserToResizeRows = false;
             DGDetail_split.AllowUserToAddRows = false;
@@ -96,6 +92,10 @@ namespace FenmeDex.WindowForm
             DGDetail_loading.Columns[Tloading_thr.Index].Width = (int)Math.Round(70 * ASHglo.DPIRate);
             DGDetail_loading.Columns[Tloading_status.Index].Width = (int)Math.Round(90 * ASHglo.DPIRate);
             DGDetail_loading.Columns[Tloading_timer.Index].Width = (int)Math.Round(100 * ASHglo.DPIRate);
+
+            // Process to show name and threshold
+            DGDetail_split.Rows.Add(((MainWindow)Owner).DGtable.Rows.Count);
+            DGDetail_loading.Rows.Add(30);
 
             // Mode split
             ReloadNo_Comment_Thr_PN_And_Split();
