@@ -110,7 +110,7 @@ namespace FenmeDex.Tests
                 Assert.NotEqual("00:00.00", splits[0]);
                 Assert.Equal(splits, Enumerable.Range(0, 3).Select(row => Cell(table, table.dgsw_splittime_pb, row)));
                 string pb = "\"" + Cell(table, table.dgsw_segmenttime_pb, 2) + "\",\"" + splits[2] + "\"";
-                table.Close();
+                main.Close();
                 Assert.Contains(pb, File.ReadAllLines("profile/run/stopwatch.csv")[3]);
                 Assert.False(main._Stopwatch_window.Visible);
             });
