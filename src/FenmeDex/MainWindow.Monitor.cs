@@ -126,12 +126,9 @@ namespace FenmeDex
             }
             Monitor_Stop();
             Monitor_template_split = Enumerable.Range(0, DGtable.Rows.Count).Select(i => Cv2.ImRead(currenty_displayed_data_parentpass + (i == 0 ? "/picture/reset.png" : "/picture/" + i + ".png"), ImreadModes.AnyColor)).ToArray();
-            Trigger_Monitor_loading = false;
             for (int k = 1; k <= DG_loading.Rows.Count; k++)
             {
-                bool enable = Convert.ToInt32(DG_loading[Tloading_enable.Index, k - 1].Value) == 1;
-                Monitor_template_loading[k] = enable ? Cv2.ImRead(currenty_displayed_data_parentpass + "/picture/loading" + k + ".png", ImreadModes.AnyColor) : null;
-                Trigger_Monitor_loading |= enable;
+                Monitor_template_loading[k] = Convert.ToInt32(DG_loading[Tloading_enable.Index, k - 1].Value) == 1 ? Cv2.ImRead(currenty_displayed_data_parentpass + "/picture/loading" + k + ".png", ImreadModes.AnyColor) : null;
                 Status_loading[k] = 0;
                 Stopwatch_loading[k].Reset();
             }
@@ -149,6 +146,7 @@ namespace FenmeDex
             Monitor_reset_matched = false;
             Trigger_Monitor_split = true;
             Trigger_Monitor_reset = true;
+            Trigger_Monitor_loading = Monitor_template_loading.Any(template => template != null);
             Monitor_SegmentChanged();
             if (_MonitorDetailForm.Visible)
             {
