@@ -9,6 +9,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Message = FenmeDex.Resources.Message;
 
 namespace FenmeDex.WindowForm
 {
@@ -534,6 +535,7 @@ namespace FenmeDex.WindowForm
 				File.Move(text13, text14 + text15 + num2.ToString().PadLeft(3, '0') + "reset.rtf");
 				DirectoryInfo directoryInfo2 = new DirectoryInfo(text2);
 				FileInfo[] files2 = directoryInfo2.GetFiles("*.png", System.IO.SearchOption.TopDirectoryOnly);
+				Array.Sort(files2, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 				List_Fullpath_picture.Clear();
 				List_Name_picture.Clear();
 				FileInfo[] array = files2;
@@ -544,6 +546,7 @@ namespace FenmeDex.WindowForm
 				}
 				DirectoryInfo directoryInfo3 = new DirectoryInfo(text3);
 				FileInfo[] files3 = directoryInfo3.GetFiles("*.rtf", System.IO.SearchOption.TopDirectoryOnly);
+				Array.Sort(files3, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 				List_Fullpath_text.Clear();
 				List_Name_text.Clear();
 				FileInfo[] array2 = files3;
