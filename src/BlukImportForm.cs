@@ -43,7 +43,7 @@ namespace FenmeDex.WindowForm
             if(chkbluk_importbaseini.Checked == true)
             {
                 Console.WriteLine("[Blukimport]Base.iniのインポート処理を行います。");
-                string importpathconv = txtimport_parentpass.Text.Substring(0, txtimport_parentpass.Text.LastIndexOf(@"\")+1 );
+                string importpathconv = txtimport_parentpass.Text.Substring(0, txtimport_parentpass.Text.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 Console.WriteLine(importpathconv + @"savedata\Base.ini");
                 if (File.Exists(importpathconv + @"savedata\Base.ini") & File.Exists(importpathconv + @"savedata\position.csv"))
                 {

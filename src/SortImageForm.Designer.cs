@@ -205,18 +205,19 @@ namespace FenmeDex.WindowForm
             // ファイル名が2桁以下(001,010,100など)画像が正常に読み込まれない現象に対応
             for (int i = 1, loopTo = FileCount - 1; i <= loopTo; i++)
             {
-                File.Move(temppass1 + "\\" + i.ToString() + ".png", temppass1 + "\\" + i.ToString().PadLeft(3, '0') + ".png");
+                File.Move(temppass1 + "/" + i.ToString() + ".png", temppass1 + "/" + i.ToString().PadLeft(3, '0') + ".png");
             }
-            File.Move(temppass1 + "\\reset.png", temppass1 + "\\000reset.png");
+            File.Move(temppass1 + "/reset.png", temppass1 + "/000reset.png");
 
             for (int i = 1, loopTo1 = FileCount - 1; i <= loopTo1; i++)
             {
-                File.Move(temppass2 + "\\" + i.ToString() + ".rtf", temppass2 + "\\" + i.ToString().PadLeft(3, '0') + ".rtf");
+                File.Move(temppass2 + "/" + i.ToString() + ".rtf", temppass2 + "/" + i.ToString().PadLeft(3, '0') + ".rtf");
             }
 
             //テキストファイルのリストアップ ルートは昇順（o<=9<=A...Z）で並ぶがディレクトリはそうでないため、ソート整列が必須
             var txtfiles = new DirectoryInfo(temppass2).
                                                    GetFiles("*.rtf", SearchOption.TopDirectoryOnly);
+            Array.Sort(txtfiles, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 
             List_Fullpath_text.Clear();
             List_Name_text.Clear();
@@ -228,6 +229,7 @@ namespace FenmeDex.WindowForm
 
             var files = new DirectoryInfo(temppass1).
                                           GetFiles("*.png", SearchOption.TopDirectoryOnly);
+            Array.Sort(files, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 
             List_Fullpath_picture.Clear();
             List_Name_picture.Clear();
@@ -251,7 +253,7 @@ namespace FenmeDex.WindowForm
                 imagesize_h = System.Drawing.Image.FromStream(imgfile).Height;
 
                 string tempfull_text, tempname_text;
-                if (File.Exists(temppass1 + "\\000reset.png"))
+                if (File.Exists(temppass1 + "/000reset.png"))
                 {
                     if (i == 0d)
                     {

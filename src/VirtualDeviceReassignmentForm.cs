@@ -96,7 +96,7 @@ public class VirtualDeviceReassignmentForm : System.Windows.Forms.Form
             //↑ファイル書込
         }
 
-        ((MainWindow)(Owner)).Cmbprofile_Changing(true);
+        ((MainWindow)(Owner)).Cmbprofile_Changing(false);
         //↑プロファイルを更新する。
         var selectedItem = cmbvdr_using.SelectedItem.ToString();
         cmbvdr_using.Items.Remove(selectedItem);
