@@ -96,7 +96,7 @@ public class VirtualDeviceReassignmentForm : System.Windows.Forms.Form
             //↑ファイル書込
         }
 
-        ((MainWindow)(Owner)).Cmbprofile_Changing(false);
+        ((MainWindow)(Owner)).Cmbprofile_Changing(true);
         //↑プロファイルを更新する。
         var selectedItem = cmbvdr_using.SelectedItem.ToString();
         cmbvdr_using.Items.Remove(selectedItem);

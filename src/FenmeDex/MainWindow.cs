@@ -213,17 +213,17 @@ namespace FenmeDex
         {
             if (!Trigger_profile_loading)
             {
-                Cmbprofile_Changing(true);
+                Cmbprofile_Changing(false);
             }
         }
 
         /// <summary>
         /// cmbprofileで選ばれたプロファイルを開く
         /// </summary>
-        /// <param name="ui_data_changed">True: 表示中のプロファイルの編集内容を先に保存する</param>
+        /// <param name="ui_data_changed">False: 表示中のプロファイルの内容を先に保存する。True: ほかのウィンドウがプロファイルのファイルを書き換えたので、保存せずに読み直す</param>
         internal void Cmbprofile_Changing(bool ui_data_changed)
         {
-            if (ui_data_changed)
+            if (!ui_data_changed)
             {
                 SaveProfile();
             }
