@@ -213,17 +213,17 @@ namespace FenmeDex
         {
             if (!Trigger_profile_loading)
             {
-                Cmbprofile_Changing(true);
+                Cmbprofile_Changing(false);
             }
         }
 
         /// <summary>
         /// cmbprofileで選ばれたプロファイルを開く
         /// </summary>
-        /// <param name="ui_data_changed">True: 表示中のプロファイルの編集内容を先に保存する</param>
+        /// <param name="ui_data_changed">False: 表示中のプロファイルの内容を先に保存する。True: ほかのウィンドウがプロファイルのファイルを書き換えたので、保存せずに読み直す</param>
         internal void Cmbprofile_Changing(bool ui_data_changed)
         {
-            if (ui_data_changed)
+            if (!ui_data_changed)
             {
                 SaveProfile();
             }
@@ -805,6 +805,11 @@ namespace FenmeDex
         internal MenuStrip mnumain;
         internal ToolStripMenuItem mnufile;
         internal ToolStripMenuItem mnufile_exit;
+        internal ToolStripMenuItem mnufile_import;
+        internal ToolStripMenuItem mnufile_bulkimport;
+        internal ToolStripMenuItem mnufile_combine;
+        internal ToolStripMenuItem mnufile_sort;
+        internal ToolStripMenuItem mnufile_reassign;
         internal ToolStripMenuItem mnuview;
         internal ToolStripMenuItem mnuview_template;
         internal ToolStripMenuItem mnuview_table;
@@ -938,6 +943,11 @@ namespace FenmeDex
             this.mnumain = new MenuStrip();
             this.mnufile = new ToolStripMenuItem();
             this.mnufile_exit = new ToolStripMenuItem();
+            this.mnufile_import = new ToolStripMenuItem();
+            this.mnufile_bulkimport = new ToolStripMenuItem();
+            this.mnufile_combine = new ToolStripMenuItem();
+            this.mnufile_sort = new ToolStripMenuItem();
+            this.mnufile_reassign = new ToolStripMenuItem();
             this.mnuview = new ToolStripMenuItem();
             this.mnuview_template = new ToolStripMenuItem();
             this.mnuview_table = new ToolStripMenuItem();
@@ -1077,12 +1087,27 @@ namespace FenmeDex
             this.mnumain.Location = new Point(0, 0);
             this.mnumain.Name = "mnumain";
             this.mnumain.Size = new Size(900, 24);
-            this.mnufile.DropDownItems.AddRange(new ToolStripItem[] { this.mnufile_exit });
+            this.mnufile.DropDownItems.AddRange(new ToolStripItem[] { this.mnufile_import, this.mnufile_bulkimport, this.mnufile_combine, this.mnufile_sort, this.mnufile_reassign, this.mnufile_exit });
             this.mnufile.Name = "mnufile";
             this.mnufile.Text = "File";
             this.mnufile_exit.Name = "mnufile_exit";
             this.mnufile_exit.Text = "Exit";
             this.mnufile_exit.Click += new EventHandler(this.mnufile_exit_Click);
+            this.mnufile_import.Name = "mnufile_import";
+            this.mnufile_import.Text = "Import profile...";
+            this.mnufile_import.Click += new EventHandler(this.mnufile_import_Click);
+            this.mnufile_bulkimport.Name = "mnufile_bulkimport";
+            this.mnufile_bulkimport.Text = "Bulk import...";
+            this.mnufile_bulkimport.Click += new EventHandler(this.mnufile_bulkimport_Click);
+            this.mnufile_combine.Name = "mnufile_combine";
+            this.mnufile_combine.Text = "Combine profiles...";
+            this.mnufile_combine.Click += new EventHandler(this.mnufile_combine_Click);
+            this.mnufile_sort.Name = "mnufile_sort";
+            this.mnufile_sort.Text = "Sort templates into a new profile...";
+            this.mnufile_sort.Click += new EventHandler(this.mnufile_sort_Click);
+            this.mnufile_reassign.Name = "mnufile_reassign";
+            this.mnufile_reassign.Text = "Reassign capture device...";
+            this.mnufile_reassign.Click += new EventHandler(this.mnufile_reassign_Click);
             this.mnuview.DropDownItems.AddRange(new ToolStripItem[] { this.mnuview_template, this.mnuview_table });
             this.mnuview.Name = "mnuview";
             this.mnuview.Text = "View";
