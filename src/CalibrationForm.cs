@@ -295,7 +295,7 @@ public class CalibrationForm : Form
 				{
 					long num7 = (i + num2) * rowPitch + num6;
 					long num8 = i * num5;
-					Utilities.CopyMemory((nint)frame_wgc4.Data + (nint)num8, dataPointer + num7, (description.Width - (num + num3)) * 4);
+					Utilities.CopyMemory((nint)frame_wgc4.Data + (nint)num8, (nint)(dataPointer + num7), (description.Width - (num + num3)) * 4);
 				}
 				device.ImmediateContext.UnmapSubresource(texture2D2, 0);
 			}

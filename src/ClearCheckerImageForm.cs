@@ -42,7 +42,7 @@ namespace FenmeDex.WindowForm
                     this.picchecker_image.Size = new System.Drawing.Size(width, height);
 
                     //背景画像生成・画像表示
-                    mat_checker = OpenCvSharp.Cv2.ImRead(((MainWindow)Owner).ASHData_ClearChecker_Path + @"\background.png", ImreadModes.AnyColor);
+                    mat_checker = OpenCvSharp.Cv2.ImRead(((MainWindow)Owner).ASHData_ClearChecker_Path + "/background.png", ImreadModes.AnyColor);
                     Image_Checker = new Bitmap(mat_checker.Width, mat_checker.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                     BitmapConverter.ToBitmap(mat_checker, Image_Checker);
                     picchecker_image.Image = (System.Drawing.Image)Image_Checker;

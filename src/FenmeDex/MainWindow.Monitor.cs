@@ -103,7 +103,7 @@ namespace FenmeDex
         /// </summary>
         private T ShowOwned<T>(T form) where T : Form, new()
         {
-            if (form.IsDisposed)
+            if (form == null || form.IsDisposed)
             {
                 form = new T();
             }
@@ -125,10 +125,9 @@ namespace FenmeDex
                 return;
             }
             Monitor_Stop();
-            Monitor_template_split = Enumerable.Range(0, DGtable.Rows.Count).Select(i => Cv2.ImRead(currenty_displayed_data_parentpass + (i == 0 ? "/picture/reset.png" : "/picture/" + i + ".png"), ImreadModes.AnyColor)).ToArray();
+            Monitor_LoadTemplates();
             for (int k = 1; k <= DG_loading.Rows.Count; k++)
             {
-                Monitor_template_loading[k] = Convert.ToInt32(DG_loading[Tloading_enable.Index, k - 1].Value) == 1 ? Cv2.ImRead(currenty_displayed_data_parentpass + "/picture/loading" + k + ".png", ImreadModes.AnyColor) : null;
                 Status_loading[k] = 0;
                 Stopwatch_loading[k].Reset();
             }
@@ -161,7 +160,23 @@ namespace FenmeDex
             timmonitor.Start();
             mnumonitor_start.Enabled = false;
             mnumonitor_stop.Enabled = true;
+            if (ASHData_ClearChecker_IsUse)
+            {
+                Checker_Open();
+            }
             WriteNormalLog("[Monitor]監視を開始しました。");
+        }
+
+        /// <summary>
+        /// テンプレート画像 (picture/reset.png, 行番号.png, 有効なローディング判定の loading{k}.png) を読み込む
+        /// </summary>
+        internal void Monitor_LoadTemplates()
+        {
+            Monitor_template_split = Enumerable.Range(0, DGtable.Rows.Count).Select(i => Cv2.ImRead(currenty_displayed_data_parentpass + (i == 0 ? "/picture/reset.png" : "/picture/" + i + ".png"), ImreadModes.AnyColor)).ToArray();
+            for (int k = 1; k <= DG_loading.Rows.Count; k++)
+            {
+                Monitor_template_loading[k] = Convert.ToInt32(DG_loading[Tloading_enable.Index, k - 1].Value) == 1 ? Cv2.ImRead(currenty_displayed_data_parentpass + "/picture/loading" + k + ".png", ImreadModes.AnyColor) : null;
+            }
         }
 
         /// <summary>
@@ -302,13 +317,17 @@ namespace FenmeDex
         /// </summary>
         internal void Monitor_Frame(Mat frame)
         {
-            bool reset = Matching(frame, Monitor_template_split[0], DGtable, 0, 0, Result_nowval_split, Result_minval_split, Result_maxval_split, Tnormal_px, Tnormal_py, Tnormal_sx, Tnormal_sy, Tnormal_thr);
+            bool reset = Match_Split(frame, 0, 0);
             Array_matching[0] = reset ? 1 : 0;
             int first = Sync_initialnumber[lap_order];
-            int count = Sync_eachcount[lap_order];
+            int count = ASHData_ClearChecker_IsUse ? 0 : Sync_eachcount[lap_order];
+            if (ASHData_ClearChecker_IsUse)
+            {
+                Checker_Frame(frame);
+            }
             for (int k = 1; k <= count; k++)
             {
-                Array_matching[k] = Matching(frame, Monitor_template_split[first + k - 1], DGtable, first + k - 1, k, Result_nowval_split, Result_minval_split, Result_maxval_split, Tnormal_px, Tnormal_py, Tnormal_sx, Tnormal_sy, Tnormal_thr) ? 1 : 0;
+                Array_matching[k] = Match_Split(frame, first + k - 1, k) ? 1 : 0;
             }
             int matched = Array_matching.Skip(1).Take(count).Sum();
             bool passed = count > 0 && (Convert.ToInt32(DGtable[Tnormal_andor.Index, first].Value) == 1 ? matched == count : matched > 0);
@@ -319,7 +338,7 @@ namespace FenmeDex
                 {
                     continue;
                 }
-                if (Matching(frame, Monitor_template_loading[k], DG_loading, k - 1, k, Result_nowval_loading, Result_minval_loading, Result_maxval_loading, Tloading_posx, Tloading_posy, Tloading_sizex, Tloading_sizey, Tloading_thr))
+                if (Match_Loading(frame, k))
                 {
                     Status_loading[k] = 1;
                     Stopwatch_loading[k].Start();

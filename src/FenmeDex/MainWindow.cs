@@ -819,6 +819,11 @@ namespace FenmeDex
         internal ToolStripMenuItem mnumonitor_stopwatch;
         internal ToolStripMenuItem mnumonitor_detail;
         internal ToolStripMenuItem mnumonitor_text;
+        internal ToolStripMenuItem mnutools;
+        internal ToolStripMenuItem mnutools_replace;
+        internal ToolStripMenuItem mnutools_checker;
+        internal ToolStripMenuItem mnutools_calibration;
+        internal ToolStripMenuItem mnutools_rgb;
         internal ToolStripMenuItem mnuhelp;
         internal ToolStripMenuItem mnuhelp_help;
         internal ToolStripMenuItem mnuhelp_information;
@@ -957,6 +962,11 @@ namespace FenmeDex
             this.mnumonitor_stopwatch = new ToolStripMenuItem();
             this.mnumonitor_detail = new ToolStripMenuItem();
             this.mnumonitor_text = new ToolStripMenuItem();
+            this.mnutools = new ToolStripMenuItem();
+            this.mnutools_replace = new ToolStripMenuItem();
+            this.mnutools_checker = new ToolStripMenuItem();
+            this.mnutools_calibration = new ToolStripMenuItem();
+            this.mnutools_rgb = new ToolStripMenuItem();
             this.mnuhelp = new ToolStripMenuItem();
             this.mnuhelp_help = new ToolStripMenuItem();
             this.mnuhelp_information = new ToolStripMenuItem();
@@ -1083,7 +1093,7 @@ namespace FenmeDex
             //
             // mnumain
             //
-            this.mnumain.Items.AddRange(new ToolStripItem[] { this.mnufile, this.mnuview, this.mnumonitor, this.mnuhelp });
+            this.mnumain.Items.AddRange(new ToolStripItem[] { this.mnufile, this.mnuview, this.mnumonitor, this.mnutools, this.mnuhelp });
             this.mnumain.Location = new Point(0, 0);
             this.mnumain.Name = "mnumain";
             this.mnumain.Size = new Size(900, 24);
@@ -1136,6 +1146,21 @@ namespace FenmeDex
             this.mnumonitor_text.Name = "mnumonitor_text";
             this.mnumonitor_text.Text = "Notes window";
             this.mnumonitor_text.Click += new EventHandler(this.mnumonitor_text_Click);
+            this.mnutools.DropDownItems.AddRange(new ToolStripItem[] { this.mnutools_replace, this.mnutools_checker, this.mnutools_calibration, this.mnutools_rgb });
+            this.mnutools.Name = "mnutools";
+            this.mnutools.Text = "Tools";
+            this.mnutools_replace.Name = "mnutools_replace";
+            this.mnutools_replace.Text = "Replace templates";
+            this.mnutools_replace.Click += new EventHandler(this.mnutools_replace_Click);
+            this.mnutools_checker.Name = "mnutools_checker";
+            this.mnutools_checker.Text = "Clear checker";
+            this.mnutools_checker.Click += new EventHandler(this.mnutools_checker_Click);
+            this.mnutools_calibration.Name = "mnutools_calibration";
+            this.mnutools_calibration.Text = "Calibration";
+            this.mnutools_calibration.Click += new EventHandler(this.mnutools_calibration_Click);
+            this.mnutools_rgb.Name = "mnutools_rgb";
+            this.mnutools_rgb.Text = "Colour under the cursor";
+            this.mnutools_rgb.Click += new EventHandler(this.mnutools_rgb_Click);
             this.mnuhelp.DropDownItems.AddRange(new ToolStripItem[] { this.mnuhelp_help, this.mnuhelp_information });
             this.mnuhelp.Name = "mnuhelp";
             this.mnuhelp.Text = "Help";
