@@ -9,7 +9,7 @@ using FenmeDex.WindowForm;
 namespace FenmeDex
 {
     /// <summary>
-    /// ツール: テンプレートの置換、クリアチェッカー、キャリブレーション、色の読み取り
+    /// ツール: テンプレートの置換、クリアチェッカー、キャリブレーション、動画ウィンドウ、色の読み取り
     /// </summary>
     public partial class MainWindow
     {
@@ -17,6 +17,9 @@ namespace FenmeDex
         internal ClearCheckerListForm _ClearCheckerListForm = new ClearCheckerListForm();
         internal ClearCheckerImageForm _ClearCheckerImageForm = new ClearCheckerImageForm();
         internal RGBcolor _RGBcolor = new RGBcolor();
+        /// <summary>動画ウィンドウ (WPFのMediaElementを使うので、開くときに作る)</summary>
+        internal VideoplayerNoSeekForm _VideoplayerNoSeekForm;
+        internal VideoplayerSeekForm _VideoplayerSeekForm;
 
         //----クリアチェッカーの盤面 (背景画像を列数×行数の枠に分ける)
         internal int Main_Checker_Columnnumber;
@@ -53,6 +56,69 @@ namespace FenmeDex
             Monitor_Stop();
             new CalibrationForm().Show(this);
         }
+
+        /// <summary>
+        /// 動画ウィンドウ (計測開始で最初から再生) を開く。開いている間は設定画面の動画の設定を止める (閉じると戻る)
+        /// </summary>
+        private void mnutools_video_normal_Click(object sender, EventArgs e)
+        {
+            _VideoplayerNoSeekForm = ShowOwned(_VideoplayerNoSeekForm);
+            _MainSettingForm.pnl_video.Enabled = false;
+        }
+
+        /// <summary>
+        /// シーク付き動画ウィンドウ (セグメントを通過するとその行の seek (秒) から再生) を開く
+        /// </summary>
+        private void mnutools_video_seek_Click(object sender, EventArgs e)
+        {
+            _VideoplayerSeekForm = ShowOwned(_VideoplayerSeekForm);
+            _MainSettingForm.pnl_video.Enabled = false;
+        }
+
+        //動画ウィンドウの型に触れるのは開いているときだけ (WPFのないMonoでは型を読み込めない)
+        private void Video_Start()
+        {
+            if (_VideoplayerNoSeekForm?.Visible == true)
+            {
+                Video_Play(_VideoplayerNoSeekForm, 0.0);
+            }
+        }
+
+        private void Video_Seek(int row)
+        {
+            if (_VideoplayerSeekForm?.Visible == true)
+            {
+                Video_Play(_VideoplayerSeekForm, Convert.ToDouble(DGtable[Tnormal_seek.Index, row].Value));
+            }
+        }
+
+        private void Video_Stop()
+        {
+            if (_VideoplayerNoSeekForm?.Visible == true)
+            {
+                Video_Stop(_VideoplayerNoSeekForm);
+            }
+            if (_VideoplayerSeekForm?.Visible == true)
+            {
+                Video_Stop(_VideoplayerSeekForm);
+            }
+        }
+
+        private static void Video_Play(VideoplayerNoSeekForm player, double playtime)
+        {
+            player.playtime = playtime;
+            player.videoplay();
+        }
+
+        private static void Video_Play(VideoplayerSeekForm player, double playtime)
+        {
+            player.playtime = playtime;
+            player.videoplay();
+        }
+
+        private static void Video_Stop(VideoplayerNoSeekForm player) => player.videostop();
+
+        private static void Video_Stop(VideoplayerSeekForm player) => player.videostop();
 
         /// <summary>
         /// カーソル位置の色を表示するウィンドウを開く。開いていれば閉じる

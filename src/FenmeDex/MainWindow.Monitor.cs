@@ -416,9 +416,11 @@ namespace FenmeDex
             bool split = rows.Any(r => Convert.ToInt32(DGtable[Tnormal_key.Index, r].Value) == 0);
             lap_order++;
             Monitor_SegmentChanged();
+            Video_Seek(first);
             if (start)
             {
                 sw_RTAwatch.Restart();
+                Video_Start();
                 if (_Stopwatch_window.Visible)
                 {
                     _Stopwatch_window.stopwatch_start();
@@ -448,6 +450,7 @@ namespace FenmeDex
             lap_order = 1;
             Reset_Result(Result_nowval_loading, Result_minval_loading, Result_maxval_loading, 1);
             Monitor_SegmentChanged();
+            Video_Stop();
             if (_Stopwatch_window.Visible)
             {
                 _Stopwatch_window.stopwatch_reset();

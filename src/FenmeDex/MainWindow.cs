@@ -823,6 +823,8 @@ namespace FenmeDex
         internal ToolStripMenuItem mnutools_replace;
         internal ToolStripMenuItem mnutools_checker;
         internal ToolStripMenuItem mnutools_calibration;
+        internal ToolStripMenuItem mnutools_video_normal;
+        internal ToolStripMenuItem mnutools_video_seek;
         internal ToolStripMenuItem mnutools_rgb;
         internal ToolStripMenuItem mnuhelp;
         internal ToolStripMenuItem mnuhelp_help;
@@ -966,6 +968,8 @@ namespace FenmeDex
             this.mnutools_replace = new ToolStripMenuItem();
             this.mnutools_checker = new ToolStripMenuItem();
             this.mnutools_calibration = new ToolStripMenuItem();
+            this.mnutools_video_normal = new ToolStripMenuItem();
+            this.mnutools_video_seek = new ToolStripMenuItem();
             this.mnutools_rgb = new ToolStripMenuItem();
             this.mnuhelp = new ToolStripMenuItem();
             this.mnuhelp_help = new ToolStripMenuItem();
@@ -1146,7 +1150,7 @@ namespace FenmeDex
             this.mnumonitor_text.Name = "mnumonitor_text";
             this.mnumonitor_text.Text = "Notes window";
             this.mnumonitor_text.Click += new EventHandler(this.mnumonitor_text_Click);
-            this.mnutools.DropDownItems.AddRange(new ToolStripItem[] { this.mnutools_replace, this.mnutools_checker, this.mnutools_calibration, this.mnutools_rgb });
+            this.mnutools.DropDownItems.AddRange(new ToolStripItem[] { this.mnutools_replace, this.mnutools_checker, this.mnutools_calibration, this.mnutools_video_normal, this.mnutools_video_seek, this.mnutools_rgb });
             this.mnutools.Name = "mnutools";
             this.mnutools.Text = "Tools";
             this.mnutools_replace.Name = "mnutools_replace";
@@ -1158,6 +1162,12 @@ namespace FenmeDex
             this.mnutools_calibration.Name = "mnutools_calibration";
             this.mnutools_calibration.Text = "Calibration";
             this.mnutools_calibration.Click += new EventHandler(this.mnutools_calibration_Click);
+            this.mnutools_video_normal.Name = "mnutools_video_normal";
+            this.mnutools_video_normal.Text = "Video";
+            this.mnutools_video_normal.Click += new EventHandler(this.mnutools_video_normal_Click);
+            this.mnutools_video_seek.Name = "mnutools_video_seek";
+            this.mnutools_video_seek.Text = "Video (seek at each segment)";
+            this.mnutools_video_seek.Click += new EventHandler(this.mnutools_video_seek_Click);
             this.mnutools_rgb.Name = "mnutools_rgb";
             this.mnutools_rgb.Text = "Colour under the cursor";
             this.mnutools_rgb.Click += new EventHandler(this.mnutools_rgb_Click);

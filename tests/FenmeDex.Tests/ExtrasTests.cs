@@ -24,17 +24,6 @@ namespace FenmeDex.Tests
             return main;
         }
 
-        private static void Feed(MainWindow main, params int[] screens)
-        {
-            foreach (int n in screens)
-            {
-                using (Mat frame = MonitorTests.Screen(n))
-                {
-                    main.Monitor_Frame(frame);
-                }
-            }
-        }
-
         /// <summary>Presses the form's button, closing every message box it shows.</summary>
         private static void Press(Form form, string button)
         {
@@ -65,7 +54,7 @@ namespace FenmeDex.Tests
                 ReplaceTemplateForm replace = main._ReplaceTemplateForm;
                 replace.DGRtable_split[replace.dg_monitor_split.Index, 0].Value = "";
                 main.Monitor_Start();
-                Feed(main, 1);
+                MonitorTests.Feed(main, 1);
                 Assert.Equal(1, main.lap_order);
                 Assert.Equal(0.0, main.Result_nowval_split[0]);
                 Assert.Equal("-", replace.DGRtable_split[replace.dg_similarity_split.Index, 0].Value);
@@ -73,7 +62,7 @@ namespace FenmeDex.Tests
                 Assert.IsType<Bitmap>(replace.DGRtable_split[replace.dg_proposedimage_split.Index, 1].Value);
                 replace.DGRtable_split[replace.dg_check_split.Index, 1].Value = "☑";
                 Press(replace, "btnapplyreplace");
-                Feed(main, 1);
+                MonitorTests.Feed(main, 1);
                 Assert.Equal(2, main.lap_order);
             });
         }
@@ -93,7 +82,7 @@ namespace FenmeDex.Tests
                 main.ASHData_ClearChecker_IsUse = true;
                 main.ASHData_ClearChecker_Path = Path.GetFullPath("checker");
                 main.Monitor_Start();
-                Feed(main, 3, 1);
+                MonitorTests.Feed(main, 3, 1);
                 ClearCheckerListForm list = main._ClearCheckerListForm;
                 Assert.Equal(new[] { "3 c3", "1 c1" }, list.listchecker_checked.Items.Cast<string>());
                 Assert.Equal(new[] { "2 c2" }, list.listchecker_unchecked.Items.Cast<string>());
@@ -141,6 +130,33 @@ namespace FenmeDex.Tests
                 Press(calibration, "btncalib_check");
                 Press(calibration, "btnsetting_ok");
                 Assert.Equal(new[] { 40, 50, 320, 180 }, new[] { main.ASHData_Virtual_Crop_PosX, main.ASHData_Virtual_Crop_PosY, main.ASHData_Virtual_Crop_SizeX, main.ASHData_Virtual_Crop_SizeY });
+            });
+        }
+
+        [Fact]
+        public void VideoWindowsOpenFromTheMenuAndARunWithoutThemStillStartsAndResets()
+        {
+            Ui.Run(() =>
+            {
+                MainWindow main = Start(0, 1, 2);
+                main.DGtable[main.Tnormal_comment1.Index, 1].Value = "_start_";
+                foreach (ToolStripMenuItem item in new[] { main.mnutools_video_normal, main.mnutools_video_seek })
+                {
+                    try
+                    {
+                        item.PerformClick();
+                    }
+                    catch (TypeLoadException e)
+                    {
+                        Assert.Contains("WindowsFormsIntegration", e.Message);
+                    }
+                }
+                Assert.Equal(main._VideoplayerNoSeekForm?.Visible != true && main._VideoplayerSeekForm?.Visible != true, main._MainSettingForm.pnl_video.Enabled);
+                main.Monitor_Start();
+                MonitorTests.Feed(main, 1, 2);
+                Assert.Equal(3, main.lap_order);
+                MonitorTests.Feed(main, 0);
+                Assert.Equal(1, main.lap_order);
             });
         }
 

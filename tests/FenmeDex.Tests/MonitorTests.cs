@@ -43,7 +43,7 @@ namespace FenmeDex.Tests
             return StartRun(new[] { "_start_", "a", "b", "_stop_" }, new[] { 1, 2, 3, 4 }, setup);
         }
 
-        private static void Feed(MainWindow main, params int[] screens)
+        internal static void Feed(MainWindow main, params int[] screens)
         {
             foreach (int n in screens)
             {
