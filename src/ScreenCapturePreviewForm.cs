@@ -22,6 +22,7 @@ using MapFlags = SharpDX.Direct3D11.MapFlags;
 using Point = System.Drawing.Point;
 using ResultCode = SharpDX.DXGI.ResultCode;
 using Size = System.Drawing.Size;
+using InterpolationMode = System.Drawing.Drawing2D.InterpolationMode;
 
 namespace FenmeDex.WindowForm
 {

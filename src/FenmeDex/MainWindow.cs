@@ -69,6 +69,11 @@ namespace FenmeDex
         internal int ASHData_Text_BackColor_R;
         internal int ASHData_Text_BackColor_G;
         internal int ASHData_Text_BackColor_B;
+        internal string ASHData_Text_FontName;
+        internal double ASHData_Text_FontSize;
+        internal int ASHData_Text_ForeColor_R;
+        internal int ASHData_Text_ForeColor_G;
+        internal int ASHData_Text_ForeColor_B;
 
         internal int ASHData_Video_PosX_Normal;
         internal int ASHData_Video_PosY_Normal;
@@ -84,6 +89,14 @@ namespace FenmeDex
         internal bool ASHData_General_IsHighAccuracy;
         internal bool ASHData_ClearChecker_IsUse;
         internal string ASHData_ClearChecker_Path;
+        internal int ASHData_Other_Preview_Replaysize;
+        internal int ASHData_General_Fps_WGC;
+        internal int ASHData_General_Scenechange_R;
+        internal int ASHData_General_Scenechange_G;
+        internal int ASHData_General_Scenechange_B;
+        /// <summary>前面に出すアプリのプロセス名 ("|"区切り、先頭が選択中)</summary>
+        internal string ASHData_Focus_App_Before;
+        internal string ASHData_Focus_App_After;
 
         internal bool ASHData_Screen_IsUseScreen;
         internal bool ASHData_Screen_IsWGC;
@@ -92,6 +105,11 @@ namespace FenmeDex
         internal int ASHData_Screen_Crop_PosY;
         internal int ASHData_Screen_Crop_SizeX;
         internal int ASHData_Screen_Crop_SizeY;
+        internal bool ASHData_Screen_IsWindow;
+        internal bool ASHData_Screen_IsFollow;
+        internal int ASHData_Screen_Follow_PosX;
+        internal int ASHData_Screen_Follow_PosY;
+        internal string ASHData_Screen_Window_Title;
 
         internal string ASHData_Virtual_DeviceName;
         internal bool ASHData_Virtual_IsCrop;
@@ -339,6 +357,11 @@ namespace FenmeDex
             ASHData_Text_BackColor_R = ReadInt(ini, "PARAMETER_TEXT", "BackColor_R", 40);
             ASHData_Text_BackColor_G = ReadInt(ini, "PARAMETER_TEXT", "BackColor_G", 40);
             ASHData_Text_BackColor_B = ReadInt(ini, "PARAMETER_TEXT", "BackColor_B", 50);
+            ASHData_Text_FontName = ini.GetProfileString("PARAMETER_TEXT", "FontName", "Meiryo UI");
+            ASHData_Text_FontSize = ReadDouble(ini, "PARAMETER_TEXT", "FontSize", 12);
+            ASHData_Text_ForeColor_R = ReadInt(ini, "PARAMETER_TEXT", "ForeColor_R", 245);
+            ASHData_Text_ForeColor_G = ReadInt(ini, "PARAMETER_TEXT", "ForeColor_G", 245);
+            ASHData_Text_ForeColor_B = ReadInt(ini, "PARAMETER_TEXT", "ForeColor_B", 245);
 
             ASHData_Video_PosX_Normal = ReadInt(ini, "PARAMETER_VIDEO", "PosX_Normal", 100);
             ASHData_Video_PosY_Normal = ReadInt(ini, "PARAMETER_VIDEO", "PosY_Normal", 100);
@@ -354,6 +377,13 @@ namespace FenmeDex
             ASHData_General_IsHighAccuracy = ReadBool(ini, "PARAMETER_GENERAL", "IsHighAccuracy", false);
             ASHData_ClearChecker_IsUse = ReadBool(ini, "PARAMETER_CLEARCHECKER", "IsUse", false);
             ASHData_ClearChecker_Path = ini.GetProfileString("PARAMETER_CLEARCHECKER", "Path", "");
+            ASHData_Other_Preview_Replaysize = ReadInt(ini, "PARAMETER_OTHER", "Preview_Replaysize", 300);
+            ASHData_General_Fps_WGC = ReadInt(ini, "PARAMETER_GENERAL", "Fps_WGC", 1);
+            ASHData_General_Scenechange_R = ReadInt(ini, "PARAMETER_GENERAL", "Scenechange_R", 0);
+            ASHData_General_Scenechange_G = ReadInt(ini, "PARAMETER_GENERAL", "Scenechange_G", 0);
+            ASHData_General_Scenechange_B = ReadInt(ini, "PARAMETER_GENERAL", "Scenechange_B", 0);
+            ASHData_Focus_App_Before = ini.GetProfileString("PARAMETER_HOTKEY", "FocusApp_Before", "");
+            ASHData_Focus_App_After = ini.GetProfileString("PARAMETER_HOTKEY", "FocusApp_After", "");
 
             ASHData_Screen_IsUseScreen = ReadBool(ini, "PARAMETER_SCREENCAPTURE", "Trigger_UseScreencapture", true);
             ASHData_Screen_IsWGC = ReadBool(ini, "PARAMETER_SCREENCAPTURE", "Trigger_WGC", false);
@@ -362,6 +392,11 @@ namespace FenmeDex
             ASHData_Screen_Crop_PosY = ReadInt(ini, "PARAMETER_SCREENCAPTURE", "Crop_PosY", 0);
             ASHData_Screen_Crop_SizeX = ReadInt(ini, "PARAMETER_SCREENCAPTURE", "Crop_SizeX", 640);
             ASHData_Screen_Crop_SizeY = ReadInt(ini, "PARAMETER_SCREENCAPTURE", "Crop_SizeY", 360);
+            ASHData_Screen_IsWindow = ReadBool(ini, "PARAMETER_SCREENCAPTURE", "Trigger_Window", false);
+            ASHData_Screen_IsFollow = ReadBool(ini, "PARAMETER_SCREENCAPTURE", "Trigger_Follow", false);
+            ASHData_Screen_Follow_PosX = ReadInt(ini, "PARAMETER_SCREENCAPTURE", "Follow_PosX", 0);
+            ASHData_Screen_Follow_PosY = ReadInt(ini, "PARAMETER_SCREENCAPTURE", "Follow_PosY", 0);
+            ASHData_Screen_Window_Title = ini.GetProfileString("PARAMETER_SCREENCAPTURE", "Window_Title", "");
             txtscreencap_input_posx.Text = ini.GetProfileString("PARAMETER_SCREENCAPTURE", "Input_PosX", "0");
             txtscreencap_input_posy.Text = ini.GetProfileString("PARAMETER_SCREENCAPTURE", "Input_PosY", "0");
             txtscreencap_input_sizex.Text = ini.GetProfileString("PARAMETER_SCREENCAPTURE", "Input_SizeX", "640");
@@ -436,6 +471,11 @@ namespace FenmeDex
                 new[] { "PARAMETER_TEXT", "BackColor_R", ASHData_Text_BackColor_R.ToString() },
                 new[] { "PARAMETER_TEXT", "BackColor_G", ASHData_Text_BackColor_G.ToString() },
                 new[] { "PARAMETER_TEXT", "BackColor_B", ASHData_Text_BackColor_B.ToString() },
+                new[] { "PARAMETER_TEXT", "FontName", ASHData_Text_FontName },
+                new[] { "PARAMETER_TEXT", "FontSize", ASHData_Text_FontSize.ToString(CultureInfo.InvariantCulture) },
+                new[] { "PARAMETER_TEXT", "ForeColor_R", ASHData_Text_ForeColor_R.ToString() },
+                new[] { "PARAMETER_TEXT", "ForeColor_G", ASHData_Text_ForeColor_G.ToString() },
+                new[] { "PARAMETER_TEXT", "ForeColor_B", ASHData_Text_ForeColor_B.ToString() },
                 new[] { "PARAMETER_VIDEO", "PosX_Normal", ASHData_Video_PosX_Normal.ToString() },
                 new[] { "PARAMETER_VIDEO", "PosY_Normal", ASHData_Video_PosY_Normal.ToString() },
                 new[] { "PARAMETER_VIDEO", "PosX_Seek", ASHData_Video_PosX_Seek.ToString() },
@@ -449,6 +489,13 @@ namespace FenmeDex
                 new[] { "PARAMETER_GENERAL", "IsHighAccuracy", ASHData_General_IsHighAccuracy.ToString() },
                 new[] { "PARAMETER_CLEARCHECKER", "IsUse", ASHData_ClearChecker_IsUse.ToString() },
                 new[] { "PARAMETER_CLEARCHECKER", "Path", ASHData_ClearChecker_Path },
+                new[] { "PARAMETER_OTHER", "Preview_Replaysize", ASHData_Other_Preview_Replaysize.ToString() },
+                new[] { "PARAMETER_GENERAL", "Fps_WGC", ASHData_General_Fps_WGC.ToString() },
+                new[] { "PARAMETER_GENERAL", "Scenechange_R", ASHData_General_Scenechange_R.ToString() },
+                new[] { "PARAMETER_GENERAL", "Scenechange_G", ASHData_General_Scenechange_G.ToString() },
+                new[] { "PARAMETER_GENERAL", "Scenechange_B", ASHData_General_Scenechange_B.ToString() },
+                new[] { "PARAMETER_HOTKEY", "FocusApp_Before", ASHData_Focus_App_Before },
+                new[] { "PARAMETER_HOTKEY", "FocusApp_After", ASHData_Focus_App_After },
                 new[] { "PARAMETER_SCREENCAPTURE", "Trigger_UseScreencapture", ASHData_Screen_IsUseScreen.ToString() },
                 new[] { "PARAMETER_SCREENCAPTURE", "Trigger_WGC", ASHData_Screen_IsWGC.ToString() },
                 new[] { "PARAMETER_SCREENCAPTURE", "Trigger_BitBlt_CaptureHA", ASHData_Screen_BitBlt_IsCaptureHA.ToString() },
@@ -456,6 +503,11 @@ namespace FenmeDex
                 new[] { "PARAMETER_SCREENCAPTURE", "Crop_PosY", ASHData_Screen_Crop_PosY.ToString() },
                 new[] { "PARAMETER_SCREENCAPTURE", "Crop_SizeX", ASHData_Screen_Crop_SizeX.ToString() },
                 new[] { "PARAMETER_SCREENCAPTURE", "Crop_SizeY", ASHData_Screen_Crop_SizeY.ToString() },
+                new[] { "PARAMETER_SCREENCAPTURE", "Trigger_Window", ASHData_Screen_IsWindow.ToString() },
+                new[] { "PARAMETER_SCREENCAPTURE", "Trigger_Follow", ASHData_Screen_IsFollow.ToString() },
+                new[] { "PARAMETER_SCREENCAPTURE", "Follow_PosX", ASHData_Screen_Follow_PosX.ToString() },
+                new[] { "PARAMETER_SCREENCAPTURE", "Follow_PosY", ASHData_Screen_Follow_PosY.ToString() },
+                new[] { "PARAMETER_SCREENCAPTURE", "Window_Title", ASHData_Screen_Window_Title },
                 new[] { "PARAMETER_SCREENCAPTURE", "Input_PosX", txtscreencap_input_posx.Text },
                 new[] { "PARAMETER_SCREENCAPTURE", "Input_PosY", txtscreencap_input_posy.Text },
                 new[] { "PARAMETER_SCREENCAPTURE", "Input_SizeX", txtscreencap_input_sizex.Text },
@@ -526,7 +578,7 @@ namespace FenmeDex
         /// <summary>
         /// "WxH" の出力解像度。"Cropped" は切り抜いた大きさのまま
         /// </summary>
-        private static void OutputSize(ComboBox cmb, int cropX, int cropY, out int sizeX, out int sizeY)
+        internal static void OutputSize(ComboBox cmb, int cropX, int cropY, out int sizeX, out int sizeY)
         {
             string[] output = Convert.ToString(cmb.SelectedItem).Split('x');
             sizeX = output.Length == 2 ? Convert.ToInt32(output[0]) : cropX;
@@ -808,6 +860,7 @@ namespace FenmeDex
         internal ToolStripMenuItem mnuview;
         internal ToolStripMenuItem mnuview_template;
         internal ToolStripMenuItem mnuview_table;
+        internal ToolStripMenuItem mnusetting;
         internal ToolStripMenuItem mnuhelp;
         internal ToolStripMenuItem mnuhelp_help;
         internal ToolStripMenuItem mnuhelp_information;
@@ -935,6 +988,7 @@ namespace FenmeDex
             this.mnuview = new ToolStripMenuItem();
             this.mnuview_template = new ToolStripMenuItem();
             this.mnuview_table = new ToolStripMenuItem();
+            this.mnusetting = new ToolStripMenuItem();
             this.mnuhelp = new ToolStripMenuItem();
             this.mnuhelp_help = new ToolStripMenuItem();
             this.mnuhelp_information = new ToolStripMenuItem();
@@ -1061,7 +1115,7 @@ namespace FenmeDex
             //
             // mnumain
             //
-            this.mnumain.Items.AddRange(new ToolStripItem[] { this.mnufile, this.mnuview, this.mnuhelp });
+            this.mnumain.Items.AddRange(new ToolStripItem[] { this.mnufile, this.mnuview, this.mnusetting, this.mnuhelp });
             this.mnumain.Location = new Point(0, 0);
             this.mnumain.Name = "mnumain";
             this.mnumain.Size = new Size(900, 24);
@@ -1080,6 +1134,9 @@ namespace FenmeDex
             this.mnuview_table.Name = "mnuview_table";
             this.mnuview_table.Text = "Table snapshot";
             this.mnuview_table.Click += new EventHandler(this.mnuview_table_Click);
+            this.mnusetting.Name = "mnusetting";
+            this.mnusetting.Text = "Setting";
+            this.mnusetting.Click += new EventHandler(this.mnusetting_Click);
             this.mnuhelp.DropDownItems.AddRange(new ToolStripItem[] { this.mnuhelp_help, this.mnuhelp_information });
             this.mnuhelp.Name = "mnuhelp";
             this.mnuhelp.Text = "Help";
