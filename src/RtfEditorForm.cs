@@ -45,7 +45,7 @@ namespace FenmeDex.WindowForm
 
                 this.listrtf.Items.Clear();
                 // 指定されたディレクトリ配下にある.rtf拡張子ファイルを、サブディレクトリ内のファイルも含めて検索しています。
-                IEnumerable<string> files = Directory.EnumerateFiles(ParentPath, "*.rtf", SearchOption.AllDirectories);
+                IEnumerable<string> files = Directory.EnumerateFiles(ParentPath, "*.rtf", SearchOption.AllDirectories).Select(f => ParentPath + f.Substring(ParentPath.Length).Replace('/', '\\'));
                 Array.Resize(ref array_filepath, files.Count());
                 int count = 0;
 
@@ -231,7 +231,7 @@ namespace FenmeDex.WindowForm
                 int iniSelPos = this.rtxtcontent.SelectionStart;
                 int iniSelLen = this.rtxtcontent.SelectionLength;
                 // 選択されているテキスト全てのフォント名を変更
-                for (int i = this.rtxtcontent.SelectionStart; i <= this.rtxtcontent.SelectionStart + this.rtxtcontent.SelectionLength - 1; i++)
+                for (int i = this.rtxtcontent.SelectionStart; i <= iniSelPos + iniSelLen - 1; i++)
                 {
                     this.rtxtcontent.SelectionStart = i;
                     this.rtxtcontent.SelectionLength = 1;
@@ -243,7 +243,6 @@ namespace FenmeDex.WindowForm
                     this.rtxtcontent.SelectionFont = new Font(newFontFamily, currentFont.Size, currentFont.Style);
 
                     // メモリを使うクラスを使用したらとっとと開放する心がけ 
-                    currentFont.Dispose();
                 }
 
                 // 選択範囲を戻す
@@ -261,7 +260,7 @@ namespace FenmeDex.WindowForm
             int iniSelLen = this.rtxtcontent.SelectionLength;
 
             // 選択されているテキスト全てのフォントサイズを指定値に変更
-            for (int i = this.rtxtcontent.SelectionStart; i <= this.rtxtcontent.SelectionStart + this.rtxtcontent.SelectionLength - 1; i++)
+            for (int i = this.rtxtcontent.SelectionStart; i <= iniSelPos + iniSelLen - 1; i++)
             {
                 this.rtxtcontent.SelectionStart = i;
                 this.rtxtcontent.SelectionLength = 1;
@@ -271,7 +270,6 @@ namespace FenmeDex.WindowForm
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, (float)(this.numrtf_fontsize.Value), currentFont.Style);
 
                 // メモリを使うクラスを使用したらとっとと開放する心がけ 
-                currentFont.Dispose();
             }
 
             // 選択範囲を戻す
@@ -285,7 +283,7 @@ namespace FenmeDex.WindowForm
             int iniSelLen = this.rtxtcontent.SelectionLength;
 
             // 選択されているテキスト全てのフォントスタイルを未選択に変更
-            for (int i = this.rtxtcontent.SelectionStart; i <= this.rtxtcontent.SelectionStart + this.rtxtcontent.SelectionLength - 1; i++)
+            for (int i = this.rtxtcontent.SelectionStart; i <= iniSelPos + iniSelLen - 1; i++)
             {
                 this.rtxtcontent.SelectionStart = i;
                 this.rtxtcontent.SelectionLength = 1;
@@ -295,7 +293,6 @@ namespace FenmeDex.WindowForm
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, FontStyle.Regular);
 
                 // メモリを使うクラスを使用したらとっとと開放する心がけ 
-                currentFont.Dispose();
             }
 
             // 選択範囲を戻す
@@ -309,7 +306,7 @@ namespace FenmeDex.WindowForm
             int iniSelLen = this.rtxtcontent.SelectionLength;
 
             // 選択されているテキスト全てのフォントスタイルをBoldに変更
-            for (int i = this.rtxtcontent.SelectionStart; i <= this.rtxtcontent.SelectionStart + this.rtxtcontent.SelectionLength - 1; i++)
+            for (int i = this.rtxtcontent.SelectionStart; i <= iniSelPos + iniSelLen - 1; i++)
             {
                 this.rtxtcontent.SelectionStart = i;
                 this.rtxtcontent.SelectionLength = 1;
@@ -319,7 +316,6 @@ namespace FenmeDex.WindowForm
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, currentFont.Style | FontStyle.Bold);
 
                 // メモリを使うクラスを使用したらとっとと開放する心がけ 
-                currentFont.Dispose();
             }
 
             // 選択範囲を戻す
@@ -333,7 +329,7 @@ namespace FenmeDex.WindowForm
             int iniSelLen = this.rtxtcontent.SelectionLength;
 
             // 選択されているテキスト全てのフォントスタイルをItalicに変更
-            for (int i = this.rtxtcontent.SelectionStart; i <= this.rtxtcontent.SelectionStart + this.rtxtcontent.SelectionLength - 1; i++)
+            for (int i = this.rtxtcontent.SelectionStart; i <= iniSelPos + iniSelLen - 1; i++)
             {
                 this.rtxtcontent.SelectionStart = i;
                 this.rtxtcontent.SelectionLength = 1;
@@ -343,7 +339,6 @@ namespace FenmeDex.WindowForm
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, currentFont.Style | FontStyle.Italic);
 
                 // メモリを使うクラスを使用したらとっとと開放する心がけ 
-                currentFont.Dispose();
             }
 
             // 選択範囲を戻す
@@ -357,7 +352,7 @@ namespace FenmeDex.WindowForm
             int iniSelLen = this.rtxtcontent.SelectionLength;
 
             // 選択されているテキスト全てのフォントスタイルをUnderlineに変更
-            for (int i = this.rtxtcontent.SelectionStart; i <= this.rtxtcontent.SelectionStart + this.rtxtcontent.SelectionLength - 1; i++)
+            for (int i = this.rtxtcontent.SelectionStart; i <= iniSelPos + iniSelLen - 1; i++)
             {
                 this.rtxtcontent.SelectionStart = i;
                 this.rtxtcontent.SelectionLength = 1;
@@ -367,7 +362,6 @@ namespace FenmeDex.WindowForm
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, currentFont.Style | FontStyle.Underline);
 
                 // メモリを使うクラスを使用したらとっとと開放する心がけ 
-                currentFont.Dispose();
             }
 
             // 選択範囲を戻す
@@ -381,7 +375,7 @@ namespace FenmeDex.WindowForm
             int iniSelLen = this.rtxtcontent.SelectionLength;
 
             // 選択されているテキスト全てのフォントスタイルをStrikeoutに変更
-            for (int i = this.rtxtcontent.SelectionStart; i <= this.rtxtcontent.SelectionStart + this.rtxtcontent.SelectionLength - 1; i++)
+            for (int i = this.rtxtcontent.SelectionStart; i <= iniSelPos + iniSelLen - 1; i++)
             {
                 this.rtxtcontent.SelectionStart = i;
                 this.rtxtcontent.SelectionLength = 1;
@@ -391,7 +385,6 @@ namespace FenmeDex.WindowForm
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, currentFont.Style | FontStyle.Strikeout);
 
                 // メモリを使うクラスを使用したらとっとと開放する心がけ 
-                currentFont.Dispose();
             }
 
             // 選択範囲を戻す
