@@ -231,17 +231,17 @@ namespace FenmeDex
         {
             if (!Trigger_profile_loading)
             {
-                Cmbprofile_Changing(true);
+                Cmbprofile_Changing(false);
             }
         }
 
         /// <summary>
         /// cmbprofileで選ばれたプロファイルを開く
         /// </summary>
-        /// <param name="ui_data_changed">True: 表示中のプロファイルの編集内容を先に保存する</param>
+        /// <param name="ui_data_changed">False: 表示中のプロファイルの内容を先に保存する。True: ほかのウィンドウがプロファイルのファイルを書き換えたので、保存せずに読み直す</param>
         internal void Cmbprofile_Changing(bool ui_data_changed)
         {
-            if (ui_data_changed)
+            if (!ui_data_changed)
             {
                 SaveProfile();
             }
@@ -857,9 +857,20 @@ namespace FenmeDex
         internal MenuStrip mnumain;
         internal ToolStripMenuItem mnufile;
         internal ToolStripMenuItem mnufile_exit;
+        internal ToolStripMenuItem mnufile_import;
+        internal ToolStripMenuItem mnufile_bulkimport;
+        internal ToolStripMenuItem mnufile_combine;
+        internal ToolStripMenuItem mnufile_sort;
+        internal ToolStripMenuItem mnufile_reassign;
         internal ToolStripMenuItem mnuview;
         internal ToolStripMenuItem mnuview_template;
         internal ToolStripMenuItem mnuview_table;
+        internal ToolStripMenuItem mnumonitor;
+        internal ToolStripMenuItem mnumonitor_start;
+        internal ToolStripMenuItem mnumonitor_stop;
+        internal ToolStripMenuItem mnumonitor_stopwatch;
+        internal ToolStripMenuItem mnumonitor_detail;
+        internal ToolStripMenuItem mnumonitor_text;
         internal ToolStripMenuItem mnusetting;
         internal ToolStripMenuItem mnuhelp;
         internal ToolStripMenuItem mnuhelp_help;
@@ -985,9 +996,20 @@ namespace FenmeDex
             this.mnumain = new MenuStrip();
             this.mnufile = new ToolStripMenuItem();
             this.mnufile_exit = new ToolStripMenuItem();
+            this.mnufile_import = new ToolStripMenuItem();
+            this.mnufile_bulkimport = new ToolStripMenuItem();
+            this.mnufile_combine = new ToolStripMenuItem();
+            this.mnufile_sort = new ToolStripMenuItem();
+            this.mnufile_reassign = new ToolStripMenuItem();
             this.mnuview = new ToolStripMenuItem();
             this.mnuview_template = new ToolStripMenuItem();
             this.mnuview_table = new ToolStripMenuItem();
+            this.mnumonitor = new ToolStripMenuItem();
+            this.mnumonitor_start = new ToolStripMenuItem();
+            this.mnumonitor_stop = new ToolStripMenuItem();
+            this.mnumonitor_stopwatch = new ToolStripMenuItem();
+            this.mnumonitor_detail = new ToolStripMenuItem();
+            this.mnumonitor_text = new ToolStripMenuItem();
             this.mnusetting = new ToolStripMenuItem();
             this.mnuhelp = new ToolStripMenuItem();
             this.mnuhelp_help = new ToolStripMenuItem();
@@ -1115,16 +1137,31 @@ namespace FenmeDex
             //
             // mnumain
             //
-            this.mnumain.Items.AddRange(new ToolStripItem[] { this.mnufile, this.mnuview, this.mnusetting, this.mnuhelp });
+            this.mnumain.Items.AddRange(new ToolStripItem[] { this.mnufile, this.mnuview, this.mnumonitor, this.mnusetting, this.mnuhelp });
             this.mnumain.Location = new Point(0, 0);
             this.mnumain.Name = "mnumain";
             this.mnumain.Size = new Size(900, 24);
-            this.mnufile.DropDownItems.AddRange(new ToolStripItem[] { this.mnufile_exit });
+            this.mnufile.DropDownItems.AddRange(new ToolStripItem[] { this.mnufile_import, this.mnufile_bulkimport, this.mnufile_combine, this.mnufile_sort, this.mnufile_reassign, this.mnufile_exit });
             this.mnufile.Name = "mnufile";
             this.mnufile.Text = "File";
             this.mnufile_exit.Name = "mnufile_exit";
             this.mnufile_exit.Text = "Exit";
             this.mnufile_exit.Click += new EventHandler(this.mnufile_exit_Click);
+            this.mnufile_import.Name = "mnufile_import";
+            this.mnufile_import.Text = "Import profile...";
+            this.mnufile_import.Click += new EventHandler(this.mnufile_import_Click);
+            this.mnufile_bulkimport.Name = "mnufile_bulkimport";
+            this.mnufile_bulkimport.Text = "Bulk import...";
+            this.mnufile_bulkimport.Click += new EventHandler(this.mnufile_bulkimport_Click);
+            this.mnufile_combine.Name = "mnufile_combine";
+            this.mnufile_combine.Text = "Combine profiles...";
+            this.mnufile_combine.Click += new EventHandler(this.mnufile_combine_Click);
+            this.mnufile_sort.Name = "mnufile_sort";
+            this.mnufile_sort.Text = "Sort templates into a new profile...";
+            this.mnufile_sort.Click += new EventHandler(this.mnufile_sort_Click);
+            this.mnufile_reassign.Name = "mnufile_reassign";
+            this.mnufile_reassign.Text = "Reassign capture device...";
+            this.mnufile_reassign.Click += new EventHandler(this.mnufile_reassign_Click);
             this.mnuview.DropDownItems.AddRange(new ToolStripItem[] { this.mnuview_template, this.mnuview_table });
             this.mnuview.Name = "mnuview";
             this.mnuview.Text = "View";
@@ -1134,6 +1171,25 @@ namespace FenmeDex
             this.mnuview_table.Name = "mnuview_table";
             this.mnuview_table.Text = "Table snapshot";
             this.mnuview_table.Click += new EventHandler(this.mnuview_table_Click);
+            this.mnumonitor.DropDownItems.AddRange(new ToolStripItem[] { this.mnumonitor_start, this.mnumonitor_stop, this.mnumonitor_stopwatch, this.mnumonitor_detail, this.mnumonitor_text });
+            this.mnumonitor.Name = "mnumonitor";
+            this.mnumonitor.Text = "Monitor";
+            this.mnumonitor_start.Name = "mnumonitor_start";
+            this.mnumonitor_start.Text = "Start monitoring";
+            this.mnumonitor_start.Click += new EventHandler(this.mnumonitor_start_Click);
+            this.mnumonitor_stop.Enabled = false;
+            this.mnumonitor_stop.Name = "mnumonitor_stop";
+            this.mnumonitor_stop.Text = "Stop monitoring";
+            this.mnumonitor_stop.Click += new EventHandler(this.mnumonitor_stop_Click);
+            this.mnumonitor_stopwatch.Name = "mnumonitor_stopwatch";
+            this.mnumonitor_stopwatch.Text = "Stopwatch";
+            this.mnumonitor_stopwatch.Click += new EventHandler(this.mnumonitor_stopwatch_Click);
+            this.mnumonitor_detail.Name = "mnumonitor_detail";
+            this.mnumonitor_detail.Text = "Details";
+            this.mnumonitor_detail.Click += new EventHandler(this.mnumonitor_detail_Click);
+            this.mnumonitor_text.Name = "mnumonitor_text";
+            this.mnumonitor_text.Text = "Notes window";
+            this.mnumonitor_text.Click += new EventHandler(this.mnumonitor_text_Click);
             this.mnusetting.Name = "mnusetting";
             this.mnusetting.Text = "Setting";
             this.mnusetting.Click += new EventHandler(this.mnusetting_Click);
