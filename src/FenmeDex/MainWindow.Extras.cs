@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
 using FenmeDex.WindowForm;
+using Message = FenmeDex.Resources.Message;
 
 namespace FenmeDex
 {
@@ -62,8 +63,7 @@ namespace FenmeDex
         /// </summary>
         private void mnutools_video_normal_Click(object sender, EventArgs e)
         {
-            _VideoplayerNoSeekForm = ShowOwned(_VideoplayerNoSeekForm);
-            _MainSettingForm.pnl_video.Enabled = false;
+            Video_Open(() => _VideoplayerNoSeekForm = ShowOwned(_VideoplayerNoSeekForm));
         }
 
         /// <summary>
@@ -71,8 +71,23 @@ namespace FenmeDex
         /// </summary>
         private void mnutools_video_seek_Click(object sender, EventArgs e)
         {
-            _VideoplayerSeekForm = ShowOwned(_VideoplayerSeekForm);
-            _MainSettingForm.pnl_video.Enabled = false;
+            Video_Open(() => _VideoplayerSeekForm = ShowOwned(_VideoplayerSeekForm));
+        }
+
+        /// <summary>
+        /// WPF (ElementHost, MediaElement) のない環境 (Mono) では動画ウィンドウを作れないので、そう知らせる
+        /// </summary>
+        private void Video_Open(Action open)
+        {
+            try
+            {
+                open();
+                _MainSettingForm.pnl_video.Enabled = false;
+            }
+            catch (TypeLoadException ex)
+            {
+                MessageBox.Show(Message.msg050 + "\r\n" + ex.Message, ASHglo.AppTitle);
+            }
         }
 
         //動画ウィンドウの型に触れるのは開いているときだけ (WPFのないMonoでは型を読み込めない)

@@ -27,11 +27,16 @@ namespace FenmeDex.Tests
         /// <summary>Presses the form's button, closing every message box it shows.</summary>
         private static void Press(Form form, string button)
         {
+            Press(((Button)form.Controls.Find(button, true).Single()).PerformClick);
+        }
+
+        private static void Press(Action click)
+        {
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
                 timer.Start();
-                ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+                click();
             }
         }
 
@@ -140,17 +145,8 @@ namespace FenmeDex.Tests
             {
                 MainWindow main = Start(0, 1, 2);
                 main.DGtable[main.Tnormal_comment1.Index, 1].Value = "_start_";
-                foreach (ToolStripMenuItem item in new[] { main.mnutools_video_normal, main.mnutools_video_seek })
-                {
-                    try
-                    {
-                        item.PerformClick();
-                    }
-                    catch (TypeLoadException e)
-                    {
-                        Assert.Contains("WindowsFormsIntegration", e.Message);
-                    }
-                }
+                Press(main.mnutools_video_normal.PerformClick);
+                Press(main.mnutools_video_seek.PerformClick);
                 Assert.Equal(main._VideoplayerNoSeekForm?.Visible != true && main._VideoplayerSeekForm?.Visible != true, main._MainSettingForm.pnl_video.Enabled);
                 main.Monitor_Start();
                 MonitorTests.Feed(main, 1, 2);
