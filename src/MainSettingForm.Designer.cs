@@ -9,9 +9,10 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using FenmeDex.Theme;
+using FenmeDex.WindowForm;
 using Timer = System.Windows.Forms.Timer;
 
-namespace FenmeDex.WindowForm
+namespace FenmeDex
 {
     public partial class MainSettingForm
     {

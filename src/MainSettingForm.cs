@@ -27,7 +27,7 @@ using PictureBox = System.Windows.Forms.PictureBox;
 using Timer = System.Windows.Forms.Timer;
 using Window = System.Windows.Window;
 
-namespace FenmeDex.WindowForm
+namespace FenmeDex
 {
     public partial class MainSettingForm : global::System.Windows.Forms.Form
     {

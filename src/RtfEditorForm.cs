@@ -241,8 +241,6 @@ namespace FenmeDex.WindowForm
                     string newFontFamily = Convert.ToString(this.cmbrtf_fontname.SelectedItem);
 
                     this.rtxtcontent.SelectionFont = new Font(newFontFamily, currentFont.Size, currentFont.Style);
-
-                    // メモリを使うクラスを使用したらとっとと開放する心がけ 
                 }
 
                 // 選択範囲を戻す
@@ -268,8 +266,6 @@ namespace FenmeDex.WindowForm
                 Font currentFont = this.rtxtcontent.SelectionFont;
 
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, (float)(this.numrtf_fontsize.Value), currentFont.Style);
-
-                // メモリを使うクラスを使用したらとっとと開放する心がけ 
             }
 
             // 選択範囲を戻す
@@ -291,8 +287,6 @@ namespace FenmeDex.WindowForm
                 Font currentFont = this.rtxtcontent.SelectionFont;
 
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, FontStyle.Regular);
-
-                // メモリを使うクラスを使用したらとっとと開放する心がけ 
             }
 
             // 選択範囲を戻す
@@ -314,8 +308,6 @@ namespace FenmeDex.WindowForm
                 Font currentFont = this.rtxtcontent.SelectionFont;
 
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, currentFont.Style | FontStyle.Bold);
-
-                // メモリを使うクラスを使用したらとっとと開放する心がけ 
             }
 
             // 選択範囲を戻す
@@ -337,8 +329,6 @@ namespace FenmeDex.WindowForm
                 Font currentFont = this.rtxtcontent.SelectionFont;
 
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, currentFont.Style | FontStyle.Italic);
-
-                // メモリを使うクラスを使用したらとっとと開放する心がけ 
             }
 
             // 選択範囲を戻す
@@ -360,8 +350,6 @@ namespace FenmeDex.WindowForm
                 Font currentFont = this.rtxtcontent.SelectionFont;
 
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, currentFont.Style | FontStyle.Underline);
-
-                // メモリを使うクラスを使用したらとっとと開放する心がけ 
             }
 
             // 選択範囲を戻す
@@ -383,8 +371,6 @@ namespace FenmeDex.WindowForm
                 Font currentFont = this.rtxtcontent.SelectionFont;
 
                 this.rtxtcontent.SelectionFont = new Font(currentFont.FontFamily, currentFont.Size, currentFont.Style | FontStyle.Strikeout);
-
-                // メモリを使うクラスを使用したらとっとと開放する心がけ 
             }
 
             // 選択範囲を戻す

@@ -29,23 +29,23 @@ namespace FenmeDex.WindowForm
         {
             this.TopMost = true;
 
-            this.picvirtualcrop_preview.Size = new global::System.Drawing.Size(((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vin_SizeX, ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vin_SizeY);
+            this.picvirtualcrop_preview.Size = new global::System.Drawing.Size(((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeX, ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeY);
             this.numcroppingpreview_posx.ValueChanged -= new global::System.EventHandler(this.numcroppingpreview_posx_ValueChanged);
             this.numcroppingpreview_posy.ValueChanged -= new global::System.EventHandler(this.numcroppingpreview_posy_ValueChanged);
             this.numcroppingpreview_sizex.ValueChanged -= new global::System.EventHandler(this.numcroppingpreview_sizex_ValueChanged);
             this.numcroppingpreview_sizey.ValueChanged -= new global::System.EventHandler(this.numcroppingpreview_sizey_ValueChanged);
-            this.VCam_Width = ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vin_SizeX;
-            this.VCam_height = ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vin_SizeY;
-            this.numcroppingpreview_posx.Value = global::System.Convert.ToInt32(((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).txtvirtual_crop_posx.Text);
-            this.numcroppingpreview_posy.Value = global::System.Convert.ToInt32(((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).txtvirtual_crop_posy.Text);
-            this.numcroppingpreview_sizex.Value = global::System.Convert.ToInt32(((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).txtvirtual_crop_sizex.Text);
-            this.numcroppingpreview_sizey.Value = global::System.Convert.ToInt32(((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).txtvirtual_crop_sizey.Text);
+            this.VCam_Width = ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeX;
+            this.VCam_height = ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeY;
+            this.numcroppingpreview_posx.Value = global::System.Convert.ToInt32(((global::FenmeDex.MainSettingForm)this.Owner).txtvirtual_crop_posx.Text);
+            this.numcroppingpreview_posy.Value = global::System.Convert.ToInt32(((global::FenmeDex.MainSettingForm)this.Owner).txtvirtual_crop_posy.Text);
+            this.numcroppingpreview_sizex.Value = global::System.Convert.ToInt32(((global::FenmeDex.MainSettingForm)this.Owner).txtvirtual_crop_sizex.Text);
+            this.numcroppingpreview_sizey.Value = global::System.Convert.ToInt32(((global::FenmeDex.MainSettingForm)this.Owner).txtvirtual_crop_sizey.Text);
             this.numcroppingpreview_sizex.Minimum = decimal.One;
             this.numcroppingpreview_sizey.Minimum = decimal.One;
             this.numcroppingpreview_sizex.Maximum = this.VCam_Width - this.numcroppingpreview_posx.Value;
             this.numcroppingpreview_sizey.Maximum = this.VCam_height - this.numcroppingpreview_posy.Value;
 
-            this.Location = new global::System.Drawing.Point(global::System.Convert.ToInt32(global::System.Math.Round(((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Location.X + ((double)50 * global::FenmeDex.ASHglo.DPIRate))), global::System.Convert.ToInt32(global::System.Math.Round(((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Location.Y + ((double)100 * global::FenmeDex.ASHglo.DPIRate))));
+            this.Location = new global::System.Drawing.Point(global::System.Convert.ToInt32(global::System.Math.Round(((global::FenmeDex.MainSettingForm)this.Owner).Location.X + ((double)50 * global::FenmeDex.ASHglo.DPIRate))), global::System.Convert.ToInt32(global::System.Math.Round(((global::FenmeDex.MainSettingForm)this.Owner).Location.Y + ((double)100 * global::FenmeDex.ASHglo.DPIRate))));
             this.Size = new global::System.Drawing.Size(global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + ((double)150 * global::FenmeDex.ASHglo.DPIRate))), global::System.Convert.ToInt32(global::System.Math.Round((decimal.ToDouble(this.numcroppingpreview_sizey.Value) + global::System.Windows.Forms.SystemInformation.CaptionHeight) + ((double)110 * global::FenmeDex.ASHglo.DPIRate))));
             this.MinimumSize = new global::System.Drawing.Size(global::System.Convert.ToInt32(global::System.Math.Round((double)800 * global::FenmeDex.ASHglo.DPIRate)), global::System.Convert.ToInt32(global::System.Math.Round((double)450 * global::FenmeDex.ASHglo.DPIRate)));
             this.btnclosewindow.Location = new global::System.Drawing.Point(global::System.Convert.ToInt32(global::System.Math.Round((600 - this.btnclosewindow.Width) * global::FenmeDex.ASHglo.DPIRate)), 0);
@@ -73,13 +73,13 @@ namespace FenmeDex.WindowForm
         {
             try
             {
-                if ((decimal)((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vin_SizeX < (this.numcroppingpreview_posx.Value + this.numcroppingpreview_sizex.Value) | (decimal)((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vin_SizeY < (this.numcroppingpreview_posy.Value + this.numcroppingpreview_sizey.Value))
+                if ((decimal)((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeX < (this.numcroppingpreview_posx.Value + this.numcroppingpreview_sizex.Value) | (decimal)((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeY < (this.numcroppingpreview_posy.Value + this.numcroppingpreview_sizey.Value))
                 {
                     this.lbltitlebar.Text = global::FenmeDex.Resources.Message.msg081;
                     return;
                 }
 
-                ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Virtual_capturecv.Read(this.Stg_Virtual_frame_cropping_read);
+                ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Virtual_capturecv.Read(this.Stg_Virtual_frame_cropping_read);
                 using (global::OpenCvSharp.Mat WImage_src_pic = new global::OpenCvSharp.Mat(this.Stg_Virtual_frame_cropping_read, new global::OpenCvSharp.Rect(global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_posx.Value)), global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_posy.Value)), global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_sizex.Value)), global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_sizey.Value)))))
                 {
                     this.Image_Cropping_Preview = new global::System.Drawing.Bitmap(WImage_src_pic.Width, WImage_src_pic.Height, global::System.Drawing.Imaging.PixelFormat.Format24bppRgb);
@@ -186,7 +186,7 @@ namespace FenmeDex.WindowForm
 
             try
             {
-                ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).lblscreencap_aspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
+                ((global::FenmeDex.MainSettingForm)this.Owner).lblscreencap_aspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
                 this.lblaspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
             }
             catch (global::System.Exception ex0)
@@ -203,8 +203,8 @@ namespace FenmeDex.WindowForm
         {
             this.numcroppingpreview_posx.Value = 0;
             this.numcroppingpreview_posy.Value = 0;
-            this.numcroppingpreview_sizex.Value = ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vin_SizeX;
-            this.numcroppingpreview_sizey.Value = ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vin_SizeY;
+            this.numcroppingpreview_sizex.Value = ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeX;
+            this.numcroppingpreview_sizey.Value = ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeY;
 
             this.Handcrop_TF = 1;
 
@@ -296,26 +296,26 @@ namespace FenmeDex.WindowForm
         {
             this.timvirtual_crop.Stop();
 
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Virtual_Connect_Disconnect_camera();
+            ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Virtual_Connect_Disconnect_camera();
 
             this.Close();
         }
 
         private void VirtualCapture_PreviewForm_FormClosed(object sender, global::System.Windows.Forms.FormClosedEventArgs e)
         {
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).txtvirtual_crop_posx.Text = this.numcroppingpreview_posx.Value.ToString();
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).txtvirtual_crop_posy.Text = this.numcroppingpreview_posy.Value.ToString();
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).txtvirtual_crop_sizex.Text = this.numcroppingpreview_sizex.Value.ToString();
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).txtvirtual_crop_sizey.Text = this.numcroppingpreview_sizey.Value.ToString();
+            ((global::FenmeDex.MainSettingForm)this.Owner).txtvirtual_crop_posx.Text = this.numcroppingpreview_posx.Value.ToString();
+            ((global::FenmeDex.MainSettingForm)this.Owner).txtvirtual_crop_posy.Text = this.numcroppingpreview_posy.Value.ToString();
+            ((global::FenmeDex.MainSettingForm)this.Owner).txtvirtual_crop_sizex.Text = this.numcroppingpreview_sizex.Value.ToString();
+            ((global::FenmeDex.MainSettingForm)this.Owner).txtvirtual_crop_sizey.Text = this.numcroppingpreview_sizey.Value.ToString();
 
 
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vout_PosX = global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_posx.Value));
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vout_PosY = global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_posy.Value));
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vout_SizeX = global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_sizex.Value));
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Vout_SizeY = global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_sizey.Value));
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).lblvirtual_aspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
+            ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vout_PosX = global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_posx.Value));
+            ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vout_PosY = global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_posy.Value));
+            ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vout_SizeX = global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_sizex.Value));
+            ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vout_SizeY = global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_sizey.Value));
+            ((global::FenmeDex.MainSettingForm)this.Owner).lblvirtual_aspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
 
-            ((global::FenmeDex.WindowForm.MainSettingForm)this.Owner).Stg_Virtual_resolution_view_changing();
+            ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Virtual_resolution_view_changing();
 
         }
 
