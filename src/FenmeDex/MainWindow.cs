@@ -414,9 +414,9 @@ namespace FenmeDex
             cmbvirtual_resolution_input.SelectedIndex = Math.Min(ReadInt(ini, "PARAMETER_VIRTUAL", "Resplution_InputId", 0), cmbvirtual_resolution_input.Items.Count - 1);
             cmbvirtual_resolution_output.SelectedIndex = Math.Min(ReadInt(ini, "PARAMETER_VIRTUAL", "Resplution_OutputId", 0), cmbvirtual_resolution_output.Items.Count - 1);
 
-            //デバイス名 ("<Name> _______ <DevicePath>") からデバイス番号を求める
+            //デバイス名 ("<Name> _______ <DevicePath>") からデバイス番号を求める。一覧にないときは最初のデバイス
             var devices = DirectShowLib.DsDevice.GetDevicesOfCat(DirectShowLib.FilterCategory.VideoInputDevice);
-            ASHSubData_Virtual_DeviceNum = Array.FindIndex(devices, d => d.Name + " _______ " + d.DevicePath == ASHData_Virtual_DeviceName);
+            ASHSubData_Virtual_DeviceNum = Math.Max(0, Array.FindIndex(devices, d => d.Name + " _______ " + d.DevicePath == ASHData_Virtual_DeviceName));
 
             Main_Virtual_resolution_view_changing();
             Main_ScreenCap_viewresolution_changing();
