@@ -93,7 +93,7 @@ namespace FenmeDex
             {
                 cmbvirtual_device.Items.Add(device.Name + " _______ " + device.DevicePath);
             }
-            cmbvirtual_device.SelectedIndex = main.ASHSubData_Virtual_DeviceNum;
+            cmbvirtual_device.SelectedIndex = cmbvirtual_device.Items.IndexOf(main.ASHData_Virtual_DeviceName);
             CopyItems(main.cmbvirtual_resolution_input, cmbvirtual_resolution_input);
             CopyItems(main.cmbvirtual_resolution_output, cmbvirtual_resolution_output);
             numvirtual_fps.Value = main.ASHData_Virtual_Fps;

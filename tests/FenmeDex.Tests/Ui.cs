@@ -66,7 +66,7 @@ namespace FenmeDex.Tests
             }));
             if (error != null)
             {
-                throw new Exception(error.Message, error);
+                throw new Exception(error.ToString(), error);
             }
         }
 
