@@ -186,7 +186,7 @@ namespace FenmeDex.WindowForm
 
             try
             {
-                ((global::FenmeDex.MainSettingForm)this.Owner).lblscreencap_aspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
+                ((global::FenmeDex.MainSettingForm)this.Owner).lblvirtual_aspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
                 this.lblaspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
             }
             catch (global::System.Exception ex0)
