@@ -402,9 +402,9 @@ public class ReplaceTemplateForm : Form
                     return;
                 }
                 DGRtable_loading[dg_monitor_loading.Index, e.RowIndex].Value = "☑";
-                ((MainWindow)Owner).Result_maxval_loading[e.RowIndex] = -9.999999999E+09;
-                ((MainWindow)Owner).Result_nowval_loading[e.RowIndex] = 0.0;
-                ((MainWindow)Owner).Result_minval_loading[e.RowIndex] = 9.999999999E+09;
+                ((MainWindow)Owner).Result_maxval_loading[e.RowIndex + 1] = -9.999999999E+09;
+                ((MainWindow)Owner).Result_nowval_loading[e.RowIndex + 1] = 0.0;
+                ((MainWindow)Owner).Result_minval_loading[e.RowIndex + 1] = 9.999999999E+09;
                 DGRtable_loading[dg_similarity_loading.Index, e.RowIndex].Value = "-";
             }
         }
