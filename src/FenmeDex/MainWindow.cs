@@ -217,13 +217,15 @@ namespace FenmeDex
         /// </summary>
         internal void SaveBaseData()
         {
-            IniReadWrite ini = new IniReadWrite("./savedata/Base.ini");
-            ini.WriteProfileString("BASE", "Language", ASHBaseData_Language);
-            ini.WriteProfileString("BASE", "Table_IsAdvanced", ASHBaseData_Table_IsAdvanced.ToString());
-            ini.WriteProfileString("BASE", "Profile", Convert.ToString(cmbprofile.SelectedItem));
-            ini.WriteProfileString("RESOLUTION", "Virtual_Input", string.Join(",", cmbvirtual_resolution_input.Items.Cast<string>()));
-            ini.WriteProfileString("RESOLUTION", "Virtual_Output", string.Join(",", cmbvirtual_resolution_output.Items.Cast<string>()));
-            ini.WriteProfileString("RESOLUTION", "Screen_Output", string.Join(",", cmbscreencap_viewresolution.Items.Cast<string>()));
+            new IniReadWrite("./savedata/Base.ini").WriteProfileStrings(new[]
+            {
+                new[] { "BASE", "Language", ASHBaseData_Language },
+                new[] { "BASE", "Table_IsAdvanced", ASHBaseData_Table_IsAdvanced.ToString() },
+                new[] { "BASE", "Profile", Convert.ToString(cmbprofile.SelectedItem) },
+                new[] { "RESOLUTION", "Virtual_Input", string.Join(",", cmbvirtual_resolution_input.Items.Cast<string>()) },
+                new[] { "RESOLUTION", "Virtual_Output", string.Join(",", cmbvirtual_resolution_output.Items.Cast<string>()) },
+                new[] { "RESOLUTION", "Screen_Output", string.Join(",", cmbscreencap_viewresolution.Items.Cast<string>()) },
+            });
             File.WriteAllLines("./savedata/Profilelist.txt", cmbprofile.Items.Cast<string>(), Encoding.UTF8);
         }
 
@@ -524,11 +526,7 @@ namespace FenmeDex
                 new[] { "PARAMETER_VIRTUAL", "Resplution_InputId", cmbvirtual_resolution_input.SelectedIndex.ToString() },
                 new[] { "PARAMETER_VIRTUAL", "Resplution_OutputId", cmbvirtual_resolution_output.SelectedIndex.ToString() },
             };
-            IniReadWrite ini = new IniReadWrite(dataIniPath);
-            foreach (string[] v in values)
-            {
-                ini.WriteProfileString(v[0], v[1], v[2]);
-            }
+            new IniReadWrite(dataIniPath).WriteProfileStrings(values);
         }
 
         private int ReadInt(IniReadWrite ini, string section, string key, int defaultValue)
