@@ -298,9 +298,7 @@ namespace FenmeDex
         /// </summary>
         internal void Stg_Virtual_resolution_view_changing()
         {
-            string[] input = Convert.ToString(cmbvirtual_resolution_input.SelectedItem).Split('x');
-            Stg_Vin_SizeX = input.Length == 2 ? Convert.ToInt32(input[0]) : 0;
-            Stg_Vin_SizeY = input.Length == 2 ? Convert.ToInt32(input[1]) : 0;
+            MainWindow.OutputSize(cmbvirtual_resolution_input, 0, 0, out Stg_Vin_SizeX, out Stg_Vin_SizeY);
             MainWindow.OutputSize(cmbvirtual_resolution_output, chkvirtual_crop.Checked ? Stg_Vout_SizeX : Stg_Vin_SizeX, chkvirtual_crop.Checked ? Stg_Vout_SizeY : Stg_Vin_SizeY, out int sizeX, out int sizeY);
             if (!chkscreencap_use.Checked)
             {

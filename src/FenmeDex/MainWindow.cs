@@ -258,18 +258,8 @@ namespace FenmeDex
             Reload_Sync();
             IsRtfFileExist();
             lbltitlebar.Text = cmbprofile.SelectedItem.ToString();
-            if (rdopreview_table_split.Checked)
-            {
-                DGtable.ClearSelection();
-                DGtable.Rows[0].Selected = true;
-                DGTable_CellClickEvent();
-            }
-            else
-            {
-                DG_loading.ClearSelection();
-                DG_loading.Rows[0].Selected = true;
-                DG_loading_CellClickEvent();
-            }
+            //表示中のテーブルの先頭行を選び、そのテキストを表示する
+            rdopreview_table_split_CheckedChanged(rdopreview_table_split, EventArgs.Empty);
             WriteNormalLog("[Profile]プロファイルを開きました。- " + cmbprofile.SelectedItem);
         }
 
@@ -549,9 +539,7 @@ namespace FenmeDex
         /// </summary>
         internal void Main_Virtual_resolution_view_changing()
         {
-            string[] input = Convert.ToString(cmbvirtual_resolution_input.SelectedItem).Split('x');
-            Main_Vin_SizeX = input.Length == 2 ? Convert.ToInt32(input[0]) : 0;
-            Main_Vin_SizeY = input.Length == 2 ? Convert.ToInt32(input[1]) : 0;
+            OutputSize(cmbvirtual_resolution_input, 0, 0, out Main_Vin_SizeX, out Main_Vin_SizeY);
             int sourceX = ASHData_Virtual_IsCrop ? ASHData_Virtual_Crop_SizeX : Main_Vin_SizeX;
             int sourceY = ASHData_Virtual_IsCrop ? ASHData_Virtual_Crop_SizeY : Main_Vin_SizeY;
             OutputSize(cmbvirtual_resolution_output, sourceX, sourceY, out Main_Vout_SizeX, out Main_Vout_SizeY);
@@ -574,7 +562,7 @@ namespace FenmeDex
         }
 
         /// <summary>
-        /// "WxH" の出力解像度。"Cropped" は切り抜いた大きさのまま
+        /// "WxH" の解像度。"Cropped" (または未選択) は cropX, cropY (切り抜いた大きさ)
         /// </summary>
         internal static void OutputSize(ComboBox cmb, int cropX, int cropY, out int sizeX, out int sizeY)
         {
