@@ -204,7 +204,7 @@ namespace FenmeDex
             main.ASHData_Video_VideoSizeX = (int)numvideo_sizex.Value;
             main.ASHData_Video_VideoSizeY = (int)numvideo_sizey.Value;
 
-            main.ASHData_Virtual_DeviceName = cmbvirtual_device.SelectedIndex >= 0 ? cmbvirtual_device.Text : "NotSelected";
+            main.ASHData_Virtual_DeviceName = cmbvirtual_device.SelectedIndex >= 0 ? cmbvirtual_device.Text : main.ASHData_Virtual_DeviceName;
             main.ASHSubData_Virtual_DeviceNum = Math.Max(0, cmbvirtual_device.SelectedIndex);
             CopyItems(cmbvirtual_resolution_input, main.cmbvirtual_resolution_input);
             CopyItems(cmbvirtual_resolution_output, main.cmbvirtual_resolution_output);

@@ -342,6 +342,9 @@ namespace FenmeDex.WindowForm {
                 DGView_loading[Tloading_sizey.Index, i].Value = ((MainWindow)Owner).DG_loading[Tloading_sizey.Index, i].Value;
                 DGView_loading[Tloading_sizey_dark.Index, i].Value = ((MainWindow)Owner).DG_loading[Tloading_sizey_dark.Index, i].Value;
                 DGView_loading[Tloading_thr.Index, i].Value = ((MainWindow)Owner).DG_loading[Tloading_thr.Index, i].Value;
+                DGView_loading[Tloading_thr_negative.Index, i].Value = ((MainWindow)Owner).DG_loading[Tloading_thr_negative.Index, i].Value;
+                DGView_loading[Tloading_pn.Index, i].Value = ((MainWindow)Owner).DG_loading[Tloading_pn.Index, i].Value;
+                DGView_loading[Tloading_filter.Index, i].Value = ((MainWindow)Owner).DG_loading[Tloading_filter.Index, i].Value;
             }
 
             rdomviewtable_split.Checked = true;

@@ -99,6 +99,8 @@ namespace FenmeDex
             File.Copy(root + "savedata/position.csv", "./savedata/position.csv", true);
             File.Copy(File.Exists(root + "savedata/waiting.png") ? root + "savedata/waiting.png" : root + "variousdata/waiting.png", "./variousdata/waiting.png", true);
             LoadBaseData();
+            chksetting_table_advanced.Checked = ASHBaseData_Table_IsAdvanced;
+            Table_Advanced_Changing();
             WriteNormalLog("[Import]基本設定をインポートしました。- " + root);
         }
 

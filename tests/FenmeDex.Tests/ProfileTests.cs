@@ -158,6 +158,22 @@ namespace FenmeDex.Tests
         }
 
         [Fact]
+        public void CommentColumnsAreJoinedWithTheDefaultDelimiterAfterARestart()
+        {
+            Ui.Run(() =>
+            {
+                Profiles.Make("run", new[] { "_start_" }, new[] { 1 });
+                MainWindow main = StartOn("run");
+                main.ASHData_Other_Table_Columnnumber = 2;
+                main.DGtable[main.Tnormal_comment2.Index, 0].Value = "x0";
+                main.Close();
+                main = StartOn("run");
+                main.mnuview_table.PerformClick();
+                Assert.Equal("reset x0", main.OwnedForms.OfType<MonitorViewTableForm>().Single().DGView_split[0, 0].Value);
+            });
+        }
+
+        [Fact]
         public void ErrorLogIsTimeStampedAndShownByInformation()
         {
             Ui.Run(() =>

@@ -31,6 +31,7 @@ namespace FenmeDex.Tests
         {
             Ui.Run(() =>
             {
+                new IniReadWrite("profile/default/data.ini").WriteProfileString("PARAMETER_VIRTUAL", "DeviceName", "Old camera _______ /dev/video9");
                 MainWindow main = Ui.Start();
                 MainSettingForm setting = Open(main);
                 setting.numstopwatch_fontsize.Value = 30;
@@ -42,6 +43,7 @@ namespace FenmeDex.Tests
                 Assert.Equal(30, main.ASHData_Stopwatch_FontSize);
                 Assert.Equal(320, main.Main_Sout_SizeX);
                 main.Close();
+                Assert.Equal("Old camera _______ /dev/video9", new IniReadWrite("profile/default/data.ini").GetProfileString("PARAMETER_VIRTUAL", "DeviceName", ""));
 
                 setting = Open(Ui.Start());
                 Assert.Equal(30, setting.numstopwatch_fontsize.Value);
