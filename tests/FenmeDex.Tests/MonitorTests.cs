@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using FenmeDex.WindowForm;
 using OpenCvSharp;
+using OpenCvSharp.Extensions;
 using Xunit;
 
 namespace FenmeDex.Tests
@@ -52,6 +53,19 @@ namespace FenmeDex.Tests
                     main.Monitor_Frame(frame);
                 }
             }
+        }
+
+        /// <summary>Lets the monitor read frames (at most a second) until the run starts, then stops it; the run has started.</summary>
+        private static void MonitorUntilTheRunStarts(MainWindow main)
+        {
+            for (int i = 0; i < 200 && main.lap_order < 2; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+            main.mnumonitor_stop.PerformClick();
+            Assert.Equal(2, main.lap_order);
+            Assert.True(main.sw_RTAwatch.IsRunning);
         }
 
         private static string Cell(StopwatchTableForm table, DataGridViewColumn column, int row)
@@ -187,6 +201,23 @@ namespace FenmeDex.Tests
         }
 
         [Fact]
+        public void MonitoringTheDesktopPassesTheSegmentWhosePictureIsShownThere()
+        {
+            Ui.Run(() =>
+            {
+                MainWindow main = StartSplits();
+                using (Mat picture = Screen(1).CvtColor(ColorConversionCodes.BGR2BGRA))
+                using (var shown = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, TopMost = true, BackgroundImage = picture.ToBitmap() })
+                {
+                    shown.Bounds = new System.Drawing.Rectangle(0, 0, 640, 360);
+                    shown.Show();
+                    main.mnumonitor_start.PerformClick();
+                    MonitorUntilTheRunStarts(main);
+                }
+            });
+        }
+
+        [Fact]
         public void MonitoringReadsTheCaptureDeviceAndShowsSimilarities()
         {
             Ui.Run(() =>
@@ -210,14 +241,7 @@ namespace FenmeDex.Tests
                 main.mnumonitor_detail.PerformClick();
                 main.mnumonitor_start.PerformClick();
                 Environment.SetEnvironmentVariable(DirectShowLib.DsDevice.CameraFileVariable, null);
-                for (int i = 0; i < 200 && main.lap_order < 2; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(5);
-                }
-                main.mnumonitor_stop.PerformClick();
-                Assert.Equal(2, main.lap_order);
-                Assert.True(main.sw_RTAwatch.IsRunning);
+                MonitorUntilTheRunStarts(main);
                 DataGridView details = main._MonitorDetailForm.Controls.OfType<DataGridView>().Single(grid => grid.Name == "DGDetail_split");
                 Assert.True(Convert.ToDouble(details[4, 0].Value) > 90);
                 Assert.Equal("reset", details[1, 0].Value);
