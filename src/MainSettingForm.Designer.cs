@@ -5,7 +5,6 @@ using System.Drawing.Text;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using FenmeDex.Theme;
@@ -127,9 +126,7 @@ namespace FenmeDex
             CopyItems(main.cmbscreencap_viewresolution, cmbscreencap_viewresolution);
 
             //画面のリフレッシュレート
-            var devmode = new WinApi.DEVMODE { dmSize = (short)Marshal.SizeOf(typeof(WinApi.DEVMODE)) };
-            WinApi.EnumDisplaySettings(null, WinApi.ENUM_CURRENT_SETTINGS, ref devmode);
-            Monitor_RefRate = devmode.dmDisplayFrequency;
+            Monitor_RefRate = WinApi.GetRefreshRate();
             numgeneral_fps_wgc.Value = main.ASHData_General_Fps_WGC;
             numgeneral_fps_wgc_ValueChanged(numgeneral_fps_wgc, EventArgs.Empty);
 

@@ -160,9 +160,7 @@ namespace FenmeDex
             if (ASHData_Screen_IsUseScreen && ASHData_Screen_IsWGC)
             {
                 //WGCは画面のリフレッシュレートをFps_WGCで割ったFPS (設定画面の表示と同じ計算)
-                var devmode = new WinApi.DEVMODE { dmSize = (short)Marshal.SizeOf(typeof(WinApi.DEVMODE)) };
-                WinApi.EnumDisplaySettings(null, WinApi.ENUM_CURRENT_SETTINGS, ref devmode);
-                fps = Math.Floor((double)(10 * devmode.dmDisplayFrequency) / ASHData_General_Fps_WGC) / 10;
+                fps = Math.Floor((double)(10 * WinApi.GetRefreshRate()) / ASHData_General_Fps_WGC) / 10;
             }
             timmonitor.Interval = Math.Max(1, (int)(1000 / fps));
             timmonitor.Start();

@@ -106,6 +106,16 @@ namespace FenmeDex.WindowForm
         public static extern bool EnumDisplaySettings(string lpszDeviceName, int iModeNum, ref DEVMODE lpDevMode);
 
         /// <summary>
+        /// 画面のリフレッシュレート (Hz)
+        /// </summary>
+        public static int GetRefreshRate()
+        {
+            var devmode = new DEVMODE { dmSize = (short)Marshal.SizeOf(typeof(DEVMODE)) };
+            EnumDisplaySettings(null, ENUM_CURRENT_SETTINGS, ref devmode);
+            return devmode.dmDisplayFrequency;
+        }
+
+        /// <summary>
         /// キーが押されているか (0 = 押されていない)
         /// </summary>
         public static short GetKeyPress(int vKey)
