@@ -107,7 +107,7 @@ namespace FenmeDex.Tests
         }
 
         [Fact]
-        public void HelpShowsTheTemplateTextInTheChosenLanguage()
+        public void HelpShowsItsCaptionAndTheTemplateTextInTheChosenLanguage()
         {
             Ui.Run(() =>
             {
@@ -117,6 +117,7 @@ namespace FenmeDex.Tests
                     MainWindow main = Ui.Start();
                     main.mnuhelp_help.PerformClick();
                     HelpForm help = main.OwnedForms.OfType<HelpForm>().Single();
+                    Assert.Equal(language == "en" ? "Help" : "ヘルプ", help.Text);
                     ((Button)typeof(HelpForm).GetField("btnview_gettpl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(help)).PerformClick();
                     string expected = new StreamReader(typeof(MainWindow).Assembly.GetManifestResourceStream(
                         "FenmeDex.Resources.Description.Help_01_Gettemplate_" + (language == "en" ? "en" : "jp") + ".txt"), Encoding.UTF8).ReadToEnd();
