@@ -45,7 +45,7 @@ namespace FenmeDex.WindowForm
                 Console.WriteLine("[Blukimport]Base.iniのインポート処理を行います。");
                 string importpathconv = txtimport_parentpass.Text.Substring(0, txtimport_parentpass.Text.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 Console.WriteLine(importpathconv + @"savedata\Base.ini");
-                if (File.Exists(importpathconv + @"savedata\Base.ini") & File.Exists(importpathconv + @"savedata\position.csv"))
+                if (profileVersion != "x" & File.Exists(importpathconv + @"savedata\Base.ini") & File.Exists(importpathconv + @"savedata\position.csv"))
                 {
                     if (File.Exists(importpathconv + @"savedata\waiting.png") | File.Exists( importpathconv + @"variousdata\waiting.png"))
                     {
@@ -72,6 +72,7 @@ namespace FenmeDex.WindowForm
                 }
                 else
                 {
+                    profileVersion = Convert.ToDouble(new IniReadWrite(txtimport_parentpass.Text + "/" + listprofilelist.Items[i] + "/data.ini").GetProfileString("VERSION", "Version", "1.00")).ToString("0.00");
                     Double profileverconv = Convert.ToDouble(profileVersion);
                     string profilename = listprofilelist.Items[i].ToString();
 
@@ -142,7 +143,7 @@ namespace FenmeDex.WindowForm
                         , tableHeader_ta, tableHeader_b, tableHeader_f, tableHeader_e, tableHeader_tya2, tableHeader_akaze, tableHeader_r0, tableHeader_g, tableHeader_b0, tableHeader_akattki
                         , tableHeader_px, tableHeader_py, tableHeader_sx, tableHeader_sy, tableHeader_px_scene, tableHeader_py_scene, tableHeader_sx_scene, tableHeader_sy_scene, tableHeader_ltx, tableHeader_lty, tableHeader_rbx, tableHeader_rby };
                         List<string[]> tableallData = new List<string[]>();
-                        Microsoft.VisualBasic.FileIO.TextFieldParser tableCsvParser = new TextFieldParser("./variousdata/temp_import/table.csv", Encoding.UTF8);
+                        using Microsoft.VisualBasic.FileIO.TextFieldParser tableCsvParser = new TextFieldParser("./variousdata/temp_import/table.csv", Encoding.UTF8);
                         tableCsvParser.TextFieldType = FieldType.Delimited;
                         tableCsvParser.SetDelimiters(",");
                         while (!tableCsvParser.EndOfData)
@@ -179,7 +180,7 @@ namespace FenmeDex.WindowForm
 
                             for (int i3 = 0; i3 < dataSortNum; i3++)
                             {
-                                string[] slectfile = Array.ConvertAll(tableallData[i3], item => "\"" + item + "\"");  //ダブルクォーテーションで全体を囲う
+                                string[] slectfile = Array.ConvertAll(tableallData[i3], item => "\"" + item.Replace("\"", "\"\"") + "\"");  //ダブルクォーテーションで全体を囲う
                                 string strsdatases = string.Join(",", slectfile);
                                 relw.WriteLine(strsdatases);
                             }
@@ -246,7 +247,7 @@ namespace FenmeDex.WindowForm
                             stopwatchHeader_sy, stopwatchHeader_px_scene, stopwatchHeader_py_scene, stopwatchHeader_sx_scene, stopwatchHeader_sy_scene, stopwatchHeader_ltx
                             , stopwatchHeader_lty, stopwatchHeader_rbx, stopwatchHeader_rby};//45
                         List<string[]> stopwatchallData = new List<string[]>();
-                        TextFieldParser stopwatchCsvParser = new TextFieldParser("./variousdata/temp_import/loading.csv", Encoding.UTF8);
+                        using TextFieldParser stopwatchCsvParser = new TextFieldParser("./variousdata/temp_import/loading.csv", Encoding.UTF8);
                         stopwatchCsvParser.TextFieldType = FieldType.Delimited;
                         stopwatchCsvParser.SetDelimiters(",");
                         while (!stopwatchCsvParser.EndOfData)
@@ -272,7 +273,7 @@ namespace FenmeDex.WindowForm
 
                             for (int i1 = 0; i1 < stdwsortnum; i1++)
                             {
-                                string[] slectfile = Array.ConvertAll(stopwatchallData[i1], item => "\"" + item + "\"");  //ダブルクォーテーションで全体を囲う
+                                string[] slectfile = Array.ConvertAll(stopwatchallData[i1], item => "\"" + item.Replace("\"", "\"\"") + "\"");  //ダブルクォーテーションで全体を囲う
                                 string strsdatases = string.Join(",", slectfile);
                                 stopwatchrelw.WriteLine(strsdatases);
                             }
@@ -318,7 +319,7 @@ namespace FenmeDex.WindowForm
                 string temp_foldername;
                 foreach (string folderPath in Directory.GetDirectories(fsd.Path, "*", System.IO.SearchOption.TopDirectoryOnly))
                 {
-                    temp_foldername = Path.GetFileNameWithoutExtension(folderPath);
+                    temp_foldername = Path.GetFileName(folderPath);
                     if (temp_foldername != "default")
                     {
                         listprofilelist.Items.Add(temp_foldername);

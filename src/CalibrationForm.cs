@@ -291,11 +291,11 @@ public class CalibrationForm : Form
 				int rowPitch = data.RowPitch;
 				int num5 = (int)frame_wgc4.Step();
 				int num6 = num * 4;
-				for (int i = 0; i <= description.Height - (num2 + num4) - 1; i++)
+				for (int i = 0; i <= Math.Min(description.Height, frame_wgc4.Rows) - (num2 + num4) - 1; i++)
 				{
 					long num7 = (i + num2) * rowPitch + num6;
 					long num8 = i * num5;
-					Utilities.CopyMemory((nint)frame_wgc4.Data + (nint)num8, (nint)(dataPointer + num7), (description.Width - (num + num3)) * 4);
+					Utilities.CopyMemory((nint)frame_wgc4.Data + (nint)num8, (nint)(dataPointer + num7), (Math.Min(description.Width, frame_wgc4.Cols) - (num + num3)) * 4);
 				}
 				device.ImmediateContext.UnmapSubresource(texture2D2, 0);
 			}
@@ -596,6 +596,7 @@ public class CalibrationForm : Form
 		{
 			DisconnectCamera();
 		}
+		WinApi.ReleaseDC(GS_hwnd, EarnDC);
 	}
 
 	private void Templatematching()
@@ -654,6 +655,9 @@ public class CalibrationForm : Form
 		catch (Exception ex)
 		{
 			Console.WriteLine(ex.Message);
+			Trigger_check = false;
+			((MainWindow)Owner).lbltitlebar.Text = "Error! Prease see Help -> Information.";
+			((MainWindow)Owner).WriteErrorLog("Calibration Error." + ex.Message + "\r\n" + ex.StackTrace);
 		}
 	}
 
@@ -703,23 +707,29 @@ public class CalibrationForm : Form
 					hBitmapOld = WinApi.SelectObject(hMemoryDC, hBitmap);
 					WinApi.BitBlt(hMemoryDC, 0, 0, Convert.ToInt32(((MainWindow)Owner).txtscreencap_input_sizex.Text), Convert.ToInt32(((MainWindow)Owner).txtscreencap_input_sizey.Text), hSDC, 0, 0, CopyPixelOperation.SourceCopy);
 					hBitmap = WinApi.SelectObject(hMemoryDC, hBitmapOld);
-					using (System.Drawing.Image image = System.Drawing.Image.FromHbitmap(hBitmap))
+					try
 					{
-						using Mat mat2 = (image as Bitmap).ToMat();
-						src_preview_nocrop = mat2.Clone();
-						using (Mat mat4 = new Mat(mat2, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
+						using (System.Drawing.Image image = System.Drawing.Image.FromHbitmap(hBitmap))
 						{
-							using Mat mat5 = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
-							mat4.CopyTo(mat5);
-							Cv2.Resize(mat5, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
-							src_getframe_final = dst_resize.Clone();
-							src_getframe_final.ToBitmap(Image_Calib_Preview);
-							piccalib_preview.Image = Image_Calib_Preview;
+							using Mat mat2 = (image as Bitmap).ToMat();
+							src_preview_nocrop = mat2.Clone();
+							using (Mat mat4 = new Mat(mat2, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
+							{
+								using Mat mat5 = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
+								mat4.CopyTo(mat5);
+								Cv2.Resize(mat5, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
+								src_getframe_final = dst_resize.Clone();
+								src_getframe_final.ToBitmap(Image_Calib_Preview);
+								piccalib_preview.Image = Image_Calib_Preview;
+							}
 						}
 					}
-					WinApi.DeleteDC(hMemoryDC);
-					WinApi.DeleteDC(hSDC);
-					WinApi.DeleteObject(hBitmap);
+					finally
+					{
+						WinApi.DeleteDC(hMemoryDC);
+						WinApi.ReleaseDC(GS_hwnd, hSDC);
+						WinApi.DeleteObject(hBitmap);
+					}
 					return;
 				}
 				hSDC = WinApi.GetDC(GS_hwnd);
@@ -728,23 +738,29 @@ public class CalibrationForm : Form
 				hBitmapOld = WinApi.SelectObject(hMemoryDC, hBitmap);
 				WinApi.PrintWindow(GS_hwnd, hMemoryDC, 2u);
 				hBitmap = WinApi.SelectObject(hMemoryDC, hBitmapOld);
-				using (System.Drawing.Image image2 = System.Drawing.Image.FromHbitmap(hBitmap))
+				try
 				{
-					using Mat mat6 = (image2 as Bitmap).ToMat();
-					src_preview_nocrop = mat6.Clone();
-					using (Mat mat8 = new Mat(mat6, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
+					using (System.Drawing.Image image2 = System.Drawing.Image.FromHbitmap(hBitmap))
 					{
-						using Mat mat9 = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
-						mat8.CopyTo(mat9);
-						Cv2.Resize(mat9, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
-						src_getframe_final = dst_resize.Clone();
-						src_getframe_final.ToBitmap(Image_Calib_Preview);
-						piccalib_preview.Image = Image_Calib_Preview;
+						using Mat mat6 = (image2 as Bitmap).ToMat();
+						src_preview_nocrop = mat6.Clone();
+						using (Mat mat8 = new Mat(mat6, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
+						{
+							using Mat mat9 = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
+							mat8.CopyTo(mat9);
+							Cv2.Resize(mat9, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
+							src_getframe_final = dst_resize.Clone();
+							src_getframe_final.ToBitmap(Image_Calib_Preview);
+							piccalib_preview.Image = Image_Calib_Preview;
+						}
 					}
 				}
-				WinApi.DeleteDC(hMemoryDC);
-				WinApi.DeleteDC(hSDC);
-				WinApi.DeleteObject(hBitmap);
+				finally
+				{
+					WinApi.DeleteDC(hMemoryDC);
+					WinApi.ReleaseDC(GS_hwnd, hSDC);
+					WinApi.DeleteObject(hBitmap);
+				}
 				return;
 			}
 			using Mat mat10 = new Mat();
@@ -779,6 +795,7 @@ public class CalibrationForm : Form
 			{
 				return true;
 			}
+			Main_Virtual_capturecv.Dispose();
 			if (num > 1)
 			{
 				break;

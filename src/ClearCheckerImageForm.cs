@@ -70,7 +70,7 @@ namespace FenmeDex.WindowForm
 
 
                 resultMat = mat_checker;
-                Mat pastedMat = new Mat();
+                using Mat pastedMat = new Mat();
                 Cv2.Resize(contract, pastedMat, new OpenCvSharp.Size(contract_resizeX, contract_resizeY), 0, 0, InterpolationFlags.Lanczos4);
                 
 
@@ -84,8 +84,9 @@ namespace FenmeDex.WindowForm
 
 
                 //景品の画像と背景画像を指定箇所で重ね合わせ
-                Mat dst = new Mat();
-                Cv2.AddWeighted(new Mat(resultMat, rect), 0, pastedMat, 1, 0, dst, -1);
+                using Mat dst = new Mat();
+                using Mat region = new Mat(resultMat, rect);
+                Cv2.AddWeighted(region, 0, pastedMat, 1, 0, dst, -1);
                 resultMat[rect] = dst;
                 mat_checker = resultMat;
 

@@ -559,15 +559,16 @@ namespace FenmeDex.WindowForm
 				int num5 = this.FileCount_Each;
 				while (num4 <= num5)
 				{
-					FileStream fileStream = new FileStream(Convert.ToString(this.List_Fullpath_picture[num4]), FileMode.Open, FileAccess.Read);
-					int width = Image.FromStream(fileStream).Width;
-					int height = Image.FromStream(fileStream).Height;
+					using FileStream fileStream = new FileStream(Convert.ToString(this.List_Fullpath_picture[num4]), FileMode.Open, FileAccess.Read);
+					using Image image = Image.FromStream(fileStream);
+					int width = image.Width;
+					int height = image.Height;
 					string text16 = List_Fullpath_text[num4];
 					string text17 = List_Name_text[num4];
 					string text18 = List_Fullpath_picture[num4];
 					string text19 = List_Name_picture[num4];
 					Console.WriteLine("FileCount_Total:" + FileCount_Total.ToString());
-					dg1.Rows.Add(text18, text19, "", "", Image.FromStream(fileStream), text16, text17);
+					dg1.Rows.Add(text18, text19, "", "", new Bitmap(image), text16, text17);
 					int index = FileCount_Total - FileCount_Each + num4 + ProfileCombineCount;
 					dg1.Rows[index].Height = height + 6;
 					if (dg1.Rows[index].Height <= 20)
@@ -587,7 +588,7 @@ namespace FenmeDex.WindowForm
 
 		public void txtpass_csv_read()
 		{
-			TextFieldParser textFieldParser = new TextFieldParser(Path_CsvFolder, Encoding.UTF8);
+			using TextFieldParser textFieldParser = new TextFieldParser(Path_CsvFolder, Encoding.UTF8);
 			textFieldParser.TextFieldType = FieldType.Delimited;
 			textFieldParser.SetDelimiters(",");
 			textFieldParser.ReadFields();
@@ -672,7 +673,7 @@ namespace FenmeDex.WindowForm
 						{
 							text3 = text3.Replace("\"", "\"\"");
 						}
-						text4 = ((i != DGSort.Columns.Count - 1) ? (text4 + text + DGSort.Columns[i].HeaderText + text2) : (text4 + text + DGSort.Columns[i].HeaderText + text));
+						text4 = ((i != DGSort.Columns.Count - 1) ? (text4 + text + text3 + text2) : (text4 + text + text3 + text));
 					}
 					streamWriter.WriteLine(text4);
 					int num2 = DGSort.RowCount - 1;
@@ -729,6 +730,7 @@ namespace FenmeDex.WindowForm
 				}
 			}
 			txtaddcount.Text = listcsvname.Items.Count.ToString();
+			btn1clear.Enabled = false;
 		}
 
 		public bool DeleteFolder(string astrDesFolderName)
@@ -773,9 +775,13 @@ namespace FenmeDex.WindowForm
 					int num2 = List_Select_Path_picture.Count - 1;
 					for (int i = num; i <= num2; i++)
 					{
-						((Bitmap)Bitmap.FromFile(List_Select_Path_picture[i])).Save("./variousdata/tempfile/temp_sort/temp_output/picture/" + i.ToString() + ".png", System.Drawing.Imaging.ImageFormat.Png);
+						using Bitmap bitmap = (Bitmap)Bitmap.FromFile(List_Select_Path_picture[i]);
+						bitmap.Save("./variousdata/tempfile/temp_sort/temp_output/picture/" + i.ToString() + ".png", System.Drawing.Imaging.ImageFormat.Png);
 					}
-					((Bitmap)Bitmap.FromFile(List_Select_Path_picture[0])).Save("./variousdata/tempfile/temp_sort/temp_output/picture/reset.png", System.Drawing.Imaging.ImageFormat.Png);
+					using (Bitmap bitmap = (Bitmap)Bitmap.FromFile(List_Select_Path_picture[0]))
+					{
+						bitmap.Save("./variousdata/tempfile/temp_sort/temp_output/picture/reset.png", System.Drawing.Imaging.ImageFormat.Png);
+					}
 					num = 1;
 					num2 = List_Select_Path_text.Count - 1;
 					for (int i = num; i <= num2; i++)

@@ -29,7 +29,7 @@ namespace FenmeDex.WindowForm
         {
             if (((MainSettingForm)this.Owner).Stg_Trigger_FocusApp == 1) //focus before app
             {
-                if (((MainSettingForm)Owner).cmbfocus_targetapp_before.Items.IndexOf(((MainSettingForm)Owner).cmbfocus_targetapp_before.Text) != -1)
+                if (((MainSettingForm)Owner).cmbfocus_targetapp_before.Items.IndexOf(this.txtprocess.Text) != -1)
                 {
                     ((MainSettingForm)this.Owner).cmbfocus_targetapp_before.Items.Remove(this.txtprocess.Text);
                     ((MainSettingForm)this.Owner).cmbfocus_targetapp_before.Items.Insert(0, this.txtprocess.Text);
@@ -43,7 +43,7 @@ namespace FenmeDex.WindowForm
             }
             else if (((MainSettingForm)this.Owner).Stg_Trigger_FocusApp == 2)//focus after app
             {
-                if (((MainSettingForm)Owner).cmbfocus_targetapp_after.Items.IndexOf(((MainSettingForm)Owner).cmbfocus_targetapp_after.Text) != -1)
+                if (((MainSettingForm)Owner).cmbfocus_targetapp_after.Items.IndexOf(this.txtprocess.Text) != -1)
                 {
                     ((MainSettingForm)this.Owner).cmbfocus_targetapp_after.Items.Remove(this.txtprocess.Text);
                     ((MainSettingForm)this.Owner).cmbfocus_targetapp_after.Items.Insert(0, this.txtprocess.Text);
@@ -99,7 +99,7 @@ namespace FenmeDex.WindowForm
             {
                 int pid = 0;
                 WinApi.GetWindowThreadProcessId((IntPtr)hw, ref pid);
-                Process p = Process.GetProcessById(pid);
+                using Process p = Process.GetProcessById(pid);
 
                 Console.WriteLine("プロセス名:" + p.ProcessName);
                 this.txtprocess.Text = p.ProcessName;

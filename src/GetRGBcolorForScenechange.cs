@@ -61,6 +61,7 @@ namespace FenmeDex.WindowForm
         public void GetRGB()
         {
                 //Bitmapの生成
+                _scrCap?.Dispose();
                 _scrCap = new Bitmap(1, 1);
                 //Graphicsの作成
                 Graphics g = Graphics.FromImage(_scrCap);

@@ -94,7 +94,7 @@ namespace FenmeDex.WindowForm
             DGDetail_loading.Columns[Tloading_timer.Index].Width = (int)Math.Round(100 * ASHglo.DPIRate);
 
             // Process to show name and threshold
-            DGDetail_split.Rows.Add(((MainWindow)Owner).DGtable.Rows.Count);
+            if (((MainWindow)Owner).DGtable.Rows.Count > 0) DGDetail_split.Rows.Add(((MainWindow)Owner).DGtable.Rows.Count);
             DGDetail_loading.Rows.Add(30);
 
             // Mode split
@@ -472,15 +472,15 @@ namespace FenmeDex.WindowForm
         {
             // 1 lines
             if (((MainWindow)this.Owner).ASHData_Other_Table_Columnnumber == 1)
-                return ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value);
 
             // 2 lines
             else if (((MainWindow)this.Owner).ASHData_Other_Table_Columnnumber == 2)
-                return ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment2.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment2.Index, row_index].Value);
 
             // 3 lines
             else if (((MainWindow)this.Owner).ASHData_Other_Table_Columnnumber == 3)
-                return ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment2.Index, row_index].Value.ToString() + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment3.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment2.Index, row_index].Value) + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment3.Index, row_index].Value);
 
             else
                 return "error";

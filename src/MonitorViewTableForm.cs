@@ -251,7 +251,7 @@ namespace FenmeDex.WindowForm {
             //データグリッドビューで表示する量だけ行を追加
             DGView_split.AllowUserToAddRows = true;
             DGView_loading.AllowUserToAddRows = true;
-            DGView_split.Rows.Add(((MainWindow)Owner).DGtable.Rows.Count);
+            if (((MainWindow)Owner).DGtable.Rows.Count > 0) DGView_split.Rows.Add(((MainWindow)Owner).DGtable.Rows.Count);
             DGView_loading.Rows.Add(((MainWindow)Owner).DG_loading.Rows.Count);
             DGView_split.AllowUserToAddRows = false;
             DGView_loading.AllowUserToAddRows = false;
@@ -422,13 +422,13 @@ namespace FenmeDex.WindowForm {
         private string JoiningComment(int row_index){
 
             if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 1) {
-                return(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString());
+                return(Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value));
             }
             else if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 2) {
-                return (((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString());
+                return (Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value));
             }
             else if(((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 3){
-                return (((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value.ToString());
+                return (Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value));
             }
 
             return ("error");

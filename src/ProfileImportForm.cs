@@ -43,7 +43,7 @@ namespace FenmeDex.WindowForm
 				lblexist_loading.Text = "×";
 				txtpass_profile.Text = o.Path;
 				Console.WriteLine("[Import]選択されたプロファイルのパス:{0}", o.Path);
-				txtnewprofilename.Text = Path.GetFileNameWithoutExtension(o.Path);
+				txtnewprofilename.Text = Path.GetFileName(o.Path);
 				if (File.Exists(txtpass_profile.Text + "/table.csv"))
 				{
 					txtpass_import_csv.Text = txtpass_profile.Text + "/table.csv";
@@ -171,7 +171,7 @@ namespace FenmeDex.WindowForm
 				string ch_txt_sy = ((MainWindow)Owner).DGtable.Columns[((MainWindow)Owner).Tnormal_sy.Index].HeaderText;
 				string ch_txt_pxs = ((MainWindow)Owner).DGtable.Columns[((MainWindow)Owner).Tnormal_px_scene.Index].HeaderText;
 				string ch_txt_pys = ((MainWindow)Owner).DGtable.Columns[((MainWindow)Owner).Tnormal_py_scene.Index].HeaderText;
-				_ = ((MainWindow)Owner).DGtable.Columns[((MainWindow)Owner).Tnormal_sx_scene.Index].HeaderText;
+				string ch_txt_sxs = ((MainWindow)Owner).DGtable.Columns[((MainWindow)Owner).Tnormal_sx_scene.Index].HeaderText;
 				string ch_txt_sys = ((MainWindow)Owner).DGtable.Columns[((MainWindow)Owner).Tnormal_sy_scene.Index].HeaderText;
 				string ch_txt_ltx = ((MainWindow)Owner).DGtable.Columns[((MainWindow)Owner).Tnormal_ltx.Index].HeaderText;
 				string ch_txt_lty = ((MainWindow)Owner).DGtable.Columns[((MainWindow)Owner).Tnormal_lty.Index].HeaderText;
@@ -206,7 +206,7 @@ namespace FenmeDex.WindowForm
 					ch_txt_sy,
 					ch_txt_pxs,
 					ch_txt_pys,
-					ch_txt_sys,
+					ch_txt_sxs,
 					ch_txt_sys,
 					ch_txt_ltx,
 					ch_txt_lty,
@@ -240,7 +240,7 @@ namespace FenmeDex.WindowForm
 					ch_txt_sy,
 					ch_txt_pxs,
 					ch_txt_pys,
-					ch_txt_sys,
+					ch_txt_sxs,
 					ch_txt_sys,
 					ch_txt_ltx,
 					ch_txt_lty,
@@ -276,7 +276,7 @@ namespace FenmeDex.WindowForm
 					ch_txt_sy,
 					ch_txt_pxs,
 					ch_txt_pys,
-					ch_txt_sys,
+					ch_txt_sxs,
 					ch_txt_sys,
 					ch_txt_ltx,
 					ch_txt_lty,
@@ -286,7 +286,7 @@ namespace FenmeDex.WindowForm
 
 				System.Collections.Generic.List<string[]> list = new System.Collections.Generic.List<string[]>();
 
-				TextFieldParser fp = new TextFieldParser("./variousdata/temp_import/table.csv", System.Text.Encoding.UTF8);
+				using TextFieldParser fp = new TextFieldParser("./variousdata/temp_import/table.csv", System.Text.Encoding.UTF8);
 				fp.TextFieldType = FieldType.Delimited;
 				fp.SetDelimiters(",");
 				while (fp.EndOfData == false)
@@ -319,7 +319,7 @@ namespace FenmeDex.WindowForm
 					}
 					for (int y = 0; y < maxY; y++)
 					{
-						string[] lineContents = Array.ConvertAll(tableContents[y], (item) => $"\"{item}\"");
+						string[] lineContents = Array.ConvertAll(tableContents[y], (item) => $"\"{item.Replace("\"", "\"\"")}\"");
 						string line = string.Join(",", lineContents);
 						streamWriter.WriteLine(line);
 					}
@@ -424,7 +424,7 @@ namespace FenmeDex.WindowForm
 				};
 				System.Collections.Generic.List<string[]> listloading = new System.Collections.Generic.List<string[]>();
 
-				TextFieldParser fploading = new TextFieldParser("./variousdata/temp_import/loading.csv", System.Text.Encoding.UTF8);
+				using TextFieldParser fploading = new TextFieldParser("./variousdata/temp_import/loading.csv", System.Text.Encoding.UTF8);
 				fploading.TextFieldType = FieldType.Delimited;
 				fploading.SetDelimiters(",");
 				while (fploading.EndOfData == false)
@@ -445,7 +445,7 @@ namespace FenmeDex.WindowForm
 					}
 					for (int y = 0; y < maxY; y++)
 					{
-						string[] lineContents = Array.ConvertAll(loadingContents[y], (item) => $"\"{item}\"");
+						string[] lineContents = Array.ConvertAll(loadingContents[y], (item) => $"\"{item.Replace("\"", "\"\"")}\"");
 						string line = string.Join(",", lineContents);
 						streamWriter.WriteLine(line);
 					}

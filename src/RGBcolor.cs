@@ -35,6 +35,7 @@ namespace FenmeDex.WindowForm
 
         private void GetRGB()
         {
+            _scrCap?.Dispose();
             _scrCap = new Bitmap(1, 1);
             Graphics g = Graphics.FromImage(_scrCap);
             g.CopyFromScreen(Cursor.Position.X, Cursor.Position.Y, 0, 0, _scrCap.Size);

@@ -106,7 +106,7 @@ public class ReplaceTemplateForm : Form
         DGRtable_split.Columns[dg_check_split.Index].Width = (int)Math.Round(80.0 * ASHglo.DPIRate);
 
         DGRtable_split.AllowUserToAddRows = true;
-        DGRtable_split.Rows.Add(((MainWindow)Owner).DGtable.Rows.Count);
+        if (((MainWindow)Owner).DGtable.Rows.Count > 0) DGRtable_split.Rows.Add(((MainWindow)Owner).DGtable.Rows.Count);
         DGRtable_split.AllowUserToAddRows = false;
 
         dg_curimage_split.ImageLayout = DataGridViewImageCellLayout.Zoom;
@@ -190,8 +190,9 @@ public class ReplaceTemplateForm : Form
                 : ((MainWindow)Owner).currenty_displayed_data_parentpass + @"\picture\" + num + ".png";
 
             using FileStream fileStream = new FileStream(adrs_img_comp, FileMode.Open, FileAccess.Read);
-            DGRtable_split[dg_curimage_split.Index, num].Value = Image.FromStream(fileStream);//'Bitmapより色々対応している
-            DGRtable_split[dg_proposedimage_split.Index, num].Value = Image.FromStream(fileStream);//'Bitmapより色々対応している
+            using Image image = Image.FromStream(fileStream);//'Bitmapより色々対応している
+            DGRtable_split[dg_curimage_split.Index, num].Value = new Bitmap(image);
+            DGRtable_split[dg_proposedimage_split.Index, num].Value = new Bitmap(image);
         }
 
         for (int num2 = 0; num2 <= DGRtable_loading.Rows.Count - 1; num2++)
@@ -213,8 +214,9 @@ public class ReplaceTemplateForm : Form
             if (!File.Exists(adrs_img_comp)) continue;
 
             using FileStream fileStream = new FileStream(adrs_img_comp, FileMode.Open, FileAccess.Read);
-            DGRtable_loading[dg_currentimage_loading.Index, num2].Value = Image.FromStream(fileStream);//'Bitmapより色々対応している
-            DGRtable_loading[dg_proposedimage_loading.Index, num2].Value = Image.FromStream(fileStream);//'Bitmapより色々対応している
+            using Image image = Image.FromStream(fileStream);//'Bitmapより色々対応している
+            DGRtable_loading[dg_currentimage_loading.Index, num2].Value = new Bitmap(image);
+            DGRtable_loading[dg_proposedimage_loading.Index, num2].Value = new Bitmap(image);
         }
     }
 
@@ -414,15 +416,15 @@ public class ReplaceTemplateForm : Form
     {
         if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 1)
         {
-            return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString();
+            return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value);
         }
         if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 2)
         {
-            return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString();
+            return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value);
         }
         if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 3)
         {
-            return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value.ToString();
+            return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value);
         }
         return "error";
     }

@@ -96,6 +96,7 @@ namespace FenmeDex.WindowForm
                     }
                 }
 
+                Array.Resize(ref array_filepath, count);
                 Array.Resize(ref cs, cs_dimension);
                 Array.Resize(ref mp3_in, mp3_in_dimension);
                 Array.Resize(ref mp3_out, mp3_out_dimension);
@@ -180,7 +181,7 @@ namespace FenmeDex.WindowForm
             catch (Exception ex)
             {
                 ((MainWindow)this.Owner).WriteErrorLog(ex.Message + "\n" + ex.StackTrace);
-                this.listrtf.SelectedIndex = 0;
+                if (this.listrtf.Items.Count > 0) this.listrtf.SelectedIndex = 0;
             }
         }
 
@@ -420,12 +421,13 @@ namespace FenmeDex.WindowForm
                 Console.WriteLine(openFileDialog1.FileName + "の読み込みに成功しました。");
 
                 // 指定したファイル パスから新しく初期化された System.IO.FileStream クラスの新しいインスタンスに、読み取りアクセス権を使用して存在するファイルを開きます
-                FileStream fs = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read);
+                using FileStream fs = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read);
+                Image image = Image.FromStream(fs);
 
-                int wide = Image.FromStream(fs).Width;
-                int height = Image.FromStream(fs).Height;
+                int wide = image.Width;
+                int height = image.Height;
 
-                System.Windows.Forms.Clipboard.SetDataObject(Image.FromStream(fs));
+                System.Windows.Forms.Clipboard.SetDataObject(image);
 
                 this.rtxtcontent.Paste();
                 fs.Close();
@@ -511,15 +513,15 @@ namespace FenmeDex.WindowForm
         {
             if (((MainWindow)this.Owner).ASHData_Other_Table_Columnnumber == 1)
             {
-                return ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value);
             }
             else if (((MainWindow)this.Owner).ASHData_Other_Table_Columnnumber == 2)
             {
-                return ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment2.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment2.Index, row_index].Value);
             }
             else if (((MainWindow)this.Owner).ASHData_Other_Table_Columnnumber == 3)
             {
-                return ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment2.Index, row_index].Value.ToString() + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + ((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment3.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment2.Index, row_index].Value) + ((MainWindow)this.Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)this.Owner).DGtable[((MainWindow)this.Owner).Tnormal_comment3.Index, row_index].Value);
             }
 
             return "error";

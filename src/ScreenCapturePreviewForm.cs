@@ -371,7 +371,7 @@ namespace FenmeDex.WindowForm
                         picscreencrop_preview.Image = image;
                         WinApi.DeleteObject(hBitmap);
                         WinApi.DeleteDC(hMemoryDC);
-                        WinApi.DeleteDC(hSDC);
+                        WinApi.ReleaseDC(GS_hwnd, hSDC);
                     }
                     else
                     {
@@ -383,27 +383,33 @@ namespace FenmeDex.WindowForm
                         hBitmapOld = WinApi.SelectObject(hMemoryDC, hBitmap);
                         WinApi.PrintWindow(GS_hwnd, hMemoryDC, 2u);
                         hBitmap = WinApi.SelectObject(hMemoryDC, hBitmapOld);
-                        using (Image image2 = Image.FromHbitmap(hBitmap))
+                        try
                         {
-                            using (Mat mat3 = BitmapConverter.ToMat((Bitmap)image2))
+                            using (Image image2 = Image.FromHbitmap(hBitmap))
                             {
-                                using (Mat mat4 = new Mat(mat3, new OpenCvSharp.Rect(((MainSettingForm)Owner).Stg_Sout_PosX, ((MainSettingForm)Owner).Stg_Sout_PosY, GS_width, GS_height)))
+                                using (Mat mat3 = BitmapConverter.ToMat((Bitmap)image2))
                                 {
-                                    using (Mat mat5 = new Mat(GS_height, GS_width, MatType.CV_8UC3))
+                                    using (Mat mat4 = new Mat(mat3, new OpenCvSharp.Rect(((MainSettingForm)Owner).Stg_Sout_PosX, ((MainSettingForm)Owner).Stg_Sout_PosY, GS_width, GS_height)))
                                     {
-                                        mat4.CopyTo(mat5);
-                                        if (picscreencrop_preview.Image != null)
+                                        using (Mat mat5 = new Mat(GS_height, GS_width, MatType.CV_8UC3))
                                         {
-                                            picscreencrop_preview.Image.Dispose();
+                                            mat4.CopyTo(mat5);
+                                            if (picscreencrop_preview.Image != null)
+                                            {
+                                                picscreencrop_preview.Image.Dispose();
+                                            }
+                                            picscreencrop_preview.Image = BitmapConverter.ToBitmap(mat5);
                                         }
-                                        picscreencrop_preview.Image = BitmapConverter.ToBitmap(mat5);
                                     }
                                 }
                             }
                         }
-                        WinApi.DeleteDC(hMemoryDC);
-                        WinApi.DeleteDC(hSDC);
-                        WinApi.DeleteObject(hBitmap);
+                        finally
+                        {
+                            WinApi.DeleteDC(hMemoryDC);
+                            WinApi.ReleaseDC(GS_hwnd, hSDC);
+                            WinApi.DeleteObject(hBitmap);
+                        }
                     }
                 }
                 else
@@ -418,6 +424,7 @@ namespace FenmeDex.WindowForm
                             using (Mat mat3 = new Mat(GS_height, GS_width, MatType.CV_8UC3))
                             {
                                 mat2.CopyTo(mat3);
+                                Image_Cropping_Preview.Dispose();
                                 Image_Cropping_Preview = new Bitmap(GS_width, GS_height, PixelFormat.Format24bppRgb);
                                 BitmapConverter.ToBitmap(mat3, Image_Cropping_Preview);
                                 picscreencrop_preview.Image = (Image)Image_Cropping_Preview;
@@ -618,7 +625,7 @@ namespace FenmeDex.WindowForm
                             var rowPitch = mapSource.RowPitch;
                             long leftOffset = 4 * xLeft;
                             var frame_wgc4_step = (int)frame_wgc4.Step();
-                            for (var y = 0; y <= description.Height - yTop - yBottm - 1; y++)
+                            for (var y = 0; y <= Math.Min(description.Height, frame_wgc4.Rows) - yTop - yBottm - 1; y++)
                             {
                                 //Source pointer
                                 var sourcePointerOffset = (y + yTop) * rowPitch + leftOffset;
@@ -630,7 +637,7 @@ namespace FenmeDex.WindowForm
                                     Utilities.CopyMemory(
                                        frame_wgc4.Data + (int)destPointerOffset, //destination
                                        bitmapPointer + (int)sourcePointerOffset, //source
-                                       (description.Width - (xLeft + xRight)) * 4);
+                                       (Math.Min(description.Width, frame_wgc4.Cols) - (xLeft + xRight)) * 4);
                                 }
                             }
                             device.ImmediateContext.UnmapSubresource(stagingTexture, 0);

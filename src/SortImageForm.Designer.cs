@@ -247,10 +247,11 @@ namespace FenmeDex.WindowForm
                 int imagesize_w;
                 int imagesize_h;
                 
-                var imgfile = new FileStream(Convert.ToString(List_Fullpath_picture[(int)Math.Round(i)]), FileMode.Open, FileAccess.Read);
-                imagesize_w = System.Drawing.Image.FromStream(imgfile).Width;
+                using var imgfile = new FileStream(Convert.ToString(List_Fullpath_picture[(int)Math.Round(i)]), FileMode.Open, FileAccess.Read);
+                using var image = System.Drawing.Image.FromStream(imgfile);
+                imagesize_w = image.Width;
 
-                imagesize_h = System.Drawing.Image.FromStream(imgfile).Height;
+                imagesize_h = image.Height;
 
                 string tempfull_text, tempname_text;
                 if (File.Exists(temppass1 + "/000reset.png"))
@@ -275,7 +276,7 @@ namespace FenmeDex.WindowForm
                 string tempfull = List_Fullpath_picture[(int)Math.Round(i)];
                 string tempname = List_Name_picture[(int)Math.Round(i)];
 
-                dg1.Rows.Add(tempfull, tempname, "", "", System.Drawing.Image.FromStream(imgfile), tempfull_text, tempname_text);
+                dg1.Rows.Add(tempfull, tempname, "", "", new System.Drawing.Bitmap(image), tempfull_text, tempname_text);
                 dg1.Rows[(int)Math.Round(i)].Height = imagesize_h + 6;
 
                 if (dg1.Rows[(int)Math.Round(i)].Height <= 20)
@@ -296,7 +297,7 @@ namespace FenmeDex.WindowForm
 
         public void txtpass_csv_read() // csv
         {
-            var parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(Path_CsvFolder, System.Text.Encoding.UTF8);
+            using var parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(Path_CsvFolder, System.Text.Encoding.UTF8);
             parser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
             parser.SetDelimiters(",");
             DGsortread.Rows.Clear();
@@ -390,9 +391,9 @@ namespace FenmeDex.WindowForm
                         if ((strWK.IndexOf('"') > -1))
                             strWK = strWK.Replace("\"", "\"\"");
                         if (i == DGSort.Columns.Count - 1)
-                            strLINE = strLINE + m_strDQUOTE + DGSort.Columns[i].HeaderText + m_strDQUOTE;
+                            strLINE = strLINE + m_strDQUOTE + strWK + m_strDQUOTE;
                         else
-                            strLINE = strLINE + m_strDQUOTE + DGSort.Columns[i].HeaderText + m_strQQC;
+                            strLINE = strLINE + m_strDQUOTE + strWK + m_strQQC;
                     }
 
                     writer.WriteLine(strLINE);
@@ -502,12 +503,14 @@ namespace FenmeDex.WindowForm
                     {
                         // 画像整理
                         for (int i = 1, loopTo = List_Select_Path_picture.Count - 1; i <= loopTo; i++)
-                            System.Drawing.Image.FromFile(List_Select_Path_picture[i]).Save(@"variousdata/tempfile/temp_sort/temp_output/picture/" + i.ToString() + ".png", System.Drawing.Imaging.ImageFormat.Png);
+                            using (var image = System.Drawing.Image.FromFile(List_Select_Path_picture[i]))
+                                image.Save(@"variousdata/tempfile/temp_sort/temp_output/picture/" + i.ToString() + ".png", System.Drawing.Imaging.ImageFormat.Png);
 
 
                         // リセットファイル処理
                         int j = 0;
-                        System.Drawing.Image.FromFile(List_Select_Path_picture[j]).Save(@"variousdata/tempfile/temp_sort/temp_output/picture/reset.png", System.Drawing.Imaging.ImageFormat.Png);
+                        using (var image = System.Drawing.Image.FromFile(List_Select_Path_picture[j]))
+                            image.Save(@"variousdata/tempfile/temp_sort/temp_output/picture/reset.png", System.Drawing.Imaging.ImageFormat.Png);
 
 
                         // テキスト整理

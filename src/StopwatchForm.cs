@@ -55,8 +55,11 @@ namespace FenmeDex.WindowForm
 			}
 			txtsw_stopwatch.Size = size;
 
+			//始める時間（秒）
+			sw_startat = Convert_String_to_ms((((MainWindow)Owner)).ASHData_Stopwatch_StartAt.ToString());
+
 			//時間表示を0に初期化
-			txtsw_stopwatch.Text = " " + Convert_ms_to_String((int)((MainWindow)Owner).sw_RTAwatch.ElapsedMilliseconds, stopwatch_format);
+			txtsw_stopwatch.Text = " " + Convert_ms_to_String((int)(((MainWindow)Owner).sw_RTAwatch.ElapsedMilliseconds + sw_startat), stopwatch_format);
 
 			//Labelの位置を動かす
 			lblsw_next.Location = new Point(0, txtsw_stopwatch.Height);
@@ -64,9 +67,6 @@ namespace FenmeDex.WindowForm
 			lblsw_besttime.Location = new Point(0, lblsw_personalbest.Location.Y + lblsw_personalbest.Height);
 			lblsw_sob.Location = new Point(0, lblsw_besttime.Location.Y + lblsw_besttime.Height);
 			lblsw_bpt.Location = new Point(0, lblsw_sob.Location.Y + lblsw_sob.Height);
-
-			//始める時間（秒）
-			sw_startat = Convert_String_to_ms((((MainWindow)Owner)).ASHData_Stopwatch_StartAt.ToString());
 
 			if (txtsw_stopwatch.Width >= 230.0 * ASHglo.DPIRate)
 			{
@@ -128,7 +128,7 @@ namespace FenmeDex.WindowForm
 
 				lblsw_personalbest.Text = "[Personal Best] -";
 				lblsw_besttime.Text = "[Best   time  ] -";
-				lblsw_sob.Text = "[SumofBest Seg] " + Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_segmenttime_best.Index, ((MainWindow)Owner)._Stopwatch_Table.DGStopwatch.Rows.Count - 1].Value);
+				lblsw_sob.Text = "[SumofBest Seg] " + Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_splittime_best.Index, ((MainWindow)Owner)._Stopwatch_Table.DGStopwatch.Rows.Count - 1].Value);
 				lblsw_bpt.Text = "[B. Poss. time] -";
 
 				//Update Next Text
@@ -228,7 +228,7 @@ namespace FenmeDex.WindowForm
 
 			//SRLv2 フォーマット
 			//コメントがbst（Best Segment を含むなら、以前のBest Segmentの計算
-			if (((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_comment.Index, stopwatch_lapcount - 1].Value.ToString().Contains("_bst_"))
+			if (Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_comment.Index, stopwatch_lapcount - 1].Value).Contains("_bst_"))
 			{
 				BST_number_End = stopwatch_lapcount;
 				int iBest_Segments_Counting_temp = 0;
@@ -494,9 +494,13 @@ namespace FenmeDex.WindowForm
 					lblsw_next.Text = "Finish.";
 				}
 			}
-			else
+			else if (stopwatch_lapcount < ((MainWindow)Owner)._Stopwatch_Table.DGStopwatch.Rows.Count)
 			{
 				lblsw_next.Text = "Next:" + Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_comment.Index, stopwatch_lapcount].Value);
+			}
+			else
+			{
+				lblsw_next.Text = "Finish.";
 			}
 		}
 

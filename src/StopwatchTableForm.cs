@@ -269,11 +269,11 @@ namespace FenmeDex.WindowForm
 						}
 						if (i == DGStopwatch.Columns.Count - 1)
 						{
-							data = data + kt + DGStopwatch.Columns[i].HeaderText + kt;
+							data = data + kt + stBuffer + kt;
 						}
 						else
 						{
-							data = data + kt + DGStopwatch.Columns[i].HeaderText + kn;
+							data = data + kt + stBuffer + kn;
 						}
 					}
 
@@ -288,7 +288,7 @@ namespace FenmeDex.WindowForm
 						int j;
 						for (j = 0; j <= loopTo1; j++)
 						{
-							stBuffer = DGStopwatch[j, i].Value.ToString();
+							stBuffer = System.Convert.ToString(DGStopwatch[j, i].Value);
 
 							// データ内にダブルクォーテーションが格納されている場合は
 							// さらにダブルクォーテーションを付加してエスケープする（RFC 4180 Rule 7参照）
@@ -415,7 +415,7 @@ namespace FenmeDex.WindowForm
 
 							for (int items_count_i = 0; items_count_i <= (DGStopwatch.Columns.Count - startColumn - 1); items_count_i++)
 							{
-								if (lines_item_count >= items_count_i)
+								if (lines_item_count >= items_count_i && items_count_i < items.Length)
 								{
 									DGStopwatch[startColumn + items_count_i, startRow + lines_count_i].Value = items[items_count_i];
 								}
@@ -459,7 +459,7 @@ namespace FenmeDex.WindowForm
 		private void InitializeToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			bool sotrue = false;
-			DialogResult result = MessageBox.Show("", "Are you sure you want to initialize?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+			DialogResult result = MessageBox.Show("Are you sure you want to initialize?", ASHglo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 			int sc = 1;
 			int i = 0;
 
@@ -467,13 +467,13 @@ namespace FenmeDex.WindowForm
 			{
 				for (int row = 0; row < ((MainWindow)Owner).DGtable.Rows.Count; row++)
 				{
-					if (((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value.ToString().Contains("_start_") == true)
+					if (Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value).Contains("_start_") == true)
 					{
 						sotrue = true;
 						sc = Convert.ToInt32(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_sync.Index, row].Value) + 1;
 					}
 
-					if (((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value.ToString().Contains("_stop_") == true)
+					if (Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value).Contains("_stop_") == true)
 					{
 						sotrue = true;
 					}
@@ -496,12 +496,12 @@ namespace FenmeDex.WindowForm
 
 				for (int row = 0; row < ((MainWindow)Owner).DGtable.Rows.Count; row++)
 				{
-					if (((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value.ToString().Contains("_stop_") == false)
+					if (Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value).Contains("_stop_") == false)
 					{
 
                         Console.WriteLine("_stop_含まれていない");
 
-                        if (((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value.ToString().Contains("_start_") == false)
+                        if (Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value).Contains("_start_") == false)
                         {
 
                             //_start_ を含む行は生成しない。
@@ -525,7 +525,7 @@ namespace FenmeDex.WindowForm
                                     DGStopwatch[dgsw_segmenttime_pb.Index, i].Value = "999:59.99";
                                     DGStopwatch[dgsw_splittime_pb.Index, i].Value = "999:59.99";
 
-                                    if (((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value.ToString().Contains("_bst_"))
+                                    if (Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value).Contains("_bst_"))
                                     {
                                         DGStopwatch[dgsw_bestsplittime.Index, i].Value = "999:59.99";
                                     }
@@ -558,7 +558,7 @@ namespace FenmeDex.WindowForm
 						DGStopwatch[dgsw_segmenttime_pb.Index, i].Value = "999:59.99";
 						DGStopwatch[dgsw_splittime_pb.Index, i].Value = "999:59.99";
 
-						if (((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value.ToString().Contains("_bst_"))
+						if (Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row].Value).Contains("_bst_"))
 						{
 							DGStopwatch[dgsw_bestsplittime.Index, i].Value = "999:59.99";
 						}
@@ -589,15 +589,15 @@ namespace FenmeDex.WindowForm
         {
             if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 1)
             {
-                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value);
             }
             else if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 2)
             {
-                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value);
             }
             else if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 3)
             {
-                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value);
             }
             return "error";
         }

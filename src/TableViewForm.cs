@@ -79,10 +79,11 @@ namespace FenmeDex.WindowForm
                 for (int vb = 0; vb <= stringArray.Count() - 1; vb++)
                 {
 
-                    var ifile1stapp = new System.IO.FileStream(stringArray[vb], System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    using var ifile1stapp = new System.IO.FileStream(stringArray[vb], System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    using var image = System.Drawing.Image.FromStream(ifile1stapp);
 
-                    int refernum = System.Drawing.Image.FromStream(ifile1stapp).Width;
-                    int refernum2 = System.Drawing.Image.FromStream(ifile1stapp).Height;
+                    int refernum = image.Width;
+                    int refernum2 = image.Height;
 
                         //DataGridViewの行を追加
                         string snnn = stringArray[vb];
@@ -90,9 +91,9 @@ namespace FenmeDex.WindowForm
                         string Scnnn = stringnamearray[vb];
 
                         string Sout = "-";
-                        if (stringnamearray[vb].Contains("loading") == false & stringnamearray[vb].Contains("reset") == false)
+                        if (int.TryParse(stringnamearray[vb], out int rowno))
                         {
-                            Sout = JoiningComment(Convert.ToInt32(stringnamearray[vb]));
+                            Sout = JoiningComment(rowno);
                         }
                         else if (stringnamearray[vb].Contains("loading") == true)
                         {
@@ -105,7 +106,7 @@ namespace FenmeDex.WindowForm
 
                     
 
-                            dgpic.Rows.Add(Scnnn, Sout, System.Drawing.Image.FromStream(ifile1stapp));
+                            dgpic.Rows.Add(Scnnn, Sout, new System.Drawing.Bitmap(image));
 
                     dgpic.Rows[vb].Height = refernum2 + 6;
                     if (dgpic.Rows[vb].Height <= 20)
@@ -131,15 +132,15 @@ namespace FenmeDex.WindowForm
         {
             if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 1)
             {
-                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value);
             }
             else if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 2)
             {
-                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value);
             }
             else if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 3)
             {
-                return ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value.ToString();
+                return Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment1.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment2.Index, row_index].Value) + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + Convert.ToString(((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_comment3.Index, row_index].Value);
             }
             else
             {

@@ -102,6 +102,7 @@ namespace FenmeDex.WindowForm
 
         private void Videoplayer_Noseek_FormClosing(object sender, FormClosingEventArgs e)
         {
+            Wpfmedia.Close();
             ((MainWindow)Owner)._MainSettingForm.pnl_video.Enabled = true;
             ((MainWindow)Owner).ASHData_Video_PosX_Normal = this.Location.X;
             ((MainWindow)Owner).ASHData_Video_PosY_Normal = this.Location.Y;
@@ -146,6 +147,7 @@ namespace FenmeDex.WindowForm
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(394, 261);
+            this.ContextMenuStrip = this.ContextMenuStrip1;
             this.Controls.Add(this.picwaiting);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;

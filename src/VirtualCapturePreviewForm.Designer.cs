@@ -82,6 +82,7 @@ namespace FenmeDex.WindowForm
                 ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Virtual_capturecv.Read(this.Stg_Virtual_frame_cropping_read);
                 using (global::OpenCvSharp.Mat WImage_src_pic = new global::OpenCvSharp.Mat(this.Stg_Virtual_frame_cropping_read, new global::OpenCvSharp.Rect(global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_posx.Value)), global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_posy.Value)), global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_sizex.Value)), global::System.Convert.ToInt32(global::System.Math.Round(this.numcroppingpreview_sizey.Value)))))
                 {
+                    this.Image_Cropping_Preview.Dispose();
                     this.Image_Cropping_Preview = new global::System.Drawing.Bitmap(WImage_src_pic.Width, WImage_src_pic.Height, global::System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                     global::OpenCvSharp.Extensions.BitmapConverter.ToBitmap(WImage_src_pic, this.Image_Cropping_Preview);
                     this.picvirtualcrop_preview.Image = this.Image_Cropping_Preview;
@@ -347,6 +348,14 @@ namespace FenmeDex.WindowForm
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				this.Stg_Virtual_frame_cropping_read.Dispose();
+				this.canvas_lt.Dispose();
+				this.canvas_lb.Dispose();
+				this.canvas_rt.Dispose();
+				this.canvas_rb.Dispose();
 			}
 			base.Dispose(disposing);
 		}

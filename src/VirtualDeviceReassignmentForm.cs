@@ -66,7 +66,7 @@ public class VirtualDeviceReassignmentForm : System.Windows.Forms.Form
         }
         cmbvdr_available.Items.AddRange(listvdr_available.Items.OfType<object>().ToArray());
         cmbvdr_using.Items.AddRange(listvdr_using.Items.OfType<object>().ToArray());
-        if (!(cmbvdr_available.Items.Count == 0 && cmbvdr_using.Items.Count == 0))
+        if (!(cmbvdr_available.Items.Count == 0 || cmbvdr_using.Items.Count == 0))
         {
             cmbvdr_available.SelectedIndex = 0;
             cmbvdr_using.SelectedIndex = 0;
@@ -90,7 +90,7 @@ public class VirtualDeviceReassignmentForm : System.Windows.Forms.Form
             string text = streamReader.ReadToEnd();
             streamReader.Close();
             //↑ファイル読込
-            text = text.Replace("DeviceName=" + cmbvdr_using.SelectedItem.ToString(), "DeviceName=" + cmbvdr_available.SelectedItem.ToString());
+            text = text.Replace("DeviceName=" + cmbvdr_using.SelectedItem.ToString() + "\r\n", "DeviceName=" + cmbvdr_available.SelectedItem.ToString() + "\r\n");
             //↑デバイス名を置き換え
             System.IO.File.WriteAllText(filepath, text, System.Text.Encoding.Unicode);
             //↑ファイル書込

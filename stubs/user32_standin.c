@@ -1,7 +1,7 @@
 /* Stand-in for Windows' user32.dll (the exports src/FenmeDex/WinApi.cs declares),
  * built on Linux as user32.dll.so beside the exe, where Mono's DllImport finds it.
- * The desktop is the X display: GetDC(0) gives a DC of the X screen, which BitBlt of
- * gdi32_standin.c copies from (XGetImage of the root window). There are no Windows windows:
+ * The desktop is the X display: GetDC(0) gives a DC of the X screen (ReleaseDC takes it back),
+ * which BitBlt of gdi32_standin.c copies from (XGetImage of the root window). There are no Windows windows:
  * the other window and DC calls answer "no such window", GetAsyncKeyState answers
  * "nothing pressed", HideCaret succeeds, and EnumDisplaySettings reports the X display's size
  * (when one is open) at 60 Hz. libX11 is opened with dlopen, so no -dev package is needed. */
@@ -101,6 +101,8 @@ HDC GetDC(HWND hwnd)
     screen.dc.read = read_screen;
     return &screen.dc;
 }
+
+int ReleaseDC(HWND hwnd, HDC hdc) { return hdc == &screen.dc; }
 
 BOOL PrintWindow(HWND hwnd, HDC hdc, unsigned int flags) { return 0; }
 HWND FindWindowW(const uint16_t *cls, const uint16_t *name) { return NULL; }

@@ -312,7 +312,7 @@ namespace FenmeDex
             finally
             {
                 WinApi.DeleteDC(hMemoryDC);
-                WinApi.DeleteDC(hSDC);
+                WinApi.ReleaseDC(hwnd, hSDC);
                 WinApi.DeleteObject(hBitmap);
             }
         }

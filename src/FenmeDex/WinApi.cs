@@ -66,6 +66,9 @@ namespace FenmeDex.WindowForm
         [DllImport("user32.dll")]
         public static extern IntPtr GetDC(IntPtr hwnd);
 
+        [DllImport("user32.dll")]
+        public static extern int ReleaseDC(IntPtr hwnd, IntPtr hdc);
+
         [DllImport("gdi32.dll")]
         public static extern IntPtr CreateCompatibleDC(IntPtr hdc);
 

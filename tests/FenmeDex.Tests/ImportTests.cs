@@ -55,6 +55,8 @@ namespace FenmeDex.Tests
             return to;
         }
 
+        private static string Row(int count, string first) => string.Join(",", Enumerable.Range(0, count).Select(i => i == 0 ? first : i.ToString()));
+
         private static Color Pixel(string path)
         {
             using (var bitmap = new Bitmap(path))
@@ -90,7 +92,6 @@ namespace FenmeDex.Tests
             {
                 Directory.CreateDirectory("old");
                 new IniReadWrite("old/data.ini").WriteProfileString("VERSION", "Version", "1.63");
-                string Row(int count, string first) => string.Join(",", Enumerable.Range(0, count).Select(i => i == 0 ? first : i.ToString()));
                 File.WriteAllLines("old/table.csv", new[] { Row(33, "old header"), Row(33, "reset"), Row(33, "s1") });
                 File.WriteAllLines("old/loading.csv", new[] { Row(45, "old header"), Row(45, "1") });
                 MainWindow main = Ui.Start();
@@ -99,7 +100,7 @@ namespace FenmeDex.Tests
                 main.cmbprofile.SelectedItem = "old";
                 Assert.Equal(2, main.DGtable.Rows.Count);
                 DataGridViewColumn[] table = { main.Tnormal_comment1, main.Tnormal_comment2, main.Tnormal_loop, main.Tnormal_thr, main.Tnormal_seek, main.Tnormal_filter, main.Tnormal_px, main.Tnormal_sx_scene, main.Tnormal_sy_scene, main.Tnormal_rby };
-                Assert.Equal(new[] { "s1", "", "0", "7", "13", "0", "21", "0", "28", "32" }, table.Select(c => main.DGtable[c.Index, 1].Value));
+                Assert.Equal(new[] { "s1", "", "0", "7", "13", "0", "21", "27", "28", "32" }, table.Select(c => main.DGtable[c.Index, 1].Value));
                 DataGridViewColumn[] loading = { main.Tloading_no, main.Tloading_thr, main.Tloading_thr_negative, main.Tloading_pn, main.Tloading_coloral, main.Tloading_filter, main.Tloading_limit_rby };
                 Assert.Equal(new[] { "1", "27", "0", "0", "28", "0", "44" }, loading.Select(c => main.DG_loading[c.Index, 0].Value));
                 Assert.Equal(30, main.DG_loading.Rows.Count);
@@ -113,6 +114,8 @@ namespace FenmeDex.Tests
             {
                 Export("p1", "old/profile/p1", "a1");
                 Export("p2", "old/profile/p2", "b1", "b2");
+                new IniReadWrite("old/profile/p1/data.ini").WriteProfileString("VERSION", "Version", "1.63");
+                File.WriteAllLines("old/profile/p1/table.csv", new[] { Row(33, "old header"), Row(33, "reset"), Row(33, "a1") });
                 Directory.CreateDirectory("old/savedata");
                 Directory.CreateDirectory("old/variousdata");
                 File.WriteAllText("old/savedata/Base.ini", "[BASE]\r\nLanguage=en\r\nTable_IsAdvanced=True\r\n[RESOLUTION]\r\nScreen_Output=800x450,Cropped\r\n");
@@ -122,6 +125,8 @@ namespace FenmeDex.Tests
                 main.mnufile_bulkimport.PerformClick();
                 BlukImportForm form = main.OwnedForms.OfType<BlukImportForm>().Single();
                 form.txtimport_parentpass.Text = Path.GetFullPath("old/profile");
+                form.chkbluk_importbaseini.Checked = true;
+                Call(form, "btnimport_actimport_Click", null, EventArgs.Empty);
                 foreach (string name in new[] { "p1", "p2" })
                 {
                     form.listprofilelist.Items.Add(name);
@@ -136,6 +141,8 @@ namespace FenmeDex.Tests
                 Assert.Equal(File.ReadAllBytes("old/variousdata/waiting.png"), File.ReadAllBytes("variousdata/waiting.png"));
                 main.cmbprofile.SelectedItem = "p2";
                 Assert.Equal("b2", main.DGtable[main.Tnormal_comment1.Index, 2].Value);
+                main.cmbprofile.SelectedItem = "p1";
+                Assert.Equal("7", main.DGtable[main.Tnormal_thr.Index, 1].Value);
             });
         }
 
@@ -155,6 +162,9 @@ namespace FenmeDex.Tests
                 Call(form, "btnuse_Click", null, EventArgs.Empty);
                 form.txtnewprofilename.Text = "ab";
                 Call(form, "btntocombineform_Click", null, EventArgs.Empty);
+                Call(form, "dg1_CellContentClick", Field<DataGridView>(form, "dg1"), new DataGridViewCellEventArgs(form.dgadd.Index, 1));
+                Call(form, "btnclear_Click", null, EventArgs.Empty);
+                Field<Button>(form, "btn1clear").PerformClick();
                 PickRows(form, form.dgadd, 0, 2, 4);
                 Assert.Equal("ab", main.cmbprofile.SelectedItem);
                 Assert.Equal(new object[] { "reset", "a2", "b1" }, main.DGtable.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[main.Tnormal_comment1.Index].Value));

@@ -106,14 +106,16 @@ namespace FenmeDex.Tests
         {
             Ui.Run(() =>
             {
-                MainWindow main = StartSplits(dir => File.AppendAllLines(dir + "/stopwatch.csv", new[] { "a", "b", "_stop_" }.Select(c => "\"" + c + "\",\"999:59.99\",\"999:59.99\",\"999:59.99\",\"999:59.99\",\"-\",\"-\",\"-\",\"-\",\"-\",\"-\",\"-\"")));
+                MainWindow main = StartSplits(dir => File.AppendAllLines(dir + "/stopwatch.csv", new[] { "a", "b", "_stop_" }.Select((c, i) => "\"" + c + "\",\"00:" + (10 * i + 10) + ".00\",\"" + new[] { "00:10.00", "00:30.00", "01:00.00" }[i] + "\",\"999:59.99\",\"999:59.99\",\"-\",\"-\",\"-\",\"-\",\"-\",\"-\",\"-\"")));
                 main.mnumonitor_stopwatch.PerformClick();
                 main.mnumonitor_text.PerformClick();
                 StopwatchTableForm table = main._Stopwatch_Table;
+                table.DGStopwatch[table.dgsw_comment.Index, 1].Value = null;
                 main.mnumonitor_start.PerformClick();
                 Assert.Contains("note 1", main._TextForm.rtxt1.Text);
                 Feed(main, 0, 1);
                 Assert.True(main.sw_RTAwatch.IsRunning);
+                Assert.Equal("[SumofBest Seg] 01:00.00", main._Stopwatch_window.Controls["lblsw_sob"].Text);
                 Assert.Contains("note 2", main._TextForm.rtxt1.Text);
                 System.Threading.Thread.Sleep(30);
                 Feed(main, 2, 3, 4);
@@ -124,6 +126,9 @@ namespace FenmeDex.Tests
                 Assert.NotEqual("00:00.00", splits[0]);
                 Assert.Equal(splits, Enumerable.Range(0, 3).Select(row => Cell(table, table.dgsw_splittime_pb, row)));
                 string pb = "\"" + Cell(table, table.dgsw_segmenttime_pb, 2) + "\",\"" + splits[2] + "\"";
+                main.ASHData_ClearChecker_IsUse = true;
+                main.mnumonitor_stopwatch.PerformClick();
+                Assert.Equal("Finish.", main._Stopwatch_window.Controls["lblsw_next"].Text);
                 main.Close();
                 Assert.Contains(pb, File.ReadAllLines("profile/run/stopwatch.csv")[3]);
                 Assert.False(main._Stopwatch_window.Visible);
@@ -197,6 +202,11 @@ namespace FenmeDex.Tests
                 Assert.Equal("00:20.00", Cell(table, table.dgsw_splittime_pb, 1));
                 menu["ClearPersonalBestToolStripMenuItem"].PerformClick();
                 Assert.Equal("999:59.99", Cell(table, table.dgsw_splittime_pb, 1));
+                Clipboard.SetText("x\ty\nz");
+                table.DGStopwatch.CurrentCell = table.DGStopwatch[0, 0];
+                typeof(StopwatchTableForm).GetMethod("DGStopwatch_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(table, new object[] { table.DGStopwatch, new KeyEventArgs(Keys.Control | Keys.V) });
+                Assert.Equal(new[] { "x", "y", "z" }, new[] { Cell(table, table.DGStopwatch.Columns[0], 0), Cell(table, table.DGStopwatch.Columns[1], 0), Cell(table, table.DGStopwatch.Columns[0], 1) });
             });
         }
 
@@ -238,6 +248,7 @@ namespace FenmeDex.Tests
                     ini.WriteProfileString("PARAMETER_SCREENCAPTURE", "Trigger_UseScreencapture", "False");
                     ini.WriteProfileString("PARAMETER_VIRTUAL", "Fps", "1000");
                 });
+                main.DGtable[main.Tnormal_comment1.Index, 2].Value = null;
                 main.mnumonitor_detail.PerformClick();
                 main.mnumonitor_start.PerformClick();
                 Environment.SetEnvironmentVariable(DirectShowLib.DsDevice.CameraFileVariable, null);
@@ -245,6 +256,7 @@ namespace FenmeDex.Tests
                 DataGridView details = main._MonitorDetailForm.Controls.OfType<DataGridView>().Single(grid => grid.Name == "DGDetail_split");
                 Assert.True(Convert.ToDouble(details[4, 0].Value) > 90);
                 Assert.Equal("reset", details[1, 0].Value);
+                Assert.Equal("", details[1, 2].Value);
             });
         }
     }

@@ -134,12 +134,13 @@ namespace FenmeDex.Tests
             {
                 string dir = Profiles.Make("run", new[] { "_start_", "a1" }, new[] { 1, 2 });
                 File.Copy(dir + "/picture/1.png", dir + "/picture/loading1.png");
+                File.Copy(dir + "/picture/1.png", dir + "/picture/extra.png");
                 MainWindow main = StartOn("run");
                 main.DG_loading[main.Tloading_comment.Index, 0].Value = "door";
                 main.mnuview_template.PerformClick();
                 DataGridView pictures = main.OwnedForms.OfType<TableViewForm>().Single().dgpic;
-                Assert.Equal(new[] { "1", "2", "loading1", "reset" }, pictures.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
-                Assert.Equal(new[] { "_start_", "a1", "door", "reset" }, pictures.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                Assert.Equal(new[] { "1", "2", "extra", "loading1", "reset" }, pictures.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                Assert.Equal(new[] { "_start_", "a1", "-", "door", "reset" }, pictures.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
             });
         }
 
@@ -150,11 +151,17 @@ namespace FenmeDex.Tests
             {
                 Profiles.Make("run", new[] { "_start_" }, new[] { 1 });
                 MainWindow main = StartOn("run");
+                main.DGtable[main.Tnormal_comment1.Index, 0].Value = null;
                 main.mnuview_table.PerformClick();
                 MonitorViewTableForm snapshot = main.OwnedForms.OfType<MonitorViewTableForm>().Single();
                 Assert.Equal(2, snapshot.DGView_split.Rows.Count);
+                Assert.Equal("", snapshot.DGView_split[0, 0].Value);
                 Assert.Equal("_start_", snapshot.DGView_split[0, 1].Value);
                 Assert.Equal(30, snapshot.DGView_loading.Rows.Count);
+                snapshot.Close();
+                main.DGtable.Rows.Clear();
+                main.mnuview_table.PerformClick();
+                Assert.Equal(0, main.OwnedForms.OfType<MonitorViewTableForm>().Single().DGView_split.Rows.Count);
             });
         }
 
