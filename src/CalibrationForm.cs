@@ -367,6 +367,8 @@ public class CalibrationForm : Form
 				}
 				catch (Exception)
 				{
+					MessageBox.Show(FenmeDex.Resources.Message.msg280, ASHglo.AppTitle);
+					form.Close();
 				}
 			});
 			swapChain.Dispose();

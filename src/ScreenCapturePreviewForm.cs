@@ -653,6 +653,7 @@ namespace FenmeDex.WindowForm
                             {
                                 return null;
                             }
+                            throw;
                         }
                     }
                     return null;
