@@ -58,7 +58,7 @@ namespace FenmeDex.WindowForm
 			//始める時間（秒）
 			sw_startat = Convert_String_to_ms((((MainWindow)Owner)).ASHData_Stopwatch_StartAt.ToString());
 
-			//時間表示を0に初期化
+			//時間表示を始める時間に初期化
 			txtsw_stopwatch.Text = " " + Convert_ms_to_String((int)(((MainWindow)Owner).sw_RTAwatch.ElapsedMilliseconds + sw_startat), stopwatch_format);
 
 			//Labelの位置を動かす
