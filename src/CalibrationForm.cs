@@ -460,9 +460,10 @@ public class CalibrationForm : Form
 		FileInfo[] files = directoryInfo.GetFiles("*.png", SearchOption.TopDirectoryOnly);
 		foreach (FileInfo fileInfo in files)
 		{
-			FileStream fileStream = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read);
-			int width = System.Drawing.Image.FromStream(fileStream).Width;
-			int height = System.Drawing.Image.FromStream(fileStream).Height;
+			using FileStream fileStream = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read);
+			using System.Drawing.Image image = System.Drawing.Image.FromStream(fileStream);
+			int width = image.Width;
+			int height = image.Height;
 			fileStream.Close();
 			if (width == Out_SizeX && height == Out_SizeY)
 			{
