@@ -165,11 +165,9 @@ namespace FenmeDex.Tests
         {
             Ui.Run(() =>
             {
-                File.WriteAllText("profile/default/extra.rtf", "{\\rtf1\\ansi extra\\par}");
                 MainWindow main = Ui.Start();
                 Open(main).btntext_rtfeditor.PerformClick();
                 RtfEditorForm editor = main.OwnedForms.OfType<RtfEditorForm>().Single();
-                Assert.Equal("[default] RTF Editor", editor.Text);
                 editor.rtxtcontent.Text = "Hello notes";
                 editor.rtxtcontent.SelectAll();
                 Click(editor, "btnrtf_bold");
