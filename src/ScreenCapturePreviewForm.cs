@@ -649,11 +649,10 @@ namespace FenmeDex.WindowForm
                         {
                             var code = ex.ResultCode.Code;
                             var waitTimeout = ResultCode.WaitTimeout.Result.Code;
-                            if (code == waitTimeout)
+                            if (code != waitTimeout)
                             {
-                                return null;
+                                throw;
                             }
-                            throw;
                         }
                     }
                     return null;
