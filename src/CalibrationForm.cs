@@ -527,28 +527,28 @@ public class CalibrationForm : Form
 		Result_maxval = -1.0;
 		Result_nowval = -1.0;
 		btncalib_break.Focus();
-		int num = 0;
-		int num2 = (int)Math.Round(Math.Pow((double)(2m * numcalib_range.Value + 1m), 4.0));
-		lblcalib_completed.Text = "0% - " + num + "/" + num2;
+		int done = 0;
+		int total = (int)Math.Round(Math.Pow((double)(2m * numcalib_range.Value + 1m), 4.0));
+		lblcalib_completed.Text = "0% - " + done + "/" + total;
 		lblcalib_maxsimilarity.Text = "0.00%";
-		for (decimal num3 = -1m * numcalib_range.Value, limit3 = numcalib_range.Value; num3 <= limit3; num3 += 1m)
+		for (decimal dy = -1m * numcalib_range.Value, dyMax = numcalib_range.Value; dy <= dyMax; dy += 1m)
 		{
-			for (decimal num4 = -1m * numcalib_range.Value, limit4 = numcalib_range.Value; num4 <= limit4; num4 += 1m)
+			for (decimal dx = -1m * numcalib_range.Value, dxMax = numcalib_range.Value; dx <= dxMax; dx += 1m)
 			{
-				for (decimal num5 = -1m * numcalib_range.Value, limit5 = numcalib_range.Value; num5 <= limit5; num5 += 1m)
+				for (decimal dh = -1m * numcalib_range.Value, dhMax = numcalib_range.Value; dh <= dhMax; dh += 1m)
 				{
-					for (decimal num6 = -1m * numcalib_range.Value, limit6 = numcalib_range.Value; num6 <= limit6; num6 += 1m)
+					for (decimal dw = -1m * numcalib_range.Value, dwMax = numcalib_range.Value; dw <= dwMax; dw += 1m)
 					{
-						int num7 = (int)Math.Round((decimal)Crop_PosX + num4);
-						int num8 = (int)Math.Round((decimal)Crop_PosY + num3);
-						int num9 = (int)Math.Round((decimal)Crop_SizeX + num6);
-						int num10 = (int)Math.Round((decimal)Crop_SizeY + num5);
-						if (num7 >= 0 && num8 >= 0 && num7 + num9 <= In_SizeX && num8 + num10 <= In_SizeY)
+						int posX = (int)Math.Round(Crop_PosX + dx);
+						int posY = (int)Math.Round(Crop_PosY + dy);
+						int sizeX = (int)Math.Round(Crop_SizeX + dw);
+						int sizeY = (int)Math.Round(Crop_SizeY + dh);
+						if (posX >= 0 && posY >= 0 && posX + sizeX <= In_SizeX && posY + sizeY <= In_SizeY)
 						{
-							L2Norm(num7, num8, num9, num10);
+							L2Norm(posX, posY, sizeX, sizeY);
 						}
-						num++;
-						lblcalib_completed.Text = (100.0 * (double)num / (double)num2).ToString("0.00") + "% - " + num + "/" + num2;
+						done++;
+						lblcalib_completed.Text = (100.0 * done / total).ToString("0.00") + "% - " + done + "/" + total;
 						if (!Trigger_check)
 						{
 							return;
