@@ -210,12 +210,11 @@ public class CalibrationForm : Form
 	private static Windows.Graphics.Capture.GraphicsCaptureItem CreateItemForWindow(nint hWnd)
 	{
 		IGraphicsCaptureItemInterop graphicsCaptureItemInterop = (IGraphicsCaptureItemInterop)WindowsRuntimeMarshal.GetActivationFactory(typeof(Windows.Graphics.Capture.GraphicsCaptureItem));
-		nint hWnd2 = hWnd;
 		Guid iid = typeof(Windows.Graphics.Capture.GraphicsCaptureItem).GetInterface("IGraphicsCaptureItem").GUID;
-		nint ptr = graphicsCaptureItemInterop.CreateForWindow(hWnd2, ref iid);
-		Windows.Graphics.Capture.GraphicsCaptureItem obj = Marshal.GetObjectForIUnknown(ptr) as Windows.Graphics.Capture.GraphicsCaptureItem;
+		nint ptr = graphicsCaptureItemInterop.CreateForWindow(hWnd, ref iid);
+		Windows.Graphics.Capture.GraphicsCaptureItem item = Marshal.GetObjectForIUnknown(ptr) as Windows.Graphics.Capture.GraphicsCaptureItem;
 		Marshal.Release(ptr);
-		return obj;
+		return item;
 	}
 
 	private void CaptureItemOnClosed(Windows.Graphics.Capture.GraphicsCaptureItem sender, object args)
@@ -225,27 +224,26 @@ public class CalibrationForm : Form
 
 	private void ICaptureMethod_StartCapture(nint hWnd, SharpDX.Direct3D11.Device device, Factory factory)
 	{
-		nint nint_ = GS_hwnd;
-		if (nint_ == IntPtr.Zero)
+		nint windowHandle = GS_hwnd;
+		if (windowHandle == IntPtr.Zero)
 		{
 			return;
 		}
-		_captureItem = CreateItemForWindow(nint_);
+		_captureItem = CreateItemForWindow(windowHandle);
 		if (_captureItem == null)
 		{
 			return;
 		}
-		Windows.Graphics.Capture.GraphicsCaptureItem captureItem = _captureItem;
-		captureItem.Closed += CaptureItemOnClosed;
+		_captureItem.Closed += CaptureItemOnClosed;
 		if (CreateDirect3D11DeviceFromDXGIDevice(device.NativePointer, out var graphicsDevice) != 0)
 		{
 			ICaptureMethod_StopCapture();
 		}
 		else
 		{
-			Windows.Graphics.DirectX.Direct3D11.IDirect3DDevice device2 = (Windows.Graphics.DirectX.Direct3D11.IDirect3DDevice)Marshal.GetObjectForIUnknown(graphicsDevice);
+			Windows.Graphics.DirectX.Direct3D11.IDirect3DDevice winrtDevice = (Windows.Graphics.DirectX.Direct3D11.IDirect3DDevice)Marshal.GetObjectForIUnknown(graphicsDevice);
 			Marshal.Release(graphicsDevice);
-			_captureFramePool = Windows.Graphics.Capture.Direct3D11CaptureFramePool.Create(device2, Windows.Graphics.DirectX.DirectXPixelFormat.B8G8R8A8UIntNormalized, 2, _captureItem.Size);
+			_captureFramePool = Windows.Graphics.Capture.Direct3D11CaptureFramePool.Create(winrtDevice, Windows.Graphics.DirectX.DirectXPixelFormat.B8G8R8A8UIntNormalized, 2, _captureItem.Size);
 			_captureSession = _captureFramePool.CreateCaptureSession(_captureItem);
 			_captureSession.IsCursorCaptureEnabled = false;
 			_captureSession.StartCapture();
@@ -262,42 +260,42 @@ public class CalibrationForm : Form
 				Console.WriteLine("frame is nothing.");
 				return null;
 			}
-			IDirect3DDxgiInterfaceAccess direct = (IDirect3DDxgiInterfaceAccess)direct3D11CaptureFrame.Surface;
+			IDirect3DDxgiInterfaceAccess access = (IDirect3DDxgiInterfaceAccess)direct3D11CaptureFrame.Surface;
 			Guid iid = new Guid("dc8e63f3-d12b-4952-b47b-5e45026a862d");
-			using SharpDX.Direct3D11.Texture2D texture2D = new SharpDX.Direct3D11.Texture2D(direct.GetInterface(ref iid));
+			using SharpDX.Direct3D11.Texture2D texture = new SharpDX.Direct3D11.Texture2D(access.GetInterface(ref iid));
 			Texture2DDescription description = new Texture2DDescription
 			{
 				CpuAccessFlags = CpuAccessFlags.Read,
 				BindFlags = BindFlags.None,
 				Format = Format.B8G8R8A8_UNorm,
-				Height = texture2D.Description.Height,
-				Width = texture2D.Description.Width,
+				Height = texture.Description.Height,
+				Width = texture.Description.Width,
 				OptionFlags = ResourceOptionFlags.None,
 				MipLevels = 1,
 				ArraySize = 1,
 				SampleDescription = new SampleDescription(1, 0),
 				Usage = ResourceUsage.Staging
 			};
-			using SharpDX.Direct3D11.Texture2D texture2D2 = new SharpDX.Direct3D11.Texture2D(device, description);
-			device.ImmediateContext.CopyResource(texture2D, texture2D2);
+			using SharpDX.Direct3D11.Texture2D stagingTexture = new SharpDX.Direct3D11.Texture2D(device, description);
+			device.ImmediateContext.CopyResource(texture, stagingTexture);
 			try
 			{
-				DataBox data = device.ImmediateContext.MapSubresource(texture2D2, 0, MapMode.Read, SharpDX.Direct3D11.MapFlags.None);
+				DataBox data = device.ImmediateContext.MapSubresource(stagingTexture, 0, MapMode.Read, SharpDX.Direct3D11.MapFlags.None);
 				nint dataPointer = data.DataPointer;
-				int num = 0;
-				int num2 = 0;
-				int num3 = 0;
-				int num4 = 0;
+				int xLeft = 0;
+				int yTop = 0;
+				int xRight = 0;
+				int yBottom = 0;
 				int rowPitch = data.RowPitch;
-				int num5 = (int)frame_wgc4.Step();
-				int num6 = num * 4;
-				for (int i = 0; i <= Math.Min(description.Height, frame_wgc4.Rows) - (num2 + num4) - 1; i++)
+				int frame_wgc4_step = (int)frame_wgc4.Step();
+				int leftOffset = xLeft * 4;
+				for (int i = 0; i <= Math.Min(description.Height, frame_wgc4.Rows) - (yTop + yBottom) - 1; i++)
 				{
-					long num7 = (i + num2) * rowPitch + num6;
-					long num8 = i * num5;
-					Utilities.CopyMemory((nint)frame_wgc4.Data + (nint)num8, (nint)(dataPointer + num7), (Math.Min(description.Width, frame_wgc4.Cols) - (num + num3)) * 4);
+					long sourcePointerOffset = (i + yTop) * rowPitch + leftOffset;
+					long destPointerOffset = i * frame_wgc4_step;
+					Utilities.CopyMemory((nint)frame_wgc4.Data + (nint)destPointerOffset, (nint)(dataPointer + sourcePointerOffset), (Math.Min(description.Width, frame_wgc4.Cols) - (xLeft + xRight)) * 4);
 				}
-				device.ImmediateContext.UnmapSubresource(texture2D2, 0);
+				device.ImmediateContext.UnmapSubresource(stagingTexture, 0);
 			}
 			catch (SharpDXException ex)
 			{
