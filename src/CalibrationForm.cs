@@ -422,9 +422,9 @@ public class CalibrationForm : Form
 			txtcalib_crop_posy.Text = ((MainWindow)Owner).ASHData_Screen_Crop_PosY.ToString();
 			txtcalib_crop_sizex.Text = ((MainWindow)Owner).ASHData_Screen_Crop_SizeX.ToString();
 			txtcalib_crop_sizey.Text = ((MainWindow)Owner).ASHData_Screen_Crop_SizeY.ToString();
-			string[] array = Convert.ToString(((MainWindow)Owner).cmbscreencap_viewresolution.SelectedItem).Split('x');
-			Out_SizeX = Convert.ToInt32(array[0]);
-			Out_SizeY = Convert.ToInt32(array[1]);
+			string[] viewResolution = Convert.ToString(((MainWindow)Owner).cmbscreencap_viewresolution.SelectedItem).Split('x');
+			Out_SizeX = Convert.ToInt32(viewResolution[0]);
+			Out_SizeY = Convert.ToInt32(viewResolution[1]);
 		}
 		else
 		{
@@ -434,11 +434,11 @@ public class CalibrationForm : Form
 				Close();
 				return;
 			}
-			string[] array2 = Convert.ToString(((MainWindow)Owner).cmbvirtual_resolution_input.SelectedItem).Split('x');
+			string[] inputResolution = Convert.ToString(((MainWindow)Owner).cmbvirtual_resolution_input.SelectedItem).Split('x');
 			In_PosX = 0;
 			In_PosY = 0;
-			In_SizeX = Convert.ToInt32(array2[0]);
-			In_SizeY = Convert.ToInt32(array2[1]);
+			In_SizeX = Convert.ToInt32(inputResolution[0]);
+			In_SizeY = Convert.ToInt32(inputResolution[1]);
 			Crop_PosX = ((MainWindow)Owner).ASHData_Virtual_Crop_PosX;
 			Crop_PosY = ((MainWindow)Owner).ASHData_Virtual_Crop_PosY;
 			Crop_SizeX = ((MainWindow)Owner).ASHData_Virtual_Crop_SizeX;
@@ -447,9 +447,9 @@ public class CalibrationForm : Form
 			txtcalib_crop_posy.Text = ((MainWindow)Owner).ASHData_Virtual_Crop_PosY.ToString();
 			txtcalib_crop_sizex.Text = ((MainWindow)Owner).ASHData_Virtual_Crop_SizeX.ToString();
 			txtcalib_crop_sizey.Text = ((MainWindow)Owner).ASHData_Virtual_Crop_SizeY.ToString();
-			string[] array3 = Convert.ToString(((MainWindow)Owner).cmbvirtual_resolution_output.SelectedItem).Split('x');
-			Out_SizeX = Convert.ToInt32(array3[0]);
-			Out_SizeY = Convert.ToInt32(array3[1]);
+			string[] outputResolution = Convert.ToString(((MainWindow)Owner).cmbvirtual_resolution_output.SelectedItem).Split('x');
+			Out_SizeX = Convert.ToInt32(outputResolution[0]);
+			Out_SizeY = Convert.ToInt32(outputResolution[1]);
 		}
 		Image_Calib_Preview = new Bitmap(Out_SizeX, Out_SizeY, PixelFormat.Format24bppRgb);
 		Image_Calib_Captured = new Bitmap(Out_SizeX, Out_SizeY, PixelFormat.Format24bppRgb);
@@ -626,11 +626,11 @@ public class CalibrationForm : Form
 	{
 		try
 		{
-			using Mat mat = new Mat(src_captured_nocrop, new Rect(C_PosX, C_Posy, C_SizeX, C_SizeY));
-			using (Mat mat2 = new Mat(C_SizeY, C_SizeX, MatType.CV_8UC3))
+			using Mat cropRegion = new Mat(src_captured_nocrop, new Rect(C_PosX, C_Posy, C_SizeX, C_SizeY));
+			using (Mat cropped = new Mat(C_SizeY, C_SizeX, MatType.CV_8UC3))
 			{
-				mat.CopyTo(mat2);
-				Cv2.Resize(mat2, dst_check_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
+				cropRegion.CopyTo(cropped);
+				Cv2.Resize(cropped, dst_check_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
 				L2Norm_distance = Cv2.Norm(dst_check_resize, src_template, NormTypes.L2);
 				L2Norm_maxdistance = Math.Sqrt(dst_check_resize.Width * dst_check_resize.Height) * 256.0;
 				L2Norm_result = (Math.Round(100.0 * (1.0 - L2Norm_distance / L2Norm_maxdistance), 2, MidpointRounding.AwayFromZero));
@@ -679,14 +679,14 @@ public class CalibrationForm : Form
 				if (((MainWindow)Owner).ASHData_Virtual_IsCrop)
 				{
 					dst_cropRect = new Mat(frame, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY));
-					Mat mat = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
-					dst_cropRect.CopyTo(mat);
-					Cv2.Resize(mat, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
+					Mat cropped = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
+					dst_cropRect.CopyTo(cropped);
+					Cv2.Resize(cropped, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
 					src_getframe_final = dst_resize;
 					src_getframe_final.ToBitmap(Image_Calib_Preview);
 					piccalib_preview.Image = Image_Calib_Preview;
 					dst_cropRect.Dispose();
-					mat.Dispose();
+					cropped.Dispose();
 				}
 				else if (!((MainWindow)Owner).ASHData_Virtual_IsCrop)
 				{
@@ -712,13 +712,13 @@ public class CalibrationForm : Form
 					{
 						using (System.Drawing.Image image = System.Drawing.Image.FromHbitmap(hBitmap))
 						{
-							using Mat mat2 = (image as Bitmap).ToMat();
-							src_preview_nocrop = mat2.Clone();
-							using (Mat mat4 = new Mat(mat2, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
+							using Mat screen = (image as Bitmap).ToMat();
+							src_preview_nocrop = screen.Clone();
+							using (Mat cropRegion = new Mat(screen, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
 							{
-								using Mat mat5 = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
-								mat4.CopyTo(mat5);
-								Cv2.Resize(mat5, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
+								using Mat cropped = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
+								cropRegion.CopyTo(cropped);
+								Cv2.Resize(cropped, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
 								src_getframe_final = dst_resize.Clone();
 								src_getframe_final.ToBitmap(Image_Calib_Preview);
 								piccalib_preview.Image = Image_Calib_Preview;
@@ -741,15 +741,15 @@ public class CalibrationForm : Form
 				hBitmap = WinApi.SelectObject(hMemoryDC, hBitmapOld);
 				try
 				{
-					using (System.Drawing.Image image2 = System.Drawing.Image.FromHbitmap(hBitmap))
+					using (System.Drawing.Image image = System.Drawing.Image.FromHbitmap(hBitmap))
 					{
-						using Mat mat6 = (image2 as Bitmap).ToMat();
-						src_preview_nocrop = mat6.Clone();
-						using (Mat mat8 = new Mat(mat6, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
+						using Mat screen = (image as Bitmap).ToMat();
+						src_preview_nocrop = screen.Clone();
+						using (Mat cropRegion = new Mat(screen, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
 						{
-							using Mat mat9 = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
-							mat8.CopyTo(mat9);
-							Cv2.Resize(mat9, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
+							using Mat cropped = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
+							cropRegion.CopyTo(cropped);
+							Cv2.Resize(cropped, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
 							src_getframe_final = dst_resize.Clone();
 							src_getframe_final.ToBitmap(Image_Calib_Preview);
 							piccalib_preview.Image = Image_Calib_Preview;
@@ -764,14 +764,14 @@ public class CalibrationForm : Form
 				}
 				return;
 			}
-			using Mat mat10 = new Mat();
-			Cv2.CvtColor(frame_wgc4, mat10, ColorConversionCodes.BGRA2BGR);
-			src_preview_nocrop = mat10.Clone();
-			using (Mat mat12 = new Mat(mat10, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
+			using Mat screenBgr = new Mat();
+			Cv2.CvtColor(frame_wgc4, screenBgr, ColorConversionCodes.BGRA2BGR);
+			src_preview_nocrop = screenBgr.Clone();
+			using (Mat cropRegion = new Mat(screenBgr, new Rect(Crop_PosX, Crop_PosY, Crop_SizeX, Crop_SizeY)))
 			{
-				using Mat mat13 = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
-				mat12.CopyTo(mat13);
-				Cv2.Resize(mat13, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
+				using Mat cropped = new Mat(Crop_SizeY, Crop_SizeX, MatType.CV_8UC3);
+				cropRegion.CopyTo(cropped);
+				Cv2.Resize(cropped, dst_resize, new OpenCvSharp.Size(Out_SizeX, Out_SizeY), 0.0, 0.0, ((MainWindow)Owner).Main_resize_method);
 				src_getframe_final = dst_resize.Clone();
 				src_getframe_final.ToBitmap(Image_Calib_Preview);
 				piccalib_preview.Image = Image_Calib_Preview;
@@ -785,7 +785,7 @@ public class CalibrationForm : Form
 
 	private bool ConnectCamera()
 	{
-		int num = 0;
+		int retries = 0;
 		while (true)
 		{
 			Main_Virtual_capturecv = VideoCapture.FromCamera(((MainWindow)Owner).ASHSubData_Virtual_DeviceNum);
@@ -797,11 +797,11 @@ public class CalibrationForm : Form
 				return true;
 			}
 			Main_Virtual_capturecv.Dispose();
-			if (num > 1)
+			if (retries > 1)
 			{
 				break;
 			}
-			num++;
+			retries++;
 			Thread.Sleep(1000);
 		}
 		MessageBox.Show(FenmeDex.Resources.Message.msg278, ASHglo.AppTitle);
