@@ -201,10 +201,10 @@ namespace FenmeDex.WindowForm
         {
             if (Handscreencap_crop_TF == 1)
             {
-                int num = Convert.ToInt32(numscreencappreview_posx.Text);
-                int num2 = Convert.ToInt32(numscreencappreview_posy.Text);
-                numscreencappreview_posx.Text = (num + Convert.ToDouble(_ScreenCapture_Preview_GetRectForm.txt11.Text)).ToString();
-                numscreencappreview_posy.Text = (num2 + Convert.ToDouble(_ScreenCapture_Preview_GetRectForm.txt12.Text)).ToString();
+                int posX = Convert.ToInt32(numscreencappreview_posx.Text);
+                int posY = Convert.ToInt32(numscreencappreview_posy.Text);
+                numscreencappreview_posx.Text = (posX + Convert.ToDouble(_ScreenCapture_Preview_GetRectForm.txt11.Text)).ToString();
+                numscreencappreview_posy.Text = (posY + Convert.ToDouble(_ScreenCapture_Preview_GetRectForm.txt12.Text)).ToString();
                 numscreencappreview_sizex.Text = (Convert.ToDouble(_ScreenCapture_Preview_GetRectForm.txt21.Text) - Convert.ToDouble(_ScreenCapture_Preview_GetRectForm.txt11.Text)).ToString();
                 numscreencappreview_sizey.Text = (Convert.ToDouble(_ScreenCapture_Preview_GetRectForm.txt22.Text) - Convert.ToDouble(_ScreenCapture_Preview_GetRectForm.txt12.Text)).ToString();
                 Cursor.Clip = Rectangle.Empty;
@@ -385,20 +385,20 @@ namespace FenmeDex.WindowForm
                         hBitmap = WinApi.SelectObject(hMemoryDC, hBitmapOld);
                         try
                         {
-                            using (Image image2 = Image.FromHbitmap(hBitmap))
+                            using (Image image = Image.FromHbitmap(hBitmap))
                             {
-                                using (Mat mat3 = BitmapConverter.ToMat((Bitmap)image2))
+                                using (Mat screen = BitmapConverter.ToMat((Bitmap)image))
                                 {
-                                    using (Mat mat4 = new Mat(mat3, new OpenCvSharp.Rect(((MainSettingForm)Owner).Stg_Sout_PosX, ((MainSettingForm)Owner).Stg_Sout_PosY, GS_width, GS_height)))
+                                    using (Mat cropRegion = new Mat(screen, new OpenCvSharp.Rect(((MainSettingForm)Owner).Stg_Sout_PosX, ((MainSettingForm)Owner).Stg_Sout_PosY, GS_width, GS_height)))
                                     {
-                                        using (Mat mat5 = new Mat(GS_height, GS_width, MatType.CV_8UC3))
+                                        using (Mat cropped = new Mat(GS_height, GS_width, MatType.CV_8UC3))
                                         {
-                                            mat4.CopyTo(mat5);
+                                            cropRegion.CopyTo(cropped);
                                             if (picscreencrop_preview.Image != null)
                                             {
                                                 picscreencrop_preview.Image.Dispose();
                                             }
-                                            picscreencrop_preview.Image = BitmapConverter.ToBitmap(mat5);
+                                            picscreencrop_preview.Image = BitmapConverter.ToBitmap(cropped);
                                         }
                                     }
                                 }
@@ -416,17 +416,17 @@ namespace FenmeDex.WindowForm
                 {
                     GS_width = (int)Math.Round(numscreencappreview_sizex.Value);
                     GS_height = (int)Math.Round(numscreencappreview_sizey.Value);
-                    using (Mat mat = new Mat())
+                    using (Mat screen = new Mat())
                     {
-                        Cv2.CvtColor(frame_wgc4, mat, ColorConversionCodes.RGBA2RGB);
-                        using (Mat mat2 = new Mat(mat, new OpenCvSharp.Rect(((MainSettingForm)Owner).Stg_Sout_PosX, ((MainSettingForm)Owner).Stg_Sout_PosY, GS_width, GS_height)))
+                        Cv2.CvtColor(frame_wgc4, screen, ColorConversionCodes.RGBA2RGB);
+                        using (Mat cropRegion = new Mat(screen, new OpenCvSharp.Rect(((MainSettingForm)Owner).Stg_Sout_PosX, ((MainSettingForm)Owner).Stg_Sout_PosY, GS_width, GS_height)))
                         {
-                            using (Mat mat3 = new Mat(GS_height, GS_width, MatType.CV_8UC3))
+                            using (Mat cropped = new Mat(GS_height, GS_width, MatType.CV_8UC3))
                             {
-                                mat2.CopyTo(mat3);
+                                cropRegion.CopyTo(cropped);
                                 Image_Cropping_Preview.Dispose();
                                 Image_Cropping_Preview = new Bitmap(GS_width, GS_height, PixelFormat.Format24bppRgb);
-                                BitmapConverter.ToBitmap(mat3, Image_Cropping_Preview);
+                                BitmapConverter.ToBitmap(cropped, Image_Cropping_Preview);
                                 picscreencrop_preview.Image = (Image)Image_Cropping_Preview;
 
                             }
@@ -552,12 +552,12 @@ namespace FenmeDex.WindowForm
         }
         private void ICaptureMethod_StartCapture(IntPtr hWnd, Device device, Factory factory)
         {
-            IntPtr intPtr = new System.IntPtr(((MainSettingForm)Owner).Stg_ScreenCap_window_hwnd);
-            if (intPtr == System.IntPtr.Zero)
+            IntPtr windowHandle = new System.IntPtr(((MainSettingForm)Owner).Stg_ScreenCap_window_hwnd);
+            if (windowHandle == System.IntPtr.Zero)
             {
                 return;
             }
-            _captureItem = CreateItemForWindow(intPtr);
+            _captureItem = CreateItemForWindow(windowHandle);
             if (_captureItem == null)
             {
                 return;
@@ -570,9 +570,9 @@ namespace FenmeDex.WindowForm
                 ICaptureMethod_StopCapture();
                 return;
             }
-            var device2 = (IDirect3DDevice)Marshal.GetObjectForIUnknown(graphicsDevice);
+            var winrtDevice = (IDirect3DDevice)Marshal.GetObjectForIUnknown(graphicsDevice);
             Marshal.Release(graphicsDevice);
-            _captureFramePool = Direct3D11CaptureFramePool.Create(device2,
+            _captureFramePool = Direct3D11CaptureFramePool.Create(winrtDevice,
                 DirectXPixelFormat.B8G8R8A8UIntNormalized, 2, _captureItem.Size);
             _captureSession = _captureFramePool.CreateCaptureSession(_captureItem);
             _captureSession.IsCursorCaptureEnabled = false;
@@ -620,12 +620,12 @@ namespace FenmeDex.WindowForm
                             int xLeft = 0;
                             int yTop = 0;
                             int xRight = 0;
-                            int yBottm = 0;
+                            int yBottom = 0;
 
                             var rowPitch = mapSource.RowPitch;
                             long leftOffset = 4 * xLeft;
                             var frame_wgc4_step = (int)frame_wgc4.Step();
-                            for (var y = 0; y <= Math.Min(description.Height, frame_wgc4.Rows) - yTop - yBottm - 1; y++)
+                            for (var y = 0; y <= Math.Min(description.Height, frame_wgc4.Rows) - yTop - yBottom - 1; y++)
                             {
                                 //Source pointer
                                 var sourcePointerOffset = (y + yTop) * rowPitch + leftOffset;
@@ -707,9 +707,9 @@ namespace FenmeDex.WindowForm
 
                 using (var swapChain2 = swapChain.QueryInterface<SwapChain1>())
                 {
-                    using (var factory3 = swapChain2.GetParent<Factory>())
+                    using (var factory = swapChain2.GetParent<Factory>())
                     {
-                        factory3.MakeWindowAssociation(renderForm.Handle, WindowAssociationFlags.IgnoreAll);
+                        factory.MakeWindowAssociation(renderForm.Handle, WindowAssociationFlags.IgnoreAll);
                         RenderLoop.Run(renderForm, () =>
                         {
                             try
@@ -717,7 +717,7 @@ namespace FenmeDex.WindowForm
                                 if (!ICaptureMethod_IsCapturing)
                                 {
                                    ICaptureMethod_StartCapture(renderForm.Handle,
-                        d3dDevice, factory3);
+                        d3dDevice, factory);
                                 }
 
                                 ICaptureMethod_TryGetNextFrameAsTexture2D(d3dDevice);
