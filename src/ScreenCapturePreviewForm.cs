@@ -156,7 +156,7 @@ namespace FenmeDex.WindowForm
 
             try
             {
-                lblaspect.Text = 16.ToString() + " : " + ((decimal)16 * (numscreencappreview_sizey.Value / numscreencappreview_sizex.Value)).ToString("F3");
+                lblaspect.Text = 16.ToString() + " : " + (16 * (numscreencappreview_sizey.Value / numscreencappreview_sizex.Value)).ToString("F3");
             }
             catch (Exception)
             {
@@ -192,7 +192,7 @@ namespace FenmeDex.WindowForm
                 {
                     _ScreenCapture_Preview_GetRectForm = new ScreenCapturePreviewGetRectForm();
                 }
-                _ScreenCapture_Preview_GetRectForm.Show((IWin32Window)this);
+                _ScreenCapture_Preview_GetRectForm.Show(this);
                 _ScreenCapture_Preview_GetRectForm.BackColor = Color.Tomato;
             }
         }
@@ -272,7 +272,7 @@ namespace FenmeDex.WindowForm
             }
             try
             {
-                lblaspect.Text = 16.ToString() + " : " + ((decimal)16 * (numscreencappreview_sizey.Value / numscreencappreview_sizex.Value)).ToString("F3");
+                lblaspect.Text = 16.ToString() + " : " + (16 * (numscreencappreview_sizey.Value / numscreencappreview_sizex.Value)).ToString("F3");
             }
             catch (Exception)
             {
@@ -309,7 +309,7 @@ namespace FenmeDex.WindowForm
             }
             try
             {
-                lblaspect.Text = 16.ToString() + " : " + ((decimal)16 * (numscreencappreview_sizey.Value / numscreencappreview_sizex.Value)).ToString("F3");
+                lblaspect.Text = 16.ToString() + " : " + (16 * (numscreencappreview_sizey.Value / numscreencappreview_sizex.Value)).ToString("F3");
             }
             catch (Exception)
             {
@@ -345,8 +345,8 @@ namespace FenmeDex.WindowForm
                 {
                     if (!((MainSettingForm)Owner).chkscreencap_follow.Checked)
                     {
-                        ((MainSettingForm)Owner).Stg_Sout_PosX = (int)Math.Round(numscreencappreview_posx.Value + (decimal)Convert.ToInt32(((MainSettingForm)Owner).txtscreencap_follow_posx.Text));
-                        ((MainSettingForm)Owner).Stg_Sout_PosY = (int)Math.Round(numscreencappreview_posy.Value + (decimal)Convert.ToInt32(((MainSettingForm)Owner).txtscreencap_follow_posy.Text));
+                        ((MainSettingForm)Owner).Stg_Sout_PosX = (int)Math.Round(numscreencappreview_posx.Value + Convert.ToInt32(((MainSettingForm)Owner).txtscreencap_follow_posx.Text));
+                        ((MainSettingForm)Owner).Stg_Sout_PosY = (int)Math.Round(numscreencappreview_posy.Value + Convert.ToInt32(((MainSettingForm)Owner).txtscreencap_follow_posy.Text));
                     }
                 }
                 if (!((MainSettingForm)Owner).rdoscreencap_type_wgc.Checked)
@@ -427,7 +427,7 @@ namespace FenmeDex.WindowForm
                                 Image_Cropping_Preview.Dispose();
                                 Image_Cropping_Preview = new Bitmap(GS_width, GS_height, PixelFormat.Format24bppRgb);
                                 BitmapConverter.ToBitmap(cropped, Image_Cropping_Preview);
-                                picscreencrop_preview.Image = (Image)Image_Cropping_Preview;
+                                picscreencrop_preview.Image = Image_Cropping_Preview;
 
                             }
                         }
@@ -490,7 +490,7 @@ namespace FenmeDex.WindowForm
                 ((MainSettingForm)Owner).txtscreencap_follow_posy.Text = (Convert.ToInt32(((MainSettingForm)Owner).txtscreencap_crop_posy.Text)
                     - Convert.ToInt32(((MainSettingForm)Owner).txtscreencap_input_posy.Text)).ToString();
             }
-            ((MainSettingForm)Owner).lblscreencap_aspect.Text = 16.ToString() + " : " + ((decimal)16 * (numscreencappreview_sizey.Value / numscreencappreview_sizex.Value)).ToString("F3");
+            ((MainSettingForm)Owner).lblscreencap_aspect.Text = 16.ToString() + " : " + (16 * (numscreencappreview_sizey.Value / numscreencappreview_sizex.Value)).ToString("F3");
             ((MainSettingForm)Owner).Stg_ScreenCap_viewresolution_changing();
             ((MainSettingForm)Owner).timstg_screencap_follow.Stop();
         }
@@ -677,7 +677,7 @@ namespace FenmeDex.WindowForm
             {
                 _WGCWindow_Setting = new WGCForm();
             }
-            _WGCWindow_Setting.Show((IWin32Window)this);
+            _WGCWindow_Setting.Show(this);
             _WGCWindow_Setting.Location = new Point(0, 0);
             _WGCWindow_Setting.Size = new Size(1, 1);
             using (RenderForm renderForm = new RenderForm("title"))
