@@ -155,7 +155,7 @@ public class CalibrationForm : Form
 
 	private Windows.Graphics.Capture.GraphicsCaptureSession _captureSession;
 
-	private bool trigger_;
+	private bool Trigger_StopCapture;
 
 	private Mat frame_wgc4 = new Mat(100, 100, MatType.CV_8UC4);
 
@@ -358,7 +358,7 @@ public class CalibrationForm : Form
 					ICaptureMethod_TryGetNextFrameAsTexture2D(d3dDevice);
 					Getframe(Crop_PosX, Crop_PosX, Crop_SizeX, Crop_SizeY);
 					swapChain2.Present(1, PresentFlags.None, default(PresentParameters));
-					if (trigger_)
+					if (Trigger_StopCapture)
 					{
 						form.Close();
 					}
@@ -372,14 +372,14 @@ public class CalibrationForm : Form
 			swapChain.Dispose();
 			d3dDevice.Dispose();
 			ICaptureMethod_StopCapture();
-			trigger_ = false;
+			Trigger_StopCapture = false;
 			_WGCWindow_Calib.Close();
 		}
 	}
 
 	private void WGC_StopCapture()
 	{
-		trigger_ = true;
+		Trigger_StopCapture = true;
 	}
 
 	private void WGC_StartCapture()

@@ -52,7 +52,7 @@ namespace FenmeDex.WindowForm
         private Direct3D11CaptureFramePool _captureFramePool;
         private GraphicsCaptureItem _captureItem;
         private GraphicsCaptureSession _captureSession;
-        private bool trigger_ = false;
+        private bool Trigger_StopCapture = false;
         private Bitmap Image_Cropping_Preview = new Bitmap(640, 360, PixelFormat.Format24bppRgb);
 
         SwapChain swapChain;
@@ -728,7 +728,7 @@ namespace FenmeDex.WindowForm
 
 
                                 swapChain2.Present(1, PresentFlags.None, new PresentParameters());
-                                if (trigger_)
+                                if (Trigger_StopCapture)
                                 {
                                     renderForm.Close();
                                 }
@@ -744,7 +744,7 @@ namespace FenmeDex.WindowForm
                         swapChain.Dispose();
                         d3dDevice.Dispose();
                         ICaptureMethod_StopCapture();
-                        trigger_ = false;
+                        Trigger_StopCapture = false;
                         _WGCWindow_Setting.Close();
                     }
                 }
@@ -753,7 +753,7 @@ namespace FenmeDex.WindowForm
 
         private void WGC_StopCapture()
         {
-            trigger_ = true;
+            Trigger_StopCapture = true;
         }
         private void WGC_StartCapture()
         {
