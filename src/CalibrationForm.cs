@@ -78,7 +78,7 @@ public class CalibrationForm : Form
 
 	private int Out_SizeY;
 
-	private nint EarnDC;
+	private nint GS_dc;
 
 	private nint GS_hwnd;
 
@@ -409,7 +409,7 @@ public class CalibrationForm : Form
 				return;
 			}
 			GS_hwnd = (IntPtr)Convert.ToInt32(((MainWindow)Owner).lblcv_screencap_hwnd.Text);
-			EarnDC = WinApi.GetDC(GS_hwnd);
+			GS_dc = WinApi.GetDC(GS_hwnd);
 			In_PosX = Convert.ToInt32(((MainWindow)Owner).txtscreencap_input_posx.Text);
 			In_PosY = Convert.ToInt32(((MainWindow)Owner).txtscreencap_input_posy.Text);
 			In_SizeX = Convert.ToInt32(((MainWindow)Owner).txtscreencap_input_sizex.Text);
@@ -597,7 +597,7 @@ public class CalibrationForm : Form
 		{
 			DisconnectCamera();
 		}
-		WinApi.ReleaseDC(GS_hwnd, EarnDC);
+		WinApi.ReleaseDC(GS_hwnd, GS_dc);
 	}
 
 	private void Templatematching()
