@@ -268,10 +268,7 @@ namespace FenmeDex.WindowForm
 
 		private void CombineProfileForm_Load(object sender, EventArgs e)
 		{
-			Point location = this.Owner.Location;
-			int value = location.X + 20;
-			location = this.Owner.Location;
-			this.Location = new Point(value, location.Y + 20);
+			this.Location = new Point(this.Owner.Location.X + 20, this.Owner.Location.Y + 20);
 			base.Size = new Size(Convert.ToInt32(760.0 * ASHglo.DPIRate), Convert.ToInt32(667.0 * ASHglo.DPIRate));
 			this.pnl_setting.Parent = this;
 			this.pnl_combine.Parent = this;
@@ -319,39 +316,39 @@ namespace FenmeDex.WindowForm
 			this.DGSort.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 			this.DGSort.RowHeadersWidth = 30;
 			this.DGSort.AllowUserToAddRows = false;
-			foreach (object column2 in this.DGSort.Columns)
+			foreach (object column in this.DGSort.Columns)
 			{
-				((DataGridViewColumn)column2).SortMode = DataGridViewColumnSortMode.NotSortable;
+				((DataGridViewColumn)column).SortMode = DataGridViewColumnSortMode.NotSortable;
 			}
 			this.cmbbaseprofile.Items.Clear();
 			this.cmbbaseprofile.Items.AddRange(((MainWindow)this.Owner).cmbprofile.Items.Cast<object>().ToArray());
 			this.Dic_Profile_OutputRes.Clear();
-			List<string> list = new List<string>();
-			List<string> list2 = new List<string>();
-			list.AddRange(((MainWindow)this.Owner).cmbscreencap_viewresolution.Items.Cast<string>().ToArray());
-			list2.AddRange(((MainWindow)this.Owner).cmbvirtual_resolution_output.Items.Cast<string>().ToArray());
-			int num = 0;
+			List<string> viewResolutions = new List<string>();
+			List<string> outputResolutions = new List<string>();
+			viewResolutions.AddRange(((MainWindow)this.Owner).cmbscreencap_viewresolution.Items.Cast<string>().ToArray());
+			outputResolutions.AddRange(((MainWindow)this.Owner).cmbvirtual_resolution_output.Items.Cast<string>().ToArray());
+			int profileIndex = 0;
 			IniReadWrite iniReadWrite;
-			bool boolean;
-			int num2;
-			int num3;
-			string value2;
-			while (num < this.cmbbaseprofile.Items.Count)
+			bool useScreencapture;
+			int outputResolutionId;
+			int captureResolutionId;
+			string resolution;
+			while (profileIndex < this.cmbbaseprofile.Items.Count)
 			{
-				iniReadWrite = new IniReadWrite(".\\profile\\" + this.cmbbaseprofile.Items[num].ToString() + "\\data.ini");
-				boolean = ((MainWindow)this.Owner).ConvertBoolean_VB2CSharp(iniReadWrite.GetProfileString("PARAMETER_SCREENCAPTURE", "Trigger_UseScreencapture", "True"));
-				num2 = int.Parse(iniReadWrite.GetProfileString("PARAMETER_VIRTUAL", "Resplution_OutputId", "0"));
-				num3 = int.Parse(iniReadWrite.GetProfileString("PARAMETER_SCREENCAPTURE", "Trigger_ResolutionId", "0"));
-				if (boolean)
+				iniReadWrite = new IniReadWrite(".\\profile\\" + this.cmbbaseprofile.Items[profileIndex].ToString() + "\\data.ini");
+				useScreencapture = ((MainWindow)this.Owner).ConvertBoolean_VB2CSharp(iniReadWrite.GetProfileString("PARAMETER_SCREENCAPTURE", "Trigger_UseScreencapture", "True"));
+				outputResolutionId = int.Parse(iniReadWrite.GetProfileString("PARAMETER_VIRTUAL", "Resplution_OutputId", "0"));
+				captureResolutionId = int.Parse(iniReadWrite.GetProfileString("PARAMETER_SCREENCAPTURE", "Trigger_ResolutionId", "0"));
+				if (useScreencapture)
 				{
-					value2 = list[num3];
+					resolution = viewResolutions[captureResolutionId];
 				}
 				else
 				{
-					value2 = list2[num2];
+					resolution = outputResolutions[outputResolutionId];
 				}
-				this.Dic_Profile_OutputRes.Add(this.cmbbaseprofile.Items[num].ToString(), value2);
-				num++;
+				this.Dic_Profile_OutputRes.Add(this.cmbbaseprofile.Items[profileIndex].ToString(), resolution);
+				profileIndex++;
 			}
 		}
 
