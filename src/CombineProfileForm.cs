@@ -478,17 +478,17 @@ namespace FenmeDex.WindowForm
 			else
 			{
 				temp_date = DateTime.Now.TimeOfDay.ToString().Replace(":", "-");
-				string text = "./variousdata/tempfile/temp_sort/" + temp_date;
-				string text2 = "./variousdata/tempfile/temp_sort/" + temp_date + "/picture";
-				string text3 = "./variousdata/tempfile/temp_sort/" + temp_date + "/text";
-				Directory.CreateDirectory(text);
-				Directory.CreateDirectory(text2);
-				Directory.CreateDirectory(text3);
+				string tempFolder = "./variousdata/tempfile/temp_sort/" + temp_date;
+				string tempPictureFolder = "./variousdata/tempfile/temp_sort/" + temp_date + "/picture";
+				string tempTextFolder = "./variousdata/tempfile/temp_sort/" + temp_date + "/text";
+				Directory.CreateDirectory(tempFolder);
+				Directory.CreateDirectory(tempPictureFolder);
+				Directory.CreateDirectory(tempTextFolder);
 				Directory.CreateDirectory("./variousdata/tempfile/temp_sort/temp_output");
 				Directory.CreateDirectory("./variousdata/tempfile/temp_sort/temp_output/picture");
 				Directory.CreateDirectory("./variousdata/tempfile/temp_sort/temp_output/text");
-				FileSystem.CopyDirectory(this.Path_PictureFolder, text2, overwrite: true);
-				FileSystem.CopyDirectory(this.Path_TextFolder, text3, overwrite: true);
+				FileSystem.CopyDirectory(this.Path_PictureFolder, tempPictureFolder, overwrite: true);
+				FileSystem.CopyDirectory(this.Path_TextFolder, tempTextFolder, overwrite: true);
 				this.FileCount_Each = 0;
 				DirectoryInfo directoryInfo = new DirectoryInfo(this.Path_PictureFolder);
 				FileInfo[] files = directoryInfo.GetFiles("*.png", System.IO.SearchOption.TopDirectoryOnly);
@@ -501,72 +501,52 @@ namespace FenmeDex.WindowForm
 						this.FileCount_Total++;
 					}
 				}
-				int num2;
-				int num = this.FileCount_Each;
-				for (int j = 1; j <= num; j++)
+				int newNumber;
+				for (int j = 1; j <= this.FileCount_Each; j++)
 				{
-					string text4 = text2 + "\\" + j.ToString() + ".png";
-					string text5 = text2;
-					string text6 = "\\";
-					num2 = this.FileCount_Total - this.FileCount_Each + j + this.ProfileCombineCount;
-					File.Move(text4, text5 + text6 + num2.ToString().PadLeft(3, '0') + ".png");
+					newNumber = this.FileCount_Total - this.FileCount_Each + j + this.ProfileCombineCount;
+					File.Move(tempPictureFolder + "\\" + j.ToString() + ".png", tempPictureFolder + "\\" + newNumber.ToString().PadLeft(3, '0') + ".png");
 				}
-				string text7 = text2 + "\\reset.png";
-				string text8 = text2;
-				string text9 = "\\";
-				num2 = this.FileCount_Total - this.FileCount_Each + this.ProfileCombineCount;
-				File.Move(text7, text8 + text9 + num2.ToString().PadLeft(3, '0') + "reset.png");
-				int num3 = this.FileCount_Each;
-				for (int j = 1; j <= num3; j++)
+				newNumber = this.FileCount_Total - this.FileCount_Each + this.ProfileCombineCount;
+				File.Move(tempPictureFolder + "\\reset.png", tempPictureFolder + "\\" + newNumber.ToString().PadLeft(3, '0') + "reset.png");
+				for (int j = 1; j <= this.FileCount_Each; j++)
 				{
-					string text10 = text3 + "\\" + j.ToString() + ".rtf";
-					string text11 = text3;
-					string text12 = "\\";
-					num2 = this.FileCount_Total - this.FileCount_Each + j + this.ProfileCombineCount;
-					File.Move(text10, text11 + text12 + num2.ToString().PadLeft(3, '0') + ".rtf");
+					newNumber = this.FileCount_Total - this.FileCount_Each + j + this.ProfileCombineCount;
+					File.Move(tempTextFolder + "\\" + j.ToString() + ".rtf", tempTextFolder + "\\" + newNumber.ToString().PadLeft(3, '0') + ".rtf");
 				}
-				string text13 = text3 + "\\reset.rtf";
-				string text14 = text3;
-				string text15 = "\\";
-				num2 = this.FileCount_Total - this.FileCount_Each + this.ProfileCombineCount;
-				File.Move(text13, text14 + text15 + num2.ToString().PadLeft(3, '0') + "reset.rtf");
-				DirectoryInfo directoryInfo2 = new DirectoryInfo(text2);
-				FileInfo[] files2 = directoryInfo2.GetFiles("*.png", System.IO.SearchOption.TopDirectoryOnly);
-				Array.Sort(files2, (a, b) => string.CompareOrdinal(a.Name, b.Name));
+				newNumber = this.FileCount_Total - this.FileCount_Each + this.ProfileCombineCount;
+				File.Move(tempTextFolder + "\\reset.rtf", tempTextFolder + "\\" + newNumber.ToString().PadLeft(3, '0') + "reset.rtf");
+				FileInfo[] pictureFiles = new DirectoryInfo(tempPictureFolder).GetFiles("*.png", System.IO.SearchOption.TopDirectoryOnly);
+				Array.Sort(pictureFiles, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 				List_Fullpath_picture.Clear();
 				List_Name_picture.Clear();
-				FileInfo[] array = files2;
-				foreach (FileInfo fileInfo2 in array)
+				foreach (FileInfo fileInfo2 in pictureFiles)
 				{
 					List_Fullpath_picture.Add(fileInfo2.FullName);
 					List_Name_picture.Add(Path.GetFileNameWithoutExtension(fileInfo2.FullName));
 				}
-				DirectoryInfo directoryInfo3 = new DirectoryInfo(text3);
-				FileInfo[] files3 = directoryInfo3.GetFiles("*.rtf", System.IO.SearchOption.TopDirectoryOnly);
-				Array.Sort(files3, (a, b) => string.CompareOrdinal(a.Name, b.Name));
+				FileInfo[] textFiles = new DirectoryInfo(tempTextFolder).GetFiles("*.rtf", System.IO.SearchOption.TopDirectoryOnly);
+				Array.Sort(textFiles, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 				List_Fullpath_text.Clear();
 				List_Name_text.Clear();
-				FileInfo[] array2 = files3;
-				foreach (FileInfo fileInfo3 in array2)
+				foreach (FileInfo fileInfo3 in textFiles)
 				{
 					List_Fullpath_text.Add(fileInfo3.FullName);
 					List_Name_text.Add(Path.GetFileNameWithoutExtension(fileInfo3.FullName));
 				}
-				int num4 = 0;
-				int num5 = this.FileCount_Each;
-				while (num4 <= num5)
+				int i = 0;
+				while (i <= this.FileCount_Each)
 				{
-					using FileStream fileStream = new FileStream(Convert.ToString(this.List_Fullpath_picture[num4]), FileMode.Open, FileAccess.Read);
+					using FileStream fileStream = new FileStream(this.List_Fullpath_picture[i], FileMode.Open, FileAccess.Read);
 					using Image image = Image.FromStream(fileStream);
-					int width = image.Width;
 					int height = image.Height;
-					string text16 = List_Fullpath_text[num4];
-					string text17 = List_Name_text[num4];
-					string text18 = List_Fullpath_picture[num4];
-					string text19 = List_Name_picture[num4];
+					string fullpath_text = List_Fullpath_text[i];
+					string name_text = List_Name_text[i];
+					string fullpath_picture = List_Fullpath_picture[i];
+					string name_picture = List_Name_picture[i];
 					Console.WriteLine("FileCount_Total:" + FileCount_Total.ToString());
-					dg1.Rows.Add(text18, text19, "", "", new Bitmap(image), text16, text17);
-					int index = FileCount_Total - FileCount_Each + num4 + ProfileCombineCount;
+					dg1.Rows.Add(fullpath_picture, name_picture, "", "", new Bitmap(image), fullpath_text, name_text);
+					int index = FileCount_Total - FileCount_Each + i + ProfileCombineCount;
 					dg1.Rows[index].Height = height + 6;
 					if (dg1.Rows[index].Height <= 20)
 					{
@@ -577,7 +557,7 @@ namespace FenmeDex.WindowForm
 						dg1.Rows[index].Height = 80;
 					}
 					fileStream.Close();
-					num4++;
+					i++;
 				}
 				txtpass_csv_read();
 			}
