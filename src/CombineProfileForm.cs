@@ -589,7 +589,7 @@ namespace FenmeDex.WindowForm
 		{
 			try
 			{
-				int num = Convert.ToInt32(txtaddcount.Text);
+				int addedCount = Convert.ToInt32(txtaddcount.Text);
 				if (((DataGridView)sender).Columns[e.ColumnIndex].Name == "dgadd")
 				{
 					List_Select_Path_picture.Add(Convert.ToString(dg1[0, Convert.ToInt32(e.RowIndex.ToString())].Value));
@@ -598,11 +598,9 @@ namespace FenmeDex.WindowForm
 					List_Select_text.Add(Convert.ToString(dg1[dg_textnumber.Index, Convert.ToInt32(e.RowIndex.ToString())].Value));
 					listcsvname.Items.Add(dg1[2, Convert.ToInt32(e.RowIndex.ToString())].Value);
 					DGSort.Rows.Add(1);
-					int count = DGSort.Columns.Count;
-					int num2 = DGSort.Columns.Count - 1;
-					for (int i = 0; i <= num2; i++)
+					for (int i = 0; i <= DGSort.Columns.Count - 1; i++)
 					{
-						DGSort[i, num].Value = DGsortread[i, Convert.ToInt32(e.RowIndex.ToString())].Value;
+						DGSort[i, addedCount].Value = DGsortread[i, Convert.ToInt32(e.RowIndex.ToString())].Value;
 					}
 					DGSort.FirstDisplayedScrollingRowIndex = Convert.ToInt32(txtaddcount.Text);
 					try
@@ -626,10 +624,10 @@ namespace FenmeDex.WindowForm
 
 		private void CsvFileSave(string filename)
 		{
-			int num = 0;
+			int passes = 0;
 			while (true)
 			{
-				if (num > 0)
+				if (passes > 0)
 				{
 					return;
 				}
@@ -638,52 +636,50 @@ namespace FenmeDex.WindowForm
 				}
 				using (StreamWriter streamWriter = new StreamWriter(filename, false, Encoding.UTF8))
 				{
-					string text = Convert.ToString('"');
-					string text2 = '"' + ",";
-					string text3 = "";
-					string text4 = "";
+					string quote = Convert.ToString('"');
+					string quoteComma = '"' + ",";
+					string cell = "";
+					string line = "";
 					DGSort.AllowUserToAddRows = false;
 					for (int i = 0; i < DGSort.Columns.Count; i++)
 					{
-						text3 = DGSort.Columns[i].HeaderText;
-						if (text3.IndexOf('"') > -1)
+						cell = DGSort.Columns[i].HeaderText;
+						if (cell.IndexOf('"') > -1)
 						{
-							text3 = text3.Replace("\"", "\"\"");
+							cell = cell.Replace("\"", "\"\"");
 						}
-						text4 = ((i != DGSort.Columns.Count - 1) ? (text4 + text + text3 + text2) : (text4 + text + text3 + text));
+						line = ((i != DGSort.Columns.Count - 1) ? (line + quote + cell + quoteComma) : (line + quote + cell + quote));
 					}
-					streamWriter.WriteLine(text4);
-					int num2 = DGSort.RowCount - 1;
-					for (int i = 0; i <= num2; i++)
+					streamWriter.WriteLine(line);
+					for (int i = 0; i <= DGSort.RowCount - 1; i++)
 					{
-						text4 = "";
-						int num3 = DGSort.Columns.Count - 1;
-						for (int j = 0; j <= num3; j++)
+						line = "";
+						for (int j = 0; j <= DGSort.Columns.Count - 1; j++)
 						{
-							text3 = DGSort[j, i].Value.ToString();
-							if (text3.IndexOf('"') > -1)
+							cell = DGSort[j, i].Value.ToString();
+							if (cell.IndexOf('"') > -1)
 							{
-								text3 = text3.Replace("\"", "\"\"");
+								cell = cell.Replace("\"", "\"\"");
 							}
-							text4 = ((j != DGSort.Columns.Count - 1) ? (text4 + text + text3 + text2) : (text4 + text + text3 + text));
+							line = ((j != DGSort.Columns.Count - 1) ? (line + quote + cell + quoteComma) : (line + quote + cell + quote));
 						}
-						streamWriter.WriteLine(text4);
+						streamWriter.WriteLine(line);
 					}
 				}
 				DGSort.AllowUserToAddRows = true;
-				num = 1;
+				passes = 1;
 			}
 		}
 
 		private void btn1clear_Click(object sender, EventArgs e)
 		{
-			int num = Convert.ToInt32(txtaddcount.Text);
-			DGSort.Rows.RemoveAt(num - 1);
-			listcsvname.Items.RemoveAt(num - 1);
-			List_Select_picture.RemoveAt(num - 1);
-			List_Select_Path_picture.RemoveAt(num - 1);
-			List_Select_text.RemoveAt(num - 1);
-			List_Select_Path_text.RemoveAt(num - 1);
+			int addedCount = Convert.ToInt32(txtaddcount.Text);
+			DGSort.Rows.RemoveAt(addedCount - 1);
+			listcsvname.Items.RemoveAt(addedCount - 1);
+			List_Select_picture.RemoveAt(addedCount - 1);
+			List_Select_Path_picture.RemoveAt(addedCount - 1);
+			List_Select_text.RemoveAt(addedCount - 1);
+			List_Select_Path_text.RemoveAt(addedCount - 1);
 			txtaddcount.Text = listcsvname.Items.Count.ToString();
 			if (Convert.ToDouble(txtaddcount.Text) == 0.0)
 			{
