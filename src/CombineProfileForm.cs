@@ -443,13 +443,13 @@ namespace FenmeDex.WindowForm
 					this.FileCount_Each = 0;
 					this.FileCount_Total = 0;
 					this.txtaddcount.Text = "0";
-					for (int num = 0; num < this.listprofiletouse.Items.Count; num++)
+					for (int i = 0; i < this.listprofiletouse.Items.Count; i++)
 					{
-						this.Path_PictureFolder = ".\\profile\\" + this.listprofiletouse.Items[num].ToString() + "\\picture";
-						this.Path_CsvFolder = ".\\profile\\" + this.listprofiletouse.Items[num].ToString() + "\\table.csv";
-						this.Path_TextFolder = ".\\profile\\" + this.listprofiletouse.Items[num].ToString() + "\\text";
-						this.Path_Profile = ".\\profile\\" + this.listprofiletouse.Items[num].ToString();
-						this.load_profile(this.listprofiletouse.Items[num].ToString());
+						this.Path_PictureFolder = ".\\profile\\" + this.listprofiletouse.Items[i].ToString() + "\\picture";
+						this.Path_CsvFolder = ".\\profile\\" + this.listprofiletouse.Items[i].ToString() + "\\table.csv";
+						this.Path_TextFolder = ".\\profile\\" + this.listprofiletouse.Items[i].ToString() + "\\text";
+						this.Path_Profile = ".\\profile\\" + this.listprofiletouse.Items[i].ToString();
+						this.load_profile(this.listprofiletouse.Items[i].ToString());
 						this.ProfileCombineCount++;
 					}
 					this.pnl_combine.BringToFront();
@@ -744,9 +744,7 @@ namespace FenmeDex.WindowForm
 					Directory.CreateDirectory("./profile/" + txtnewprofilename.Text + "/text/");
 					Directory.CreateDirectory("./profile/" + txtnewprofilename.Text + "/text_loading_in/");
 					Directory.CreateDirectory("./profile/" + txtnewprofilename.Text + "/text_loading_out/");
-					int num = 1;
-					int num2 = List_Select_Path_picture.Count - 1;
-					for (int i = num; i <= num2; i++)
+					for (int i = 1; i <= List_Select_Path_picture.Count - 1; i++)
 					{
 						using Bitmap bitmap = (Bitmap)Bitmap.FromFile(List_Select_Path_picture[i]);
 						bitmap.Save("./variousdata/tempfile/temp_sort/temp_output/picture/" + i.ToString() + ".png", System.Drawing.Imaging.ImageFormat.Png);
@@ -755,16 +753,13 @@ namespace FenmeDex.WindowForm
 					{
 						bitmap.Save("./variousdata/tempfile/temp_sort/temp_output/picture/reset.png", System.Drawing.Imaging.ImageFormat.Png);
 					}
-					num = 1;
-					num2 = List_Select_Path_text.Count - 1;
-					for (int i = num; i <= num2; i++)
+					for (int i = 1; i <= List_Select_Path_text.Count - 1; i++)
 					{
 						FileSystem.CopyFile(List_Select_Path_text[i], "./variousdata/tempfile/temp_sort/temp_output/text/" + i.ToString() + ".rtf", overwrite: true);
 					}
 					FileSystem.CopyFile(List_Select_Path_text[0], "./variousdata/tempfile/temp_sort/temp_output/text/reset.rtf", overwrite: true);
-					num = 0;
-					num2 = DGSort.Rows.Count - 1;
-					for (int i = num; i <= num2; i++)
+					int lastRow = DGSort.Rows.Count - 1;
+					for (int i = 0; i <= lastRow; i++)
 					{
 						DGSort[Tsort_sync.Index, i].Value = i;
 					}
