@@ -32,18 +32,18 @@ namespace FenmeDex.WindowForm
 
 		private void btnimport_profile_Click(object sender, EventArgs e)
 		{
-			var o = new FolderSelectDialog();
-			o.Path = "";
-			if (o.ShowDialog() == DialogResult.OK)
+			var dialog = new FolderSelectDialog();
+			dialog.Path = "";
+			if (dialog.ShowDialog() == DialogResult.OK)
 			{
 				lblexist_csv.Text = "×";
 				lblexist_data.Text = "×";
 				lblexist_picture.Text = "×";
 				lblexist_text.Text = "×";
 				lblexist_loading.Text = "×";
-				txtpass_profile.Text = o.Path;
-				Console.WriteLine("[Import]選択されたプロファイルのパス:{0}", o.Path);
-				txtnewprofilename.Text = Path.GetFileName(o.Path);
+				txtpass_profile.Text = dialog.Path;
+				Console.WriteLine("[Import]選択されたプロファイルのパス:{0}", dialog.Path);
+				txtnewprofilename.Text = Path.GetFileName(dialog.Path);
 				if (File.Exists(txtpass_profile.Text + "/table.csv"))
 				{
 					txtpass_import_csv.Text = txtpass_profile.Text + "/table.csv";
