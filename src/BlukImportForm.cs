@@ -154,7 +154,6 @@ namespace FenmeDex.WindowForm
                         tableCsvParser.Close();
 
                         string[][] tableresultallData = tableallData.ToArray();
-                        int alltablesetnum = tableresultallData.GetLength(0) - 0;
 
                         using (StreamWriter relw = new System.IO.StreamWriter("./variousdata/temp_import/table.csv", false, Encoding.UTF8))
                         {
@@ -258,7 +257,6 @@ namespace FenmeDex.WindowForm
                         stopwatchCsvParser.Close();
 
                         string[][] resultstopwatchallData = stopwatchallData.ToArray();
-                        int allstopwatchsetnum = resultstopwatchallData.GetLength(0) - 0;
 
                         using (StreamWriter stopwatchrelw = new System.IO.StreamWriter("./variousdata/temp_import/loading.csv", false, Encoding.UTF8))
                         {
@@ -374,7 +372,6 @@ namespace FenmeDex.WindowForm
             {
                 inistatusflag = "data:o";
                 string iniinfoverURI = profilePath + @"/data.ini";
-                string[] resultiniread = new string[500 + 1];
                 IniReadWrite objiniinfover = new IniReadWrite(iniinfoverURI);
                 string vFix = Convert.ToDouble(objiniinfover.GetProfileString("VERSION", "Version", "1.00")).ToString("0.00");
                 profileVersion = vFix;
