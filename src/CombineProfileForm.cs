@@ -520,19 +520,19 @@ namespace FenmeDex.WindowForm
 				Array.Sort(pictureFiles, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 				List_Fullpath_picture.Clear();
 				List_Name_picture.Clear();
-				foreach (FileInfo fileInfo2 in pictureFiles)
+				foreach (FileInfo fileInfo in pictureFiles)
 				{
-					List_Fullpath_picture.Add(fileInfo2.FullName);
-					List_Name_picture.Add(Path.GetFileNameWithoutExtension(fileInfo2.FullName));
+					List_Fullpath_picture.Add(fileInfo.FullName);
+					List_Name_picture.Add(Path.GetFileNameWithoutExtension(fileInfo.FullName));
 				}
 				FileInfo[] textFiles = new DirectoryInfo(tempTextFolder).GetFiles("*.rtf", System.IO.SearchOption.TopDirectoryOnly);
 				Array.Sort(textFiles, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 				List_Fullpath_text.Clear();
 				List_Name_text.Clear();
-				foreach (FileInfo fileInfo3 in textFiles)
+				foreach (FileInfo fileInfo in textFiles)
 				{
-					List_Fullpath_text.Add(fileInfo3.FullName);
-					List_Name_text.Add(Path.GetFileNameWithoutExtension(fileInfo3.FullName));
+					List_Fullpath_text.Add(fileInfo.FullName);
+					List_Name_text.Add(Path.GetFileNameWithoutExtension(fileInfo.FullName));
 				}
 				int i = 0;
 				while (i <= this.FileCount_Each)
