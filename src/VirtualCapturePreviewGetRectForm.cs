@@ -46,11 +46,11 @@ public class VirtualCapturePreviewGetRectForm : Form
     {
         int mX = Convert.ToInt32(Cursor.Position.X.ToString());
         int mY = Convert.ToInt32(Cursor.Position.Y.ToString());
-        int Width = ((int)Math.Round((double)((VirtualCapturePreviewForm)(Owner)).numcroppingpreview_sizex.Value - Convert.ToDouble(txt11.Text)));
-        int Height = ((int)Math.Round((double)((VirtualCapturePreviewForm)(Owner)).numcroppingpreview_sizey.Value - Convert.ToDouble(txt12.Text)));
+        int clipWidth = ((int)Math.Round((double)((VirtualCapturePreviewForm)(Owner)).numcroppingpreview_sizex.Value - Convert.ToDouble(txt11.Text)));
+        int clipHeight = ((int)Math.Round((double)((VirtualCapturePreviewForm)(Owner)).numcroppingpreview_sizey.Value - Convert.ToDouble(txt12.Text)));
 
         
-        Cursor.Clip = new System.Drawing.Rectangle(mX, mY, Width, Height);
+        Cursor.Clip = new System.Drawing.Rectangle(mX, mY, clipWidth, clipHeight);
 
 
     }
