@@ -27,12 +27,12 @@ public class VirtualCapturePreviewGetRectForm : Form
     private void VirtualCapture_Preview_GetRectForm_Load(object sender, EventArgs e)
     {
         this.Size = new System.Drawing.Size(0, 0);
-        this.Location = new System.Drawing.Point(Convert.ToInt32(Cursor.Position.X.ToString()), Convert.ToInt32(Cursor.Position.Y.ToString()));
+        this.Location = new System.Drawing.Point(Cursor.Position.X, Cursor.Position.Y);
         this.Opacity = 0.6D;
         
         
-        txt11.Text = (Convert.ToInt32(Cursor.Position.X.ToString()) - (((VirtualCapturePreviewForm)(Owner)).Location.X + ((VirtualCapturePreviewForm)(Owner)).picvirtualcrop_preview.Location.X)).ToString();
-        txt12.Text = (Convert.ToInt32(Cursor.Position.Y.ToString()) - (((VirtualCapturePreviewForm)(Owner)).Location.Y + ((VirtualCapturePreviewForm)(Owner)).picvirtualcrop_preview.Location.Y)).ToString();
+        txt11.Text = (Cursor.Position.X - (((VirtualCapturePreviewForm)(Owner)).Location.X + ((VirtualCapturePreviewForm)(Owner)).picvirtualcrop_preview.Location.X)).ToString();
+        txt12.Text = (Cursor.Position.Y - (((VirtualCapturePreviewForm)(Owner)).Location.Y + ((VirtualCapturePreviewForm)(Owner)).picvirtualcrop_preview.Location.Y)).ToString();
         
 
 
@@ -44,8 +44,8 @@ public class VirtualCapturePreviewGetRectForm : Form
 
     private void VirtualCapture_Preview_GetRectForm_Activated(object sender, EventArgs e)
     {
-        int mX = Convert.ToInt32(Cursor.Position.X.ToString());
-        int mY = Convert.ToInt32(Cursor.Position.Y.ToString());
+        int mX = Cursor.Position.X;
+        int mY = Cursor.Position.Y;
         int clipWidth = ((int)Math.Round((double)((VirtualCapturePreviewForm)(Owner)).numcroppingpreview_sizex.Value - Convert.ToDouble(txt11.Text)));
         int clipHeight = ((int)Math.Round((double)((VirtualCapturePreviewForm)(Owner)).numcroppingpreview_sizey.Value - Convert.ToDouble(txt12.Text)));
 
@@ -61,8 +61,8 @@ public class VirtualCapturePreviewGetRectForm : Form
         if (((VirtualCapturePreviewForm)(Owner)) != null)
         {
             
-            txt21.Text = (Convert.ToInt32(Cursor.Position.X.ToString()) - (((VirtualCapturePreviewForm)(Owner)).Location.X + ((VirtualCapturePreviewForm)(Owner)).picvirtualcrop_preview.Location.X)).ToString();
-            txt22.Text = (Convert.ToInt32(Cursor.Position.Y.ToString()) - (((VirtualCapturePreviewForm)(Owner)).Location.Y + ((VirtualCapturePreviewForm)(Owner)).picvirtualcrop_preview.Location.Y)).ToString();
+            txt21.Text = (Cursor.Position.X - (((VirtualCapturePreviewForm)(Owner)).Location.X + ((VirtualCapturePreviewForm)(Owner)).picvirtualcrop_preview.Location.X)).ToString();
+            txt22.Text = (Cursor.Position.Y - (((VirtualCapturePreviewForm)(Owner)).Location.Y + ((VirtualCapturePreviewForm)(Owner)).picvirtualcrop_preview.Location.Y)).ToString();
 
             
 
