@@ -45,9 +45,9 @@ namespace FenmeDex.WindowForm
             this.numcroppingpreview_sizex.Maximum = this.VCam_Width - this.numcroppingpreview_posx.Value;
             this.numcroppingpreview_sizey.Maximum = this.VCam_height - this.numcroppingpreview_posy.Value;
 
-            this.Location = new global::System.Drawing.Point(global::System.Convert.ToInt32(global::System.Math.Round(((global::FenmeDex.MainSettingForm)this.Owner).Location.X + ((double)50 * global::FenmeDex.ASHglo.DPIRate))), global::System.Convert.ToInt32(global::System.Math.Round(((global::FenmeDex.MainSettingForm)this.Owner).Location.Y + ((double)100 * global::FenmeDex.ASHglo.DPIRate))));
-            this.Size = new global::System.Drawing.Size(global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + ((double)150 * global::FenmeDex.ASHglo.DPIRate))), global::System.Convert.ToInt32(global::System.Math.Round((decimal.ToDouble(this.numcroppingpreview_sizey.Value) + global::System.Windows.Forms.SystemInformation.CaptionHeight) + ((double)110 * global::FenmeDex.ASHglo.DPIRate))));
-            this.MinimumSize = new global::System.Drawing.Size(global::System.Convert.ToInt32(global::System.Math.Round((double)800 * global::FenmeDex.ASHglo.DPIRate)), global::System.Convert.ToInt32(global::System.Math.Round((double)450 * global::FenmeDex.ASHglo.DPIRate)));
+            this.Location = new global::System.Drawing.Point(global::System.Convert.ToInt32(global::System.Math.Round(((global::FenmeDex.MainSettingForm)this.Owner).Location.X + (50 * global::FenmeDex.ASHglo.DPIRate))), global::System.Convert.ToInt32(global::System.Math.Round(((global::FenmeDex.MainSettingForm)this.Owner).Location.Y + (100 * global::FenmeDex.ASHglo.DPIRate))));
+            this.Size = new global::System.Drawing.Size(global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + (150 * global::FenmeDex.ASHglo.DPIRate))), global::System.Convert.ToInt32(global::System.Math.Round((decimal.ToDouble(this.numcroppingpreview_sizey.Value) + global::System.Windows.Forms.SystemInformation.CaptionHeight) + (110 * global::FenmeDex.ASHglo.DPIRate))));
+            this.MinimumSize = new global::System.Drawing.Size(global::System.Convert.ToInt32(global::System.Math.Round(800 * global::FenmeDex.ASHglo.DPIRate)), global::System.Convert.ToInt32(global::System.Math.Round(450 * global::FenmeDex.ASHglo.DPIRate)));
             this.btnclosewindow.Location = new global::System.Drawing.Point(global::System.Convert.ToInt32(global::System.Math.Round((600 - this.btnclosewindow.Width) * global::FenmeDex.ASHglo.DPIRate)), 0);
             this.numcroppingpreview_sizex.Minimum = decimal.One;
             this.numcroppingpreview_sizey.Minimum = decimal.One;
@@ -73,7 +73,7 @@ namespace FenmeDex.WindowForm
         {
             try
             {
-                if ((decimal)((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeX < (this.numcroppingpreview_posx.Value + this.numcroppingpreview_sizex.Value) | (decimal)((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeY < (this.numcroppingpreview_posy.Value + this.numcroppingpreview_sizey.Value))
+                if (((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeX < (this.numcroppingpreview_posx.Value + this.numcroppingpreview_sizex.Value) | ((global::FenmeDex.MainSettingForm)this.Owner).Stg_Vin_SizeY < (this.numcroppingpreview_posy.Value + this.numcroppingpreview_sizey.Value))
                 {
                     this.lbltitlebar.Text = global::FenmeDex.Resources.Message.msg081;
                     return;
@@ -153,11 +153,11 @@ namespace FenmeDex.WindowForm
             this.lbltitlebar.Text = "Cropping Preview";
             try
             {
-                this.Width = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + ((double)150 * global::FenmeDex.ASHglo.DPIRate)));
+                this.Width = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + (150 * global::FenmeDex.ASHglo.DPIRate)));
             }
             catch (global::System.Exception ex0)
             {
-                this.Width = global::System.Convert.ToInt32(global::System.Math.Round((double)800 * global::FenmeDex.ASHglo.DPIRate));
+                this.Width = global::System.Convert.ToInt32(global::System.Math.Round(800 * global::FenmeDex.ASHglo.DPIRate));
             }
 
             try
@@ -178,11 +178,11 @@ namespace FenmeDex.WindowForm
             this.lbltitlebar.Text = "Cropping Preview";
             try
             {
-                this.Height = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizey.Value) + ((double)110 * global::FenmeDex.ASHglo.DPIRate)));
+                this.Height = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizey.Value) + (110 * global::FenmeDex.ASHglo.DPIRate)));
             }
             catch
             {
-                this.Height = global::System.Convert.ToInt32(global::System.Math.Round((double)450 * global::FenmeDex.ASHglo.DPIRate));
+                this.Height = global::System.Convert.ToInt32(global::System.Math.Round(450 * global::FenmeDex.ASHglo.DPIRate));
             }
 
             try
@@ -230,8 +230,8 @@ namespace FenmeDex.WindowForm
         {
             if (this.Handcrop_TF == 1)
             {
-                global::System.Int32 WX = (global::System.Int32)global::System.Convert.ToInt32(this.numcroppingpreview_posx.Text);
-                global::System.Int32 WY = (global::System.Int32)global::System.Convert.ToInt32(this.numcroppingpreview_posy.Text);
+                global::System.Int32 WX = global::System.Convert.ToInt32(this.numcroppingpreview_posx.Text);
+                global::System.Int32 WY = global::System.Convert.ToInt32(this.numcroppingpreview_posy.Text);
 
                 this.numcroppingpreview_posx.ValueChanged -= new global::System.EventHandler(this.numcroppingpreview_posx_ValueChanged);
                 this.numcroppingpreview_posy.ValueChanged -= new global::System.EventHandler(this.numcroppingpreview_posy_ValueChanged);
@@ -250,19 +250,19 @@ namespace FenmeDex.WindowForm
 
                 try
                 {
-                    this.Width = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + ((double)50 * global::FenmeDex.ASHglo.DPIRate)));
+                    this.Width = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + (50 * global::FenmeDex.ASHglo.DPIRate)));
                 }
                 catch (global::System.Exception ex0)
                 {
-                    this.Width = global::System.Convert.ToInt32(global::System.Math.Round((double)600 * global::FenmeDex.ASHglo.DPIRate));
+                    this.Width = global::System.Convert.ToInt32(global::System.Math.Round(600 * global::FenmeDex.ASHglo.DPIRate));
                 }
                 try
                 {
-                    this.Height = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizey.Value) + ((double)110 * global::FenmeDex.ASHglo.DPIRate)));
+                    this.Height = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizey.Value) + (110 * global::FenmeDex.ASHglo.DPIRate)));
                 }
                 catch
                 {
-                    this.Height = global::System.Convert.ToInt32(global::System.Math.Round((double)210 * global::FenmeDex.ASHglo.DPIRate));
+                    this.Height = global::System.Convert.ToInt32(global::System.Math.Round(210 * global::FenmeDex.ASHglo.DPIRate));
                 }
 
                 try
