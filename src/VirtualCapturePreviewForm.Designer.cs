@@ -59,7 +59,7 @@ namespace FenmeDex.WindowForm
             {
                 this.lblaspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
             }
-            catch (global::System.Exception ex0)
+            catch (global::System.Exception)
             {
 
             }
@@ -128,7 +128,7 @@ namespace FenmeDex.WindowForm
                 this.picvirtualcrop_zoom_rt.Image = this.canvas_rt;
                 this.picvirtualcrop_zoom_rb.Image = this.canvas_rb;
             }
-            catch (global::System.Exception ex0)
+            catch (global::System.Exception)
             {
 
             }
@@ -155,7 +155,7 @@ namespace FenmeDex.WindowForm
             {
                 this.Width = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + (150 * global::FenmeDex.ASHglo.DPIRate)));
             }
-            catch (global::System.Exception ex0)
+            catch (global::System.Exception)
             {
                 this.Width = global::System.Convert.ToInt32(global::System.Math.Round(800 * global::FenmeDex.ASHglo.DPIRate));
             }
@@ -164,7 +164,7 @@ namespace FenmeDex.WindowForm
             {
                 this.lblaspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
             }
-            catch (global::System.Exception ex0)
+            catch (global::System.Exception)
             {
 
             }
@@ -190,7 +190,7 @@ namespace FenmeDex.WindowForm
                 ((global::FenmeDex.MainSettingForm)this.Owner).lblvirtual_aspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
                 this.lblaspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
             }
-            catch (global::System.Exception ex0)
+            catch (global::System.Exception)
             {
 
             }
@@ -252,7 +252,7 @@ namespace FenmeDex.WindowForm
                 {
                     this.Width = global::System.Convert.ToInt32(global::System.Math.Round(decimal.ToDouble(this.numcroppingpreview_sizex.Value) + (50 * global::FenmeDex.ASHglo.DPIRate)));
                 }
-                catch (global::System.Exception ex0)
+                catch (global::System.Exception)
                 {
                     this.Width = global::System.Convert.ToInt32(global::System.Math.Round(600 * global::FenmeDex.ASHglo.DPIRate));
                 }
@@ -269,7 +269,7 @@ namespace FenmeDex.WindowForm
                 {
                     this.lblaspect.Text = 16.ToString() + " : " + (new decimal(16) * (this.numcroppingpreview_sizey.Value / this.numcroppingpreview_sizex.Value)).ToString("F3");
                 }
-                catch (global::System.Exception ex0)
+                catch (global::System.Exception)
                 {
 
                 }
