@@ -144,11 +144,11 @@ namespace FenmeDex
             ChangeButtonColor(btnsetting_open_virtual);
         }
 
-        private void ReadResoucetextfile(string pass, string location)
+        private void ReadResoucetextfile(string resourceName, string location)
         {
             rtxt_description.Clear();
             StreamReader stream;
-            stream = (new StreamReader(myAssembly.GetManifestResourceStream(pass), Encoding.UTF8));
+            stream = (new StreamReader(myAssembly.GetManifestResourceStream(resourceName), Encoding.UTF8));
             string strDescription = stream.ReadToEnd();
             stream.Close();
             stream.Dispose();
