@@ -178,7 +178,7 @@ namespace FenmeDex
 
         private void numgeneral_fps_wgc_ValueChanged(object sender, EventArgs e)
         {
-            lblgeneral_monitor_refreshrate.Text = Monitor_RefRate.ToString() + " Hz" + " -> " + (Math.Floor((double)(10 * Monitor_RefRate) / (double)numgeneral_fps_wgc.Value) / (double)10).ToString() + " FPS";
+            lblgeneral_monitor_refreshrate.Text = Monitor_RefRate.ToString() + " Hz" + " -> " + (Math.Floor(10 * Monitor_RefRate / (double)numgeneral_fps_wgc.Value) / 10).ToString() + " FPS";
         }
 
         /// <summary>
