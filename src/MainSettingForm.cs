@@ -161,16 +161,16 @@ namespace FenmeDex
             var result = 1000.0 / (sw_interval.Elapsed.TotalMilliseconds / checkinterval_count);
             //システムで利用できる空きメモリ量
             int unit =  1024 * 1024;
-            int mem = Convert.ToInt32(new ComputerInfo().AvailablePhysicalMemory / (ulong)unit);
+            int freeMemory = Convert.ToInt32(new ComputerInfo().AvailablePhysicalMemory / (ulong)unit);
 
             TimeSpan ts = new TimeSpan(0,0,Convert.ToInt32(sw_interval.Elapsed.TotalMilliseconds/checkinterval_count*Convert.ToInt32(numother_preview_replaysize.Value) / 1000));
             string strTime = ts.ToString(@"hh\:mm\:ss");
 
             //再生キャッシュを1024*360（640*360の60%：360pは16:9の規格にしている）でスクショ一枚であることを想定した消費メモリ容量の目安。
-            int memory = 75 + (int)Math.Round(3.09e-06 * Preview_Size * (int)Math.Round(numother_preview_replaysize.Value));
-            lblpreview_info.Text = String.Format("{0:f1}", result)+ "\r\n" + strTime + "\r\n" + memory.ToString()+" MB \r\n"+mem.ToString() +" MB";
+            int cacheMemory = 75 + (int)Math.Round(3.09e-06 * Preview_Size * (int)Math.Round(numother_preview_replaysize.Value));
+            lblpreview_info.Text = String.Format("{0:f1}", result)+ "\r\n" + strTime + "\r\n" + cacheMemory.ToString()+" MB \r\n"+freeMemory.ToString() +" MB";
             
-            if (mem > memory + 768) lblpreview_caution_ram.Visible = false;
+            if (freeMemory > cacheMemory + 768) lblpreview_caution_ram.Visible = false;
             else lblpreview_caution_ram.Visible = true;
                 
             checkinterval_count++;
