@@ -54,10 +54,10 @@ public class VirtualDeviceReassignmentForm : System.Windows.Forms.Form
             listvdr_available.Items.Add("Nothing");
         }
 
-        var subkey=((MainWindow)(Owner)).cmbprofile.Items.OfType<string>().ToArray();
-        for (int N = 0; N< subkey.Length; N++)
+        var profileNames=((MainWindow)(Owner)).cmbprofile.Items.OfType<string>().ToArray();
+        for (int N = 0; N< profileNames.Length; N++)
         {
-            IniReadWrite data = new IniReadWrite(".\\profile\\" + subkey[N].ToString() + "\\data.ini");
+            IniReadWrite data = new IniReadWrite(".\\profile\\" + profileNames[N] + "\\data.ini");
             string devicename = data.GetProfileString("PARAMETER_VIRTUAL", "DeviceName", "NotSelected");
             if (listvdr_using.Items.IndexOf(devicename) == -1) { listvdr_using.Items.Add(devicename); }
 
@@ -82,10 +82,10 @@ public class VirtualDeviceReassignmentForm : System.Windows.Forms.Form
             MessageBox.Show(FenmeDex.Resources.Message.msg277, ASHglo.AppTitle);
             return;
         }
-        var subkey = ((MainWindow)(Owner)).cmbprofile.Items.OfType<string>().ToArray();
-        for (int N = 0; N < subkey.Length; N++)
+        var profileNames = ((MainWindow)(Owner)).cmbprofile.Items.OfType<string>().ToArray();
+        for (int N = 0; N < profileNames.Length; N++)
         {
-            var filepath = ".\\profile\\" + subkey[N].ToString() + "\\data.ini";
+            var filepath = ".\\profile\\" + profileNames[N] + "\\data.ini";
             var streamReader = new System.IO.StreamReader(filepath, System.Text.Encoding.UTF8);
             string text = streamReader.ReadToEnd();
             streamReader.Close();
