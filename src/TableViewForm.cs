@@ -59,66 +59,63 @@ namespace FenmeDex.WindowForm
 
             var di = new System.IO.DirectoryInfo(ParentPath + "picture/");
             System.IO.FileInfo[] fiArray = di.GetFiles("*.png", System.IO.SearchOption.TopDirectoryOnly);
-            string[] stringnamearray = new string[fiArray.Count()];
-            string[] stringArray = new string[fiArray.Count()];
+            string[] fileNames = new string[fiArray.Count()];
+            string[] filePaths = new string[fiArray.Count()];
 
             int count = 0;
             foreach (System.IO.FileInfo foundFile in fiArray)
             {
-                stringArray[count] = foundFile.FullName;
-                stringnamearray[count] = System.IO.Path.GetFileNameWithoutExtension(foundFile.FullName);
+                filePaths[count] = foundFile.FullName;
+                fileNames[count] = System.IO.Path.GetFileNameWithoutExtension(foundFile.FullName);
                 count = count + 1;
             }
 
             var comparer = new LogicalStringComparer();
-            Array.Sort(stringArray, comparer);
-            Array.Sort(stringnamearray, comparer);
+            Array.Sort(filePaths, comparer);
+            Array.Sort(fileNames, comparer);
 
             try
             {
-                for (int vb = 0; vb <= stringArray.Count() - 1; vb++)
+                for (int i = 0; i <= filePaths.Count() - 1; i++)
                 {
 
-                    using var ifile1stapp = new System.IO.FileStream(stringArray[vb], System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    using var image = System.Drawing.Image.FromStream(ifile1stapp);
+                    using var stream = new System.IO.FileStream(filePaths[i], System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    using var image = System.Drawing.Image.FromStream(stream);
 
-                    int refernum = image.Width;
-                    int refernum2 = image.Height;
+                    int imageHeight = image.Height;
 
                         //DataGridViewの行を追加
-                        string snnn = stringArray[vb];
+                        string name = fileNames[i];
 
-                        string Scnnn = stringnamearray[vb];
-
-                        string Sout = "-";
-                        if (int.TryParse(stringnamearray[vb], out int rowno))
+                        string rowComment = "-";
+                        if (int.TryParse(fileNames[i], out int rowno))
                         {
-                            Sout = JoiningComment(rowno);
+                            rowComment = JoiningComment(rowno);
                         }
-                        else if (stringnamearray[vb].Contains("loading") == true)
+                        else if (fileNames[i].Contains("loading") == true)
                         {
-                            Sout = Convert.ToString(((MainWindow)Owner).DG_loading[((MainWindow)Owner).Tloading_comment.Index, Convert.ToInt32(stringnamearray[vb].Replace("loading", "")) - 1].Value);
+                            rowComment = Convert.ToString(((MainWindow)Owner).DG_loading[((MainWindow)Owner).Tloading_comment.Index, Convert.ToInt32(fileNames[i].Replace("loading", "")) - 1].Value);
                         }
-                        else if (stringnamearray[vb].Contains("reset") == true)
+                        else if (fileNames[i].Contains("reset") == true)
                         {
-                            Sout = JoiningComment(0);
+                            rowComment = JoiningComment(0);
                         }
 
                     
 
-                            dgpic.Rows.Add(Scnnn, Sout, new System.Drawing.Bitmap(image));
+                            dgpic.Rows.Add(name, rowComment, new System.Drawing.Bitmap(image));
 
-                    dgpic.Rows[vb].Height = refernum2 + 6;
-                    if (dgpic.Rows[vb].Height <= 20)
+                    dgpic.Rows[i].Height = imageHeight + 6;
+                    if (dgpic.Rows[i].Height <= 20)
                     {
-                        dgpic.Rows[vb].Height = 20;
+                        dgpic.Rows[i].Height = 20;
                     }
-                    else if (dgpic.Rows[vb].Height >= 80)
+                    else if (dgpic.Rows[i].Height >= 80)
                     {
-                        dgpic.Rows[vb].Height = 80;
+                        dgpic.Rows[i].Height = 80;
                     }
 
-                    ifile1stapp.Close();
+                    stream.Close();
 
                 }
             }
