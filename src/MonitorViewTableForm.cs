@@ -64,7 +64,7 @@ namespace FenmeDex.WindowForm {
             DGView_split.ColumnHeadersDefaultCellStyle.Font = new Font("Meiryo UI", 9f);     //文字フォント
             //文字の配置
             DGView_split.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            DGView_split.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            DGView_split.Columns[Tnormal_comment.Index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //ヘッダ部分の細さ
             DGView_split.RowHeadersWidth = (int)Math.Round(30 * ASHglo.DPIRate);
             DGView_split.RowTemplate.Height = (int)Math.Round(23 * ASHglo.DPIRate);
@@ -173,7 +173,7 @@ namespace FenmeDex.WindowForm {
             DGView_loading.ColumnHeadersDefaultCellStyle.Font = new Font("Meiryo UI", 9f);     //文字フォント
             //文字の配置
             DGView_loading.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            DGView_loading.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            DGView_loading.Columns[Tloading_comment.Index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             //ヘッダ部分の細さ
             DGView_loading.RowHeadersWidth = (int)Math.Round(30 * ASHglo.DPIRate);
             DGView_loading.RowTemplate.Height = (int)Math.Round(23 * ASHglo.DPIRate);
