@@ -81,7 +81,7 @@ namespace FenmeDex.WindowForm
             DGDetail_loading.DefaultCellStyle.Font = new Font("Meiryo UI", 11f);  // row cell
             DGDetail_loading.ColumnHeadersDefaultCellStyle.Font = new Font("Meiryo UI", 9f);  // column cell
             DGDetail_loading.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;  // Numeric, Right alignment
-            DGDetail_loading.Columns[Tcomment.Index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;  // Comment, left alignment
+            DGDetail_loading.Columns[Tloading_comment.Index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;  // Comment, left alignment
             DGDetail_loading.RowHeadersWidth = (int)Math.Round(30 * ASHglo.DPIRate); //大分類ボックスの横幅
             DGDetail_loading.RowTemplate.Height = (int)Math.Round(23 * ASHglo.DPIRate);   // 各行の高さ
             DGDetail_loading.Columns[Tloading_no.Index].Width = (int)Math.Round(34 * ASHglo.DPIRate);
