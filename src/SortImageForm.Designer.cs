@@ -185,37 +185,37 @@ namespace FenmeDex.WindowForm
             temp_date = (ts.ToString()).Replace(":", "-");
 
             string temppass;
-            string temppass1;
-            string temppass2;
+            string temppass_picture;
+            string temppass_text;
 
             temppass = "variousdata/tempfile/temp_sort/" + temp_date;
-            temppass1 = "variousdata/tempfile/temp_sort/" + temp_date + "/picture";
-            temppass2 = "variousdata/tempfile/temp_sort/" + temp_date + "/text";
+            temppass_picture = "variousdata/tempfile/temp_sort/" + temp_date + "/picture";
+            temppass_text = "variousdata/tempfile/temp_sort/" + temp_date + "/text";
             Directory.CreateDirectory(temppass);
-            Directory.CreateDirectory(temppass1);
-            Directory.CreateDirectory(temppass2);
+            Directory.CreateDirectory(temppass_picture);
+            Directory.CreateDirectory(temppass_text);
 
             Directory.CreateDirectory("variousdata/tempfile/temp_sort/temp_output");
             Directory.CreateDirectory("variousdata/tempfile/temp_sort/temp_output/picture");
             Directory.CreateDirectory("variousdata/tempfile/temp_sort/temp_output/text");
 
-            Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Path_PictureFolder, temppass1, true);
-            Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Path_TextFolder, temppass2, true);
+            Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Path_PictureFolder, temppass_picture, true);
+            Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Path_TextFolder, temppass_text, true);
 
             // ファイル名が2桁以下(001,010,100など)画像が正常に読み込まれない現象に対応
             for (int i = 1, loopTo = FileCount - 1; i <= loopTo; i++)
             {
-                File.Move(temppass1 + "/" + i.ToString() + ".png", temppass1 + "/" + i.ToString().PadLeft(3, '0') + ".png");
+                File.Move(temppass_picture + "/" + i.ToString() + ".png", temppass_picture + "/" + i.ToString().PadLeft(3, '0') + ".png");
             }
-            File.Move(temppass1 + "/reset.png", temppass1 + "/000reset.png");
+            File.Move(temppass_picture + "/reset.png", temppass_picture + "/000reset.png");
 
             for (int i = 1, loopTo1 = FileCount - 1; i <= loopTo1; i++)
             {
-                File.Move(temppass2 + "/" + i.ToString() + ".rtf", temppass2 + "/" + i.ToString().PadLeft(3, '0') + ".rtf");
+                File.Move(temppass_text + "/" + i.ToString() + ".rtf", temppass_text + "/" + i.ToString().PadLeft(3, '0') + ".rtf");
             }
 
             //テキストファイルのリストアップ ルートは昇順（o<=9<=A...Z）で並ぶがディレクトリはそうでないため、ソート整列が必須
-            var txtfiles = new DirectoryInfo(temppass2).
+            var txtfiles = new DirectoryInfo(temppass_text).
                                                    GetFiles("*.rtf", SearchOption.TopDirectoryOnly);
             Array.Sort(txtfiles, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 
@@ -227,7 +227,7 @@ namespace FenmeDex.WindowForm
                 List_Name_text.Add(Path.GetFileNameWithoutExtension(txtfile.FullName));
             }
 
-            var files = new DirectoryInfo(temppass1).
+            var files = new DirectoryInfo(temppass_picture).
                                           GetFiles("*.png", SearchOption.TopDirectoryOnly);
             Array.Sort(files, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 
@@ -254,7 +254,7 @@ namespace FenmeDex.WindowForm
                 imagesize_h = image.Height;
 
                 string tempfull_text, tempname_text;
-                if (File.Exists(temppass1 + "/000reset.png"))
+                if (File.Exists(temppass_picture + "/000reset.png"))
                 {
                     if (i == 0d)
                     {
