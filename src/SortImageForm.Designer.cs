@@ -241,13 +241,13 @@ namespace FenmeDex.WindowForm
             }
 
             // 画像をオブジェクト配列へ
-            var loopTo2 = Convert.ToDouble(FileCount) - 1d;
-            for (double i = 0d/*it's counter*/; i <= loopTo2; i++)
+            var loopTo2 = FileCount - 1;
+            for (int i = 0; i <= loopTo2; i++)
             {
                 int imagesize_w;
                 int imagesize_h;
                 
-                using var imgfile = new FileStream(Convert.ToString(List_Fullpath_picture[(int)Math.Round(i)]), FileMode.Open, FileAccess.Read);
+                using var imgfile = new FileStream(List_Fullpath_picture[i], FileMode.Open, FileAccess.Read);
                 using var image = System.Drawing.Image.FromStream(imgfile);
                 imagesize_w = image.Width;
 
@@ -256,36 +256,36 @@ namespace FenmeDex.WindowForm
                 string tempfull_text, tempname_text;
                 if (File.Exists(temppass_picture + "/000reset.png"))
                 {
-                    if (i == 0d)
+                    if (i == 0)
                     {
-                        tempfull_text = List_Fullpath_text[(int)Math.Round(i)];
-                        tempname_text = List_Name_text[(int)Math.Round(i)];
+                        tempfull_text = List_Fullpath_text[i];
+                        tempname_text = List_Name_text[i];
                     }
                     else
                     {
-                        tempfull_text = List_Fullpath_text[(int)Math.Round(i- 1d)];
-                        tempname_text = List_Name_text[(int)Math.Round(i- 1d)];
+                        tempfull_text = List_Fullpath_text[i - 1];
+                        tempname_text = List_Name_text[i - 1];
                     }
                 }
                 else
                 {
-                    tempfull_text = List_Fullpath_text[(int)Math.Round(i)];
-                    tempname_text = List_Name_text[(int)Math.Round(i)];
+                    tempfull_text = List_Fullpath_text[i];
+                    tempname_text = List_Name_text[i];
                 }
 
-                string tempfull = List_Fullpath_picture[(int)Math.Round(i)];
-                string tempname = List_Name_picture[(int)Math.Round(i)];
+                string tempfull = List_Fullpath_picture[i];
+                string tempname = List_Name_picture[i];
 
                 dg1.Rows.Add(tempfull, tempname, "", "", new System.Drawing.Bitmap(image), tempfull_text, tempname_text);
-                dg1.Rows[(int)Math.Round(i)].Height = imagesize_h + 6;
+                dg1.Rows[i].Height = imagesize_h + 6;
 
-                if (dg1.Rows[(int)Math.Round(i)].Height <= 20)
+                if (dg1.Rows[i].Height <= 20)
                 {
-                    dg1.Rows[(int)Math.Round(i)].Height = 20;
+                    dg1.Rows[i].Height = 20;
                 }
-                else if (dg1.Rows[(int)Math.Round(i)].Height >= 80)
+                else if (dg1.Rows[i].Height >= 80)
                 {
-                    dg1.Rows[(int)Math.Round(i)].Height = 80; // Inhibition displayed out of the table
+                    dg1.Rows[i].Height = 80; // Inhibition displayed out of the table
                 }
 
                 imgfile.Close();
