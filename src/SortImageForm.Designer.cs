@@ -332,19 +332,19 @@ namespace FenmeDex.WindowForm
 
                     int count = Convert.ToInt32(txtaddcount.Text);
 
-                    List_Select_Path_picture.Add(Convert.ToString(dg1[0, Convert.ToInt32(e.RowIndex.ToString())].Value));
-                    List_Select_picture.Add(Convert.ToString(dg1[1, Convert.ToInt32(e.RowIndex.ToString())].Value));
+                    List_Select_Path_picture.Add(Convert.ToString(dg1[0, e.RowIndex].Value));
+                    List_Select_picture.Add(Convert.ToString(dg1[1, e.RowIndex].Value));
 
-                    List_Select_Path_text.Add(Convert.ToString(dg1[dg_textfullpass.Index, Convert.ToInt32(e.RowIndex.ToString())].Value));
-                    List_Select_text.Add(Convert.ToString(dg1[dg_textnumber.Index, Convert.ToInt32(e.RowIndex.ToString())].Value));
+                    List_Select_Path_text.Add(Convert.ToString(dg1[dg_textfullpass.Index, e.RowIndex].Value));
+                    List_Select_text.Add(Convert.ToString(dg1[dg_textnumber.Index, e.RowIndex].Value));
 
-                    listcsvname.Items.Add(dg1[2, Convert.ToInt32(e.RowIndex.ToString())].Value);
+                    listcsvname.Items.Add(dg1[2, e.RowIndex].Value);
 
 
                     // Table Edit tool value copy
                     DGSort.Rows.Add(1);
                     for (int i = 0, loopTo = DGSort.Columns.Count - 1; i <= loopTo; i++)
-                        DGSort[i, count].Value = DGsortread[i, Convert.ToInt32(e.RowIndex.ToString())].Value;
+                        DGSort[i, count].Value = DGsortread[i, e.RowIndex].Value;
 
                     DGSort.FirstDisplayedScrollingRowIndex = Convert.ToInt32(txtaddcount.Text);
                     try
