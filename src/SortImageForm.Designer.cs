@@ -318,7 +318,7 @@ namespace FenmeDex.WindowForm
             parser.Close();
 
             for (int i = 0, loopTo = FileCount - 1; i <= loopTo; i++)
-                dg1[2, i].Value = JoiningComment(i);
+                dg1[csvname.Index, i].Value = JoiningComment(i);
 
         }
         private void dg1_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -332,13 +332,13 @@ namespace FenmeDex.WindowForm
 
                     int count = Convert.ToInt32(txtaddcount.Text);
 
-                    List_Select_Path_picture.Add(Convert.ToString(dg1[0, e.RowIndex].Value));
-                    List_Select_picture.Add(Convert.ToString(dg1[1, e.RowIndex].Value));
+                    List_Select_Path_picture.Add(Convert.ToString(dg1[filename.Index, e.RowIndex].Value));
+                    List_Select_picture.Add(Convert.ToString(dg1[nameonly.Index, e.RowIndex].Value));
 
                     List_Select_Path_text.Add(Convert.ToString(dg1[dg_textfullpass.Index, e.RowIndex].Value));
                     List_Select_text.Add(Convert.ToString(dg1[dg_textnumber.Index, e.RowIndex].Value));
 
-                    listcsvname.Items.Add(dg1[2, e.RowIndex].Value);
+                    listcsvname.Items.Add(dg1[csvname.Index, e.RowIndex].Value);
 
 
                     // Table Edit tool value copy
