@@ -508,8 +508,7 @@ namespace FenmeDex.WindowForm
 
 
                         // リセットファイル処理
-                        int j = 0;
-                        using (var image = System.Drawing.Image.FromFile(List_Select_Path_picture[j]))
+                        using (var image = System.Drawing.Image.FromFile(List_Select_Path_picture[0]))
                             image.Save(@"variousdata/tempfile/temp_sort/temp_output/picture/reset.png", System.Drawing.Imaging.ImageFormat.Png);
 
 
@@ -612,9 +611,9 @@ namespace FenmeDex.WindowForm
 
                         ((MainWindow)Owner).WriteNormalLog("[Profile]プロファイルの削除を行いました。- " + ((MainWindow)Owner).Modified_profilename);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ((MainWindow)Owner).WriteErrorLog(FenmeDex.Resources.Message.msg019 + "\r\n" + ex1.Message + "\r\n" + ex1.StackTrace);
+                        ((MainWindow)Owner).WriteErrorLog(FenmeDex.Resources.Message.msg019 + "\r\n" + ex.Message + "\r\n" + ex.StackTrace);
                         MessageBox.Show(FenmeDex.Resources.Message.msg019 + "\r\n" + FenmeDex.Resources.Message.msg020, ASHglo.AppTitle);
                         // 複製ファイルが残ります。手動で削除してください。
                     }
