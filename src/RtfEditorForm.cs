@@ -50,15 +50,15 @@ namespace FenmeDex.WindowForm
                 int count = 0;
 
                 var cs = new int[files.Count()];
-                var mp3_in = new int[files.Count()];
-                var mp3_out = new int[files.Count()];
+                var loading_in = new int[files.Count()];
+                var loading_out = new int[files.Count()];
 
                 #region 
 
                 Array.Resize(ref array_filepath, files.Count());
                 int cs_dimension = 0;
-                int mp3_in_dimension = 0;
-                int mp3_out_dimension = 0;
+                int loading_in_dimension = 0;
+                int loading_out_dimension = 0;
 
                 foreach (var file in files)
                 {
@@ -81,29 +81,29 @@ namespace FenmeDex.WindowForm
                     else if (file.Contains("text_loading_in\\"))
                     {
                         //変数にファイル名を代入
-                        int.TryParse(file.Replace(ParentPath, "").Replace("text_loading_in\\", "").Replace(".rtf", ""), out mp3_in[mp3_in_dimension]);
+                        int.TryParse(file.Replace(ParentPath, "").Replace("text_loading_in\\", "").Replace(".rtf", ""), out loading_in[loading_in_dimension]);
 
                         count++;
-                        mp3_in_dimension++;
+                        loading_in_dimension++;
                     }
                     else if (file.Contains("text_loading_out\\"))
                     {
                         //変数にファイル名を代入
-                        int.TryParse(file.Replace(ParentPath, "").Replace("text_loading_out\\", "").Replace(".rtf", ""), out mp3_out[mp3_out_dimension]);
+                        int.TryParse(file.Replace(ParentPath, "").Replace("text_loading_out\\", "").Replace(".rtf", ""), out loading_out[loading_out_dimension]);
 
                         count++;
-                        mp3_out_dimension++;
+                        loading_out_dimension++;
                     }
                 }
 
                 Array.Resize(ref array_filepath, count);
                 Array.Resize(ref cs, cs_dimension);
-                Array.Resize(ref mp3_in, mp3_in_dimension);
-                Array.Resize(ref mp3_out, mp3_out_dimension);
+                Array.Resize(ref loading_in, loading_in_dimension);
+                Array.Resize(ref loading_out, loading_out_dimension);
 
                 Array.Sort(cs);
-                Array.Sort(mp3_in);
-                Array.Sort(mp3_out);
+                Array.Sort(loading_in);
+                Array.Sort(loading_out);
 
                 int n = 0;
                 for (int i = 0; i <= cs.Length - 1; i++)
@@ -120,16 +120,16 @@ namespace FenmeDex.WindowForm
                 }
 
                 n = 0;
-                for (int i = cs.Length; i <= cs.Length + mp3_in.Length - 1; i++)
+                for (int i = cs.Length; i <= cs.Length + loading_in.Length - 1; i++)
                 {
-                    array_filepath[i] = "text_loading_in\\" + mp3_in[n].ToString() + ".rtf";
+                    array_filepath[i] = "text_loading_in\\" + loading_in[n].ToString() + ".rtf";
                     n++;
                 }
 
                 n = 0;
-                for (int i = cs.Length + mp3_in.Length; i <= cs.Length + mp3_in.Length + mp3_out.Length - 1; i++)
+                for (int i = cs.Length + loading_in.Length; i <= cs.Length + loading_in.Length + loading_out.Length - 1; i++)
                 {
-                    array_filepath[i] = "text_loading_out\\" + mp3_out[n].ToString() + ".rtf";
+                    array_filepath[i] = "text_loading_out\\" + loading_out[n].ToString() + ".rtf";
                     n++;
                 }
 
