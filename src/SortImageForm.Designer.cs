@@ -641,16 +641,16 @@ namespace FenmeDex.WindowForm
             {
                 case 1:
                     
-                    result = DGsortread[0, row_index].Value.ToString();
+                    result = DGsortread[Tsortread_comment1.Index, row_index].Value.ToString();
                     break;
 
                 case 2:
                     
-                    result = DGsortread[0, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[1, row_index].Value.ToString();
+                    result = DGsortread[Tsortread_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[Tsortread_comment2.Index, row_index].Value.ToString();
                     break;
                 case 3:
 
-                    result = DGsortread[0, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[1, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[2, row_index].Value.ToString();
+                    result = DGsortread[Tsortread_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[Tsortread_comment2.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[Tsortread_comment3.Index, row_index].Value.ToString();
                     break;
 
                 default:
