@@ -21,7 +21,7 @@ namespace FenmeDex.WindowForm
 
 		private string Path_PictureFolder;
 
-		private string Path_CsvFolder;
+		private string Path_CsvFile;
 
 		private string Path_TextFolder;
 
@@ -446,7 +446,7 @@ namespace FenmeDex.WindowForm
 					for (int i = 0; i < this.listprofiletouse.Items.Count; i++)
 					{
 						this.Path_PictureFolder = ".\\profile\\" + this.listprofiletouse.Items[i].ToString() + "\\picture";
-						this.Path_CsvFolder = ".\\profile\\" + this.listprofiletouse.Items[i].ToString() + "\\table.csv";
+						this.Path_CsvFile = ".\\profile\\" + this.listprofiletouse.Items[i].ToString() + "\\table.csv";
 						this.Path_TextFolder = ".\\profile\\" + this.listprofiletouse.Items[i].ToString() + "\\text";
 						this.Path_Profile = ".\\profile\\" + this.listprofiletouse.Items[i].ToString();
 						this.load_profile(this.listprofiletouse.Items[i].ToString());
@@ -463,9 +463,9 @@ namespace FenmeDex.WindowForm
 			{
 				Directory.CreateDirectory("./variousdata/tempfile/temp_sort");
 			}
-			if (!File.Exists(this.Path_CsvFolder))
+			if (!File.Exists(this.Path_CsvFile))
 			{
-				MessageBox.Show("Not found: " + this.Path_CsvFolder, ASHglo.AppTitle);
+				MessageBox.Show("Not found: " + this.Path_CsvFile, ASHglo.AppTitle);
 			}
 			else if (!Directory.Exists(this.Path_PictureFolder + "/"))
 			{
@@ -565,7 +565,7 @@ namespace FenmeDex.WindowForm
 
 		public void txtpass_csv_read()
 		{
-			using TextFieldParser textFieldParser = new TextFieldParser(Path_CsvFolder, Encoding.UTF8);
+			using TextFieldParser textFieldParser = new TextFieldParser(Path_CsvFile, Encoding.UTF8);
 			textFieldParser.TextFieldType = FieldType.Delimited;
 			textFieldParser.SetDelimiters(",");
 			textFieldParser.ReadFields();

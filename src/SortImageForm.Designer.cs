@@ -29,7 +29,7 @@ namespace FenmeDex.WindowForm
 
         private string Path_Profile;
         private string Path_PictureFolder;
-        private string Path_CsvFolder;
+        private string Path_CsvFile;
         private string Path_TextFolder;
         private int FileCount;
         private string temp_date;
@@ -130,7 +130,7 @@ namespace FenmeDex.WindowForm
             }
 
             Path_PictureFolder = ((MainWindow)Owner).currenty_displayed_data_parentpass + "/picture";
-            Path_CsvFolder = ((MainWindow)Owner).currenty_displayed_data_parentpass + "/table.csv";
+            Path_CsvFile = ((MainWindow)Owner).currenty_displayed_data_parentpass + "/table.csv";
             Path_TextFolder = ((MainWindow)Owner).currenty_displayed_data_parentpass + "/text";
             Path_Profile = ((MainWindow)Owner).currenty_displayed_data_parentpass;
             List_Fullpath_picture.Clear();
@@ -162,9 +162,9 @@ namespace FenmeDex.WindowForm
                 Directory.CreateDirectory("variousdata/tempfile/temp_sort");
             }
 
-            if (!(File.Exists(Path_CsvFolder)))
+            if (!(File.Exists(Path_CsvFile)))
             {
-                MessageBox.Show("Not found: " + Path_CsvFolder, ASHglo.AppTitle);
+                MessageBox.Show("Not found: " + Path_CsvFile, ASHglo.AppTitle);
                 return;
             }
             if (!(Directory.Exists(Path_PictureFolder + "/")))
@@ -297,7 +297,7 @@ namespace FenmeDex.WindowForm
 
         public void txtpass_csv_read() // csv
         {
-            using var parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(Path_CsvFolder, System.Text.Encoding.UTF8);
+            using var parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(Path_CsvFile, System.Text.Encoding.UTF8);
             parser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
             parser.SetDelimiters(",");
             DGsortread.Rows.Clear();
