@@ -169,54 +169,54 @@ public class ReplaceTemplateForm : Form
 
     internal void Initialize_table()
     {
-        for (int num = 0; num <= DGRtable_split.Rows.Count - 1; num++)
+        for (int row = 0; row <= DGRtable_split.Rows.Count - 1; row++)
         {
-            DGRtable_split[dg_comment_split.Index, num].Value = JoiningComment(num);
+            DGRtable_split[dg_comment_split.Index, row].Value = JoiningComment(row);
 
-            DGRtable_split[dg_no_split.Index, num].Value = ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_sync.Index, num].Value;
+            DGRtable_split[dg_no_split.Index, row].Value = ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_sync.Index, row].Value;
 
-            DGRtable_split[dg_similarity_split.Index, num].Value = "-";
+            DGRtable_split[dg_similarity_split.Index, row].Value = "-";
 
-            DGRtable_split[dg_pn_split.Index, num].Value = ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_pn.Index, num].Value;
+            DGRtable_split[dg_pn_split.Index, row].Value = ((MainWindow)Owner).DGtable[((MainWindow)Owner).Tnormal_pn.Index, row].Value;
 
-            DGRtable_split[dg_monitor_split.Index, num].Value = "☑";
+            DGRtable_split[dg_monitor_split.Index, row].Value = "☑";
 
-            DGRtable_split[dg_check_split.Index, num].Value = "";
+            DGRtable_split[dg_check_split.Index, row].Value = "";
 
-            DGRtable_split.Rows[num].Height = 90;
+            DGRtable_split.Rows[row].Height = 90;
 
-            var adrs_img_comp = (num == 0) 
+            var adrs_img_comp = (row == 0) 
                 ? ((MainWindow)Owner).currenty_displayed_data_parentpass + @"\picture\reset.png"
-                : ((MainWindow)Owner).currenty_displayed_data_parentpass + @"\picture\" + num + ".png";
+                : ((MainWindow)Owner).currenty_displayed_data_parentpass + @"\picture\" + row + ".png";
 
             using FileStream fileStream = new FileStream(adrs_img_comp, FileMode.Open, FileAccess.Read);
             using Image image = Image.FromStream(fileStream);//'Bitmapより色々対応している
-            DGRtable_split[dg_curimage_split.Index, num].Value = new Bitmap(image);
-            DGRtable_split[dg_proposedimage_split.Index, num].Value = new Bitmap(image);
+            DGRtable_split[dg_curimage_split.Index, row].Value = new Bitmap(image);
+            DGRtable_split[dg_proposedimage_split.Index, row].Value = new Bitmap(image);
         }
 
-        for (int num2 = 0; num2 <= DGRtable_loading.Rows.Count - 1; num2++)
+        for (int row = 0; row <= DGRtable_loading.Rows.Count - 1; row++)
         {
-            DGRtable_loading[dg_comment_loading.Index, num2].Value = ((MainWindow)Owner).DG_loading[((MainWindow)Owner).Tloading_comment.Index, num2].Value;
+            DGRtable_loading[dg_comment_loading.Index, row].Value = ((MainWindow)Owner).DG_loading[((MainWindow)Owner).Tloading_comment.Index, row].Value;
 
-            DGRtable_loading[dg_no_loading.Index, num2].Value = num2 + 1;
+            DGRtable_loading[dg_no_loading.Index, row].Value = row + 1;
 
-            DGRtable_loading[dg_similarity_loading.Index, num2].Value = "-";
+            DGRtable_loading[dg_similarity_loading.Index, row].Value = "-";
 
-            DGRtable_loading[dg_monitor_loading.Index, num2].Value = "☑";
+            DGRtable_loading[dg_monitor_loading.Index, row].Value = "☑";
 
-            DGRtable_loading[dg_check_loading.Index, num2].Value = "";
+            DGRtable_loading[dg_check_loading.Index, row].Value = "";
 
-            DGRtable_loading.Rows[num2].Height = 90;
+            DGRtable_loading.Rows[row].Height = 90;
 
-            var adrs_img_comp = ((MainWindow)Owner).currenty_displayed_data_parentpass + @"\picture\loading" + (num2 + 1) + ".png";
+            var adrs_img_comp = ((MainWindow)Owner).currenty_displayed_data_parentpass + @"\picture\loading" + (row + 1) + ".png";
 
             if (!File.Exists(adrs_img_comp)) continue;
 
             using FileStream fileStream = new FileStream(adrs_img_comp, FileMode.Open, FileAccess.Read);
             using Image image = Image.FromStream(fileStream);//'Bitmapより色々対応している
-            DGRtable_loading[dg_currentimage_loading.Index, num2].Value = new Bitmap(image);
-            DGRtable_loading[dg_proposedimage_loading.Index, num2].Value = new Bitmap(image);
+            DGRtable_loading[dg_currentimage_loading.Index, row].Value = new Bitmap(image);
+            DGRtable_loading[dg_proposedimage_loading.Index, row].Value = new Bitmap(image);
         }
     }
 
@@ -224,31 +224,31 @@ public class ReplaceTemplateForm : Form
     {
         if (rdotable_split.Checked)
         {
-            for (var num = 0; num <= DGRtable_split.Rows.Count - 1; num++)
+            for (var row = 0; row <= DGRtable_split.Rows.Count - 1; row++)
             {
-                if (DGRtable_split[dg_check_split.Index, num].Value.ToString() != "☑") continue;
+                if (DGRtable_split[dg_check_split.Index, row].Value.ToString() != "☑") continue;
 
                 {
-                    System.Console.WriteLine("[Replace]画像を置換します - " + num);
-                    if (num == 0)
+                    System.Console.WriteLine("[Replace]画像を置換します - " + row);
+                    if (row == 0)
                     {
                         storage_template_split[0].SaveImage(((MainWindow)Owner).currenty_displayed_data_parentpass + @"/picture/reset.png");
                     }
                     else
                     {
-                        storage_template_split[num].SaveImage(((MainWindow)Owner).currenty_displayed_data_parentpass + "/picture/" + num + ".png");
+                        storage_template_split[row].SaveImage(((MainWindow)Owner).currenty_displayed_data_parentpass + "/picture/" + row + ".png");
                     }
                 }
             }
         }
         else if (rdotable_loading.Checked)
         {
-            for (var num = 0; num <= DGRtable_loading.Rows.Count - 1; num++)
+            for (var row = 0; row <= DGRtable_loading.Rows.Count - 1; row++)
             {
-                if (DGRtable_loading[dg_check_loading.Index, num].Value.ToString() != "☑") continue;
+                if (DGRtable_loading[dg_check_loading.Index, row].Value.ToString() != "☑") continue;
 
-                System.Console.WriteLine("[Replace]画像を置換します - loading" + num);
-                storage_template_loading[num].SaveImage(((MainWindow)Owner).currenty_displayed_data_parentpass + @"/picture/loading" + (num + 1) + ".png");
+                System.Console.WriteLine("[Replace]画像を置換します - loading" + row);
+                storage_template_loading[row].SaveImage(((MainWindow)Owner).currenty_displayed_data_parentpass + @"/picture/loading" + (row + 1) + ".png");
             }
         }
         MessageBox.Show(Resources.Message.msg260, ASHglo.AppTitle);
@@ -290,28 +290,28 @@ public class ReplaceTemplateForm : Form
     {
         //'初期化実行ボタン
         System.Console.WriteLine("[ReplaceTemplate]類似度結果を初期化します。");
-        for (var num = 0; num <= DGRtable_split.Rows.Count - 1; num++)
+        for (var row = 0; row <= DGRtable_split.Rows.Count - 1; row++)
         {
-            DGRtable_split[dg_similarity_split.Index, num].Value = "-";
+            DGRtable_split[dg_similarity_split.Index, row].Value = "-";
 
-            DGRtable_split[dg_monitor_split.Index, num].Value = "☑";
+            DGRtable_split[dg_monitor_split.Index, row].Value = "☑";
 
-            DGRtable_split[dg_check_split.Index, num].Value = "";
+            DGRtable_split[dg_check_split.Index, row].Value = "";
         }
-        for (var num = 0; num <= DGRtable_loading.Rows.Count - 1; num++)
+        for (var row = 0; row <= DGRtable_loading.Rows.Count - 1; row++)
         {
-            DGRtable_loading[dg_similarity_loading.Index, num].Value = "-";
-            DGRtable_loading[dg_monitor_loading.Index, num].Value = "☑";
+            DGRtable_loading[dg_similarity_loading.Index, row].Value = "-";
+            DGRtable_loading[dg_monitor_loading.Index, row].Value = "☑";
 
-            DGRtable_loading[dg_check_loading.Index, num].Value = "";
+            DGRtable_loading[dg_check_loading.Index, row].Value = "";
         }
-        for (var num = 0; num <= ((MainWindow)Owner).Result_maxval_split.Length - 1; num++)
+        for (var i = 0; i <= ((MainWindow)Owner).Result_maxval_split.Length - 1; i++)
         {
-            ((MainWindow)Owner).Result_nowval_split[num] = 0.0;
+            ((MainWindow)Owner).Result_nowval_split[i] = 0.0;
 
-            ((MainWindow)Owner).Result_minval_split[num] = 9.999999999E+09;
+            ((MainWindow)Owner).Result_minval_split[i] = 9.999999999E+09;
 
-            ((MainWindow)Owner).Result_maxval_split[num] = -9.999999999E+09;
+            ((MainWindow)Owner).Result_maxval_split[i] = -9.999999999E+09;
         }
 
         ((MainWindow)Owner).Result_nowval_split[0] = 0.0;
@@ -320,13 +320,13 @@ public class ReplaceTemplateForm : Form
 
         ((MainWindow)Owner).Result_maxval_split[0] = -9.999999999E+09;
 
-        for (var num = 0; num <= ((MainWindow)Owner).Result_maxval_loading.Length - 1; num++)
+        for (var i = 0; i <= ((MainWindow)Owner).Result_maxval_loading.Length - 1; i++)
         {
-            ((MainWindow)Owner).Result_nowval_loading[num] = 0.0;
+            ((MainWindow)Owner).Result_nowval_loading[i] = 0.0;
 
-            ((MainWindow)Owner).Result_minval_loading[num] = 9.999999999E+09;
+            ((MainWindow)Owner).Result_minval_loading[i] = 9.999999999E+09;
 
-            ((MainWindow)Owner).Result_maxval_loading[num] = -9.999999999E+09;
+            ((MainWindow)Owner).Result_maxval_loading[i] = -9.999999999E+09;
         }
     }
 
@@ -360,10 +360,10 @@ public class ReplaceTemplateForm : Form
             {
                 if (e.RowIndex - ((MainWindow)Owner).Sync_initialnumber[((MainWindow)Owner).lap_order] + 1 <= ((MainWindow)Owner).Sync_eachcount[((MainWindow)Owner).lap_order])
                 {
-                    var num = e.RowIndex - ((MainWindow)Owner).Sync_initialnumber[((MainWindow)Owner).lap_order] + 1;
-                    ((MainWindow)Owner).Result_nowval_split[num] = 0.0;
-                    ((MainWindow)Owner).Result_minval_split[num] = 9.999999999E+09;
-                    ((MainWindow)Owner).Result_maxval_split[num] = -9.999999999E+09;
+                    var result_index = e.RowIndex - ((MainWindow)Owner).Sync_initialnumber[((MainWindow)Owner).lap_order] + 1;
+                    ((MainWindow)Owner).Result_nowval_split[result_index] = 0.0;
+                    ((MainWindow)Owner).Result_minval_split[result_index] = 9.999999999E+09;
+                    ((MainWindow)Owner).Result_maxval_split[result_index] = -9.999999999E+09;
                     DGRtable_split[dg_similarity_split.Index, e.RowIndex].Value = "-";
                 }
             }
