@@ -149,11 +149,11 @@ namespace FenmeDex.WindowForm
 
 			//Stopwatch
 			//[Split Time]
-			int i = (int)(((MainWindow)Owner).sw_RTAwatch.ElapsedMilliseconds + sw_startat);
-			string ssplittime = Convert_ms_to_String(i, "mm\\:ss\\.ff");
+			int isplittime_ms = (int)(((MainWindow)Owner).sw_RTAwatch.ElapsedMilliseconds + sw_startat);
+			string ssplittime = Convert_ms_to_String(isplittime_ms, "mm\\:ss\\.ff");
 			//[Segment Time]
-			int sss = i - stopwatch_splittime_temp;
-			string ssegmenttime = Convert_ms_to_String(sss, "mm\\:ss\\.ff");
+			int isegmenttime_ms = isplittime_ms - stopwatch_splittime_temp;
+			string ssegmenttime = Convert_ms_to_String(isegmenttime_ms, "mm\\:ss\\.ff");
 			//書き込み
 			((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_segmenttime.Index, stopwatch_lapcount - 1].Value = ssegmenttime;
 			((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_splittime.Index, stopwatch_lapcount - 1].Value = ssplittime;
@@ -166,14 +166,14 @@ namespace FenmeDex.WindowForm
 			//カラムのソート順に左右されない「indexプロパティ」を使う必要あり！！ちゅうい
 
 			//[Split Time]
-			stopwatch_splittime_temp = i;
+			stopwatch_splittime_temp = isplittime_ms;
 
 			//[Personal Best]
 			//split
 			//ミリ秒計算
 			int ipb_target_ms = Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_splittime_pb.Index, stopwatch_lapcount - 1].Value));
 			//[前歴代記録]との差分
-			int ipb_diff_ms = i - ipb_target_ms;
+			int ipb_diff_ms = isplittime_ms - ipb_target_ms;
 			//書くための文字列に変換。[-][+]での上下判定
 			string spb_diff = Calculate_difference(ipb_diff_ms);
 
@@ -182,7 +182,7 @@ namespace FenmeDex.WindowForm
 			//ミリ秒計算
 			int ibest_target_ms = Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_splittime_best.Index, stopwatch_lapcount - 1].Value));
 			//[前歴代記録]との差分
-			int ibest_diff_ms = i - ibest_target_ms;
+			int ibest_diff_ms = isplittime_ms - ibest_target_ms;
 			//書くための文字列に変換。[-][+]での上下判定
 			string sbest_diff = Calculate_difference(ibest_diff_ms);
 
@@ -193,7 +193,7 @@ namespace FenmeDex.WindowForm
 			//ミリ秒計算
 			int ispb_delta_target_ms = Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_segmenttime_pb.Index, stopwatch_lapcount - 1].Value));
 			//[前歴代記録]との差分
-			int ipb_delta_diff_ms = sss - ispb_delta_target_ms;
+			int ipb_delta_diff_ms = isegmenttime_ms - ispb_delta_target_ms;
 			//書くための文字列に変換。[-][+]での上下判定
 			string spb_delta_diff = Calculate_difference(ipb_delta_diff_ms);
 
@@ -202,7 +202,7 @@ namespace FenmeDex.WindowForm
 			//ミリ秒計算
 			int ibest_delta_target_ms = Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_segmenttime_best.Index, stopwatch_lapcount - 1].Value));
 			//[前歴代記録]との差分
-			int ibest_delta_diff_ms = sss - ibest_delta_target_ms;
+			int ibest_delta_diff_ms = isegmenttime_ms - ibest_delta_target_ms;
 			//書くための文字列に変換。[-][+]での上下判定
 			string sbest_delta_diff = Calculate_difference(ibest_delta_diff_ms);
 
@@ -269,7 +269,7 @@ namespace FenmeDex.WindowForm
 			//完走した時点で、Personal Bestを書き換える
 			if (stopwatch_lapcount == ((MainWindow)Owner)._Stopwatch_Table.DGStopwatch.Rows.Count)
 			{
-				if (i - Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_splittime_pb.Index, stopwatch_lapcount - 1].Value)) < 0)
+				if (isplittime_ms - Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_splittime_pb.Index, stopwatch_lapcount - 1].Value)) < 0)
 				{
 					//新記録なら、全部の記録の更新
 					for (int k = 0, loopTo6 = ((MainWindow)Owner)._Stopwatch_Table.DGStopwatch.Rows.Count - 1; k <= loopTo6; k++)
@@ -387,11 +387,11 @@ namespace FenmeDex.WindowForm
 		/// <returns></returns>
 		int Convert_String_to_ms(string src_string)
 		{
-			int iflag = 1;
+			int isign = 1;
 			if (src_string.Contains("-"))
 			{
 				src_string = src_string.Replace("-", "");
-				iflag = -1;
+				isign = -1;
 			}
 			var ss_reftime = src_string.Split(new char[] { ':', '.' });
 			int ms;
@@ -415,7 +415,7 @@ namespace FenmeDex.WindowForm
 			{
 				ms = 0;
 			}
-			return iflag * ms;
+			return isign * ms;
 		}
 
 		/// <summary>
