@@ -250,7 +250,7 @@ namespace FenmeDex.WindowForm
 					int i;
 					string data = "";
 					string stBuffer = "";
-					var _with11 = DGStopwatch;
+					var dgsw = DGStopwatch;
 
 					DGStopwatch.AllowUserToAddRows = false;
 
@@ -280,11 +280,11 @@ namespace FenmeDex.WindowForm
 					sr.WriteLine(data);
 
 					// レコードを保存
-					int loopTo = _with11.RowCount - 1;
+					int loopTo = dgsw.RowCount - 1;
 					for (i = 0; i <= loopTo; i++)
 					{
 						data = "";
-						int loopTo1 = _with11.Columns.Count - 1;
+						int loopTo1 = dgsw.Columns.Count - 1;
 						int j;
 						for (j = 0; j <= loopTo1; j++)
 						{
@@ -297,7 +297,7 @@ namespace FenmeDex.WindowForm
 								stBuffer = stBuffer.Replace("\"", "\"\"");
 							}
 
-							if (j == _with11.Columns.Count - 1)
+							if (j == dgsw.Columns.Count - 1)
 							{
 								data = data + kt + stBuffer + kt;
 							}
