@@ -45,7 +45,7 @@ namespace FenmeDex.WindowForm
                     mat_checker = OpenCvSharp.Cv2.ImRead(((MainWindow)Owner).ASHData_ClearChecker_Path + "/background.png", ImreadModes.AnyColor);
                     Image_Checker = new Bitmap(mat_checker.Width, mat_checker.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                     BitmapConverter.ToBitmap(mat_checker, Image_Checker);
-                    picchecker_image.Image = (System.Drawing.Image)Image_Checker;
+                    picchecker_image.Image = Image_Checker;
                 }
             }
             btnclosewindow.Location = new System.Drawing.Point((int)Math.Round((this.Width - btnclosewindow.Width) * ASHglo.DPIRate), 0);
@@ -75,8 +75,8 @@ namespace FenmeDex.WindowForm
                 
 
 
-                int row = (int)Math.Round(Math.Floor((double)(templatenumber / (double)main_checker_columnnumber)) + 1);
-                if (templatenumber % main_checker_columnnumber == 0) { row = (int)Math.Round((double)(templatenumber / (double)main_checker_columnnumber)); }
+                int row = (int)Math.Round(Math.Floor(templatenumber / (double)main_checker_columnnumber) + 1);
+                if (templatenumber % main_checker_columnnumber == 0) { row = (int)Math.Round(templatenumber / (double)main_checker_columnnumber); }
                 int column = templatenumber - (main_checker_columnnumber * (row - 1));
                 int Yreset = (row - 1) * contract_resizeY;
                 int Xreset = (column - 1) * contract_resizeX;
@@ -91,7 +91,7 @@ namespace FenmeDex.WindowForm
                 mat_checker = resultMat;
 
                 BitmapConverter.ToBitmap(mat_checker, Image_Checker);
-                picchecker_image.Image = (System.Drawing.Image)Image_Checker;
+                picchecker_image.Image = Image_Checker;
             }
         }
 
