@@ -65,7 +65,7 @@ namespace FenmeDex.WindowForm
         internal void videoplay()
         {
             picwaiting.Visible = false;
-            double dplaytime = (double)playtime;
+            double dplaytime = playtime;
             int iplaytime = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int(dplaytime));
             double dplay = (1000 * (dplaytime - iplaytime));
             Console.WriteLine("Playtime: " + iplaytime.ToString() + "." + dplay.ToString());
@@ -77,7 +77,7 @@ namespace FenmeDex.WindowForm
         internal void videoplay_manual()
         {
             picwaiting.Visible = false;
-            double dplaytime = (double)playtime;
+            double dplaytime = playtime;
             int iplaytime = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int(dplaytime));
             double dplay = (1000 * (dplaytime - iplaytime));
             Console.WriteLine("Playtime: " + iplaytime.ToString() + "." + dplay.ToString());

@@ -62,7 +62,7 @@ namespace FenmeDex.WindowForm
         internal void videoplay()
         {
             picwaiting.Visible = false;
-            double dplaytime = (double)playtime;
+            double dplaytime = playtime;
             int iplaytime = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int(dplaytime));
             double dplay = (1000d * (dplaytime - iplaytime));
             Console.WriteLine("Playtime: " + iplaytime.ToString() + "." + dplay.ToString());
@@ -74,7 +74,7 @@ namespace FenmeDex.WindowForm
         internal void videoplay_manual()
         {
             picwaiting.Visible = false;
-            double dplaytime = (double)playtime;
+            double dplaytime = playtime;
             int iplaytime = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int(dplaytime));
             double dplay = (1000 * (dplaytime - iplaytime));
             Console.WriteLine("Playtime: " + iplaytime.ToString() + "." + dplay.ToString());
