@@ -235,8 +235,8 @@ namespace FenmeDex.WindowForm
 				for (int l = BST_number_Begin, loopTo2 = BST_number_End - 1; l <= loopTo2; l++)
 					iBest_Segments_Counting_temp += Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_segmenttime.Index, l].Value));
 
-				int sBest_Segments_Target_ms = Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_bestsplittime.Index, stopwatch_lapcount - 1].Value));
-				if (iBest_Segments_Counting_temp - sBest_Segments_Target_ms < 0)
+				int iBest_Segments_Target_ms = Convert_String_to_ms(Convert.ToString(((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_bestsplittime.Index, stopwatch_lapcount - 1].Value));
+				if (iBest_Segments_Counting_temp - iBest_Segments_Target_ms < 0)
 				{
 					string ans = Convert_ms_to_String(iBest_Segments_Counting_temp, "mm\\:ss\\.ff");
 					((MainWindow)Owner)._Stopwatch_Table.DGStopwatch[((MainWindow)Owner)._Stopwatch_Table.dgsw_bestsplittime.Index, stopwatch_lapcount - 1].Value = ans;
