@@ -581,7 +581,7 @@ namespace FenmeDex.WindowForm
 			textFieldParser.Close();
 			for (int i = 0; i <= FileCount_Each; i++)
 			{
-				dg1[2, FileCount_Total - FileCount_Each + i + ProfileCombineCount].Value = JoiningComment(FileCount_Total - FileCount_Each + i + ProfileCombineCount);
+				dg1[csvname.Index, FileCount_Total - FileCount_Each + i + ProfileCombineCount].Value = JoiningComment(FileCount_Total - FileCount_Each + i + ProfileCombineCount);
 			}
 		}
 
@@ -592,15 +592,15 @@ namespace FenmeDex.WindowForm
 				int addedCount = Convert.ToInt32(txtaddcount.Text);
 				if (((DataGridView)sender).Columns[e.ColumnIndex].Name == "dgadd")
 				{
-					List_Select_Path_picture.Add(Convert.ToString(dg1[0, Convert.ToInt32(e.RowIndex.ToString())].Value));
-					List_Select_picture.Add(Convert.ToString(dg1[1, Convert.ToInt32(e.RowIndex.ToString())].Value));
-					List_Select_Path_text.Add(Convert.ToString(dg1[dg_textfullpass.Index, Convert.ToInt32(e.RowIndex.ToString())].Value));
-					List_Select_text.Add(Convert.ToString(dg1[dg_textnumber.Index, Convert.ToInt32(e.RowIndex.ToString())].Value));
-					listcsvname.Items.Add(dg1[2, Convert.ToInt32(e.RowIndex.ToString())].Value);
+					List_Select_Path_picture.Add(Convert.ToString(dg1[filename.Index, e.RowIndex].Value));
+					List_Select_picture.Add(Convert.ToString(dg1[nameonly.Index, e.RowIndex].Value));
+					List_Select_Path_text.Add(Convert.ToString(dg1[dg_textfullpass.Index, e.RowIndex].Value));
+					List_Select_text.Add(Convert.ToString(dg1[dg_textnumber.Index, e.RowIndex].Value));
+					listcsvname.Items.Add(dg1[csvname.Index, e.RowIndex].Value);
 					DGSort.Rows.Add(1);
 					for (int i = 0; i <= DGSort.Columns.Count - 1; i++)
 					{
-						DGSort[i, addedCount].Value = DGsortread[i, Convert.ToInt32(e.RowIndex.ToString())].Value;
+						DGSort[i, addedCount].Value = DGsortread[i, e.RowIndex].Value;
 					}
 					DGSort.FirstDisplayedScrollingRowIndex = Convert.ToInt32(txtaddcount.Text);
 					try
@@ -821,15 +821,15 @@ namespace FenmeDex.WindowForm
 		{
 			if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 1)
 			{
-				return DGsortread[0, row_index].Value.ToString();
+				return DGsortread[Tsortread_comment1.Index, row_index].Value.ToString();
 			}
 			if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 2)
 			{
-				return DGsortread[0, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[1, row_index].Value.ToString();
+				return DGsortread[Tsortread_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[Tsortread_comment2.Index, row_index].Value.ToString();
 			}
 			if (((MainWindow)Owner).ASHData_Other_Table_Columnnumber == 3)
 			{
-				return DGsortread[0, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[1, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[2, row_index].Value.ToString();
+				return DGsortread[Tsortread_comment1.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[Tsortread_comment2.Index, row_index].Value.ToString() + ((MainWindow)Owner).ASHData_Other_Table_Delimiter + DGsortread[Tsortread_comment3.Index, row_index].Value.ToString();
 			}
 			return "error";
 		}
